@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace NorsaLin
+{
+    public class Mame
+    {
+        /// <summary>
+        /// Each game serializes as a repeated "Games" element without a wrapper.
+        /// </summary>
+        [XmlElement("Games")]
+        public List<Game> games = new List<Game>();
+    }
+}
