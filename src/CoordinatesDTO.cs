@@ -4,7 +4,7 @@ namespace BranoLix_v2_Pro_Utility
     /// Mutable holder for coordinate, offset, scale, tilt and sensor values; callers fill it
     /// through the setters.
     /// </summary>
-    public class CoordinatesDTO
+    public partial class CoordinatesDTO
     {
         /// <summary>
         /// Values are stored as received; no range checks are made anywhere.

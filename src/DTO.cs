@@ -54,6 +54,13 @@ namespace BranoLix_v2_Pro_Utility
 
         public int ControlsProfile = 0;
 
+        /// <summary>
+        /// Named button indexes used by the full-screen calibration: 11 is the custom code, which
+        /// sends nothing, and 10 the foot pedal, the gun's external input.
+        /// </summary>
+        public enum Onscreen { Disabled = 11 }
+        public enum Offscreen { External = 10 }
+
 
         public bool isEditable { get; set; }
     }
@@ -64,7 +71,7 @@ namespace BranoLix_v2_Pro_Utility
 
     public class IRGainProfileDTO : IIRGainProfileDTO
     {
-        public int irGainProfile;
+        public int irGainProfile = 0;
         /// <summary>
         /// irGain runs 0..4: 0 off, 1 medium, 2 high, and 3 and 4 both low. Each value has its own
         /// bit pattern on the device.
@@ -74,8 +81,8 @@ namespace BranoLix_v2_Pro_Utility
         /// irGainAutomatic and irGainManual are kept as opposites when read. Only irGainManual is
         /// written back to the device.
         /// </summary>
-        public bool irGainAutomatic;
-        public bool irGainManual;
+        public bool irGainAutomatic = true;
+        public bool irGainManual = false;
 
         public bool isEditable { get; set; }
     }
@@ -93,7 +100,7 @@ namespace BranoLix_v2_Pro_Utility
         /// </summary>
         public bool zAxisContinuous;
         public bool zAxisIntelligent;
-        public bool zAxisOff;
+        public bool zAxisOff = true;
 
         public bool isEditable { get; set; }
     }
@@ -104,6 +111,7 @@ namespace BranoLix_v2_Pro_Utility
 
     public class CalibrationProfileDTO : ICalibrationProfileDTO
     {
+        public int CalibrationProfile = 0;
         /// <summary>
         /// The calibration points are 16-bit values stored high byte first on the device. When
         /// written, only the low two bytes are sent.
@@ -128,9 +136,9 @@ namespace BranoLix_v2_Pro_Utility
     }
     public class InformationProfileDTO : IInformationProfileDTO
     {
-        public string productName;
-        public string sensorType;
-        public string firmwareVersion;
+        public string productName = "#1 Shooting Gun";
+        public string sensorType = "LED @ 470nm";
+        public string firmwareVersion = "0.0";
 
         public bool isEditable { get; set; }
     }
@@ -142,6 +150,7 @@ namespace BranoLix_v2_Pro_Utility
     }
     public class ColorProfileDTO : IColorProfileDTO
     {
+        public int ColorProfile;
         /// <summary>
         /// Each colour is a 4-bit value packed two per device byte. correctEepromValues resets
         /// out-of-range values: Shell and Nose above 6, Trigger and both buttons above 5, Type
@@ -163,6 +172,7 @@ namespace BranoLix_v2_Pro_Utility
     }
     public class RecoilProfileDTO : IRecoilProfileDTO
     {
+        public int recoilProfile = 0;
         /// <summary>
         /// The Aimtrak code reads and writes only recoilStrength. It travels as a single byte, so
         /// values above 255 are truncated when written.

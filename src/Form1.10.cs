@@ -392,7 +392,7 @@ namespace BranoLix_v2_Pro_Utility
 			// Each per-player array is sized by totalPlayers, but slots 0 to 8 are filled
 			// explicitly. totalPlayers must therefore be at least 9, or these lines throw
 			// IndexOutOfRangeException.
-			this.appliedGunControlChanges = new ControlProfileDTO[this.totalPlayers];
+			this.appliedGunControlChanges = new ControlProfileDTO[totalPlayers];
 			this.appliedGunControlChanges[0] = new ControlProfileDTO();
 			this.appliedGunControlChanges[1] = new ControlProfileDTO();
 			this.appliedGunControlChanges[2] = new ControlProfileDTO();
@@ -402,7 +402,7 @@ namespace BranoLix_v2_Pro_Utility
 			this.appliedGunControlChanges[6] = new ControlProfileDTO();
 			this.appliedGunControlChanges[7] = new ControlProfileDTO();
 			this.appliedGunControlChanges[8] = new ControlProfileDTO();
-			this.appliedZAxisChanges = new ZAxisProfileDTO[this.totalPlayers];
+			this.appliedZAxisChanges = new ZAxisProfileDTO[totalPlayers];
 			this.appliedZAxisChanges[0] = new ZAxisProfileDTO();
 			this.appliedZAxisChanges[1] = new ZAxisProfileDTO();
 			this.appliedZAxisChanges[2] = new ZAxisProfileDTO();
@@ -413,7 +413,7 @@ namespace BranoLix_v2_Pro_Utility
 			this.appliedZAxisChanges[7] = new ZAxisProfileDTO();
 			this.appliedZAxisChanges[8] = new ZAxisProfileDTO();
 
-			this.appliedIRGainChanges = new IRGainProfileDTO[this.totalPlayers];
+			this.appliedIRGainChanges = new IRGainProfileDTO[totalPlayers];
 			this.appliedIRGainChanges[0] = new IRGainProfileDTO();
 			this.appliedIRGainChanges[1] = new IRGainProfileDTO();
 			this.appliedIRGainChanges[2] = new IRGainProfileDTO();
@@ -423,7 +423,7 @@ namespace BranoLix_v2_Pro_Utility
 			this.appliedIRGainChanges[6] = new IRGainProfileDTO();
 			this.appliedIRGainChanges[7] = new IRGainProfileDTO();
 			this.appliedIRGainChanges[8] = new IRGainProfileDTO();
-			this.appliedCalibrationChanges = new CalibrationProfileDTO[this.totalPlayers];
+			this.appliedCalibrationChanges = new CalibrationProfileDTO[totalPlayers];
 			this.appliedCalibrationChanges[0] = new CalibrationProfileDTO();
 			this.appliedCalibrationChanges[1] = new CalibrationProfileDTO();
 			this.appliedCalibrationChanges[2] = new CalibrationProfileDTO();
@@ -434,7 +434,7 @@ namespace BranoLix_v2_Pro_Utility
 			this.appliedCalibrationChanges[7] = new CalibrationProfileDTO();
 			this.appliedCalibrationChanges[8] = new CalibrationProfileDTO();
 
-			this.appliedColorChanges = new ColorProfileDTO[this.totalPlayers];
+			this.appliedColorChanges = new ColorProfileDTO[totalPlayers];
 			this.appliedColorChanges[0] = new ColorProfileDTO();
 			this.appliedColorChanges[1] = new ColorProfileDTO();
 			this.appliedColorChanges[2] = new ColorProfileDTO();
@@ -445,7 +445,7 @@ namespace BranoLix_v2_Pro_Utility
 			this.appliedColorChanges[7] = new ColorProfileDTO();
 			this.appliedColorChanges[8] = new ColorProfileDTO();
 
-			this.appliedRecoilChanges = new RecoilProfileDTO[this.totalPlayers];
+			this.appliedRecoilChanges = new RecoilProfileDTO[totalPlayers];
 			this.appliedRecoilChanges[0] = new RecoilProfileDTO();
 			this.appliedRecoilChanges[1] = new RecoilProfileDTO();
 			this.appliedRecoilChanges[2] = new RecoilProfileDTO();
@@ -456,7 +456,7 @@ namespace BranoLix_v2_Pro_Utility
 			this.appliedRecoilChanges[7] = new RecoilProfileDTO();
 			this.appliedRecoilChanges[8] = new RecoilProfileDTO();
 			
-            this.appliedForceFeedbackRecoilChanges = new ForceFeedbackRecoilProfileDTO[this.totalPlayers];
+            this.appliedForceFeedbackRecoilChanges = new ForceFeedbackRecoilProfileDTO[totalPlayers];
             this.appliedForceFeedbackRecoilChanges[0] = new ForceFeedbackRecoilProfileDTO();
             this.appliedForceFeedbackRecoilChanges[1] = new ForceFeedbackRecoilProfileDTO();
             this.appliedForceFeedbackRecoilChanges[2] = new ForceFeedbackRecoilProfileDTO();
@@ -467,7 +467,7 @@ namespace BranoLix_v2_Pro_Utility
             this.appliedForceFeedbackRecoilChanges[7] = new ForceFeedbackRecoilProfileDTO();
             this.appliedForceFeedbackRecoilChanges[8] = new ForceFeedbackRecoilProfileDTO();
 
-            this.appliedForceFeedbackVibrateChanges = new ForceFeedbackVibrateProfileDTO[this.totalPlayers];
+            this.appliedForceFeedbackVibrateChanges = new ForceFeedbackVibrateProfileDTO[totalPlayers];
             this.appliedForceFeedbackVibrateChanges[0] = new ForceFeedbackVibrateProfileDTO();
             this.appliedForceFeedbackVibrateChanges[1] = new ForceFeedbackVibrateProfileDTO();
             this.appliedForceFeedbackVibrateChanges[2] = new ForceFeedbackVibrateProfileDTO();
@@ -481,7 +481,7 @@ namespace BranoLix_v2_Pro_Utility
 			
 			// The unapplied arrays mirror the applied ones slot for slot, and both are indexed by
 			// the same player number.
-			this.unappliedGunControlChanges = new ControlProfileDTO[this.totalPlayers];
+			this.unappliedGunControlChanges = new ControlProfileDTO[totalPlayers];
 			this.unappliedGunControlChanges[0] = new ControlProfileDTO();
 			this.unappliedGunControlChanges[1] = new ControlProfileDTO();
 			this.unappliedGunControlChanges[2] = new ControlProfileDTO();
@@ -491,7 +491,7 @@ namespace BranoLix_v2_Pro_Utility
 			this.unappliedGunControlChanges[6] = new ControlProfileDTO();
 			this.unappliedGunControlChanges[7] = new ControlProfileDTO();
 			this.unappliedGunControlChanges[8] = new ControlProfileDTO();
-			this.unappliedIrGainChanges = new IRGainProfileDTO[this.totalPlayers];
+			this.unappliedIrGainChanges = new IRGainProfileDTO[totalPlayers];
 			this.unappliedIrGainChanges[0] = new IRGainProfileDTO();
 			this.unappliedIrGainChanges[1] = new IRGainProfileDTO();
 			this.unappliedIrGainChanges[2] = new IRGainProfileDTO();
@@ -501,7 +501,7 @@ namespace BranoLix_v2_Pro_Utility
 			this.unappliedIrGainChanges[6] = new IRGainProfileDTO();
 			this.unappliedIrGainChanges[7] = new IRGainProfileDTO();
 			this.unappliedIrGainChanges[8] = new IRGainProfileDTO();
-			this.unappliedZAxisChanges = new ZAxisProfileDTO[this.totalPlayers];
+			this.unappliedZAxisChanges = new ZAxisProfileDTO[totalPlayers];
 			this.unappliedZAxisChanges[0] = new ZAxisProfileDTO();
 			this.unappliedZAxisChanges[1] = new ZAxisProfileDTO();
 			this.unappliedZAxisChanges[2] = new ZAxisProfileDTO();
@@ -511,7 +511,7 @@ namespace BranoLix_v2_Pro_Utility
 			this.unappliedZAxisChanges[6] = new ZAxisProfileDTO();
 			this.unappliedZAxisChanges[7] = new ZAxisProfileDTO();
 			this.unappliedZAxisChanges[8] = new ZAxisProfileDTO();
-			this.unappliedCalibrationChanges = new CalibrationProfileDTO[this.totalPlayers];
+			this.unappliedCalibrationChanges = new CalibrationProfileDTO[totalPlayers];
 			this.unappliedCalibrationChanges[0] = new CalibrationProfileDTO();
 			this.unappliedCalibrationChanges[1] = new CalibrationProfileDTO();
 			this.unappliedCalibrationChanges[2] = new CalibrationProfileDTO();
@@ -521,7 +521,7 @@ namespace BranoLix_v2_Pro_Utility
 			this.unappliedCalibrationChanges[6] = new CalibrationProfileDTO();
 			this.unappliedCalibrationChanges[7] = new CalibrationProfileDTO();
 			this.unappliedCalibrationChanges[8] = new CalibrationProfileDTO();
-			this.unappliedColorChanges = new ColorProfileDTO[this.totalPlayers];
+			this.unappliedColorChanges = new ColorProfileDTO[totalPlayers];
 			this.unappliedColorChanges[0] = new ColorProfileDTO();
 			this.unappliedColorChanges[1] = new ColorProfileDTO();
 			this.unappliedColorChanges[2] = new ColorProfileDTO();
@@ -531,7 +531,7 @@ namespace BranoLix_v2_Pro_Utility
 			this.unappliedColorChanges[6] = new ColorProfileDTO();
 			this.unappliedColorChanges[7] = new ColorProfileDTO();
 			this.unappliedColorChanges[8] = new ColorProfileDTO();
-			this.unappliedRecoilChanges = new RecoilProfileDTO[this.totalPlayers];
+			this.unappliedRecoilChanges = new RecoilProfileDTO[totalPlayers];
 			this.unappliedRecoilChanges[0] = new RecoilProfileDTO();
 			this.unappliedRecoilChanges[1] = new RecoilProfileDTO();
 			this.unappliedRecoilChanges[2] = new RecoilProfileDTO();
@@ -541,7 +541,7 @@ namespace BranoLix_v2_Pro_Utility
 			this.unappliedRecoilChanges[6] = new RecoilProfileDTO();
 			this.unappliedRecoilChanges[7] = new RecoilProfileDTO();
 			this.unappliedRecoilChanges[8] = new RecoilProfileDTO();
-            this.unappliedForceFeedbackRecoilChanges = new ForceFeedbackRecoilProfileDTO[this.totalPlayers];
+            this.unappliedForceFeedbackRecoilChanges = new ForceFeedbackRecoilProfileDTO[totalPlayers];
             this.unappliedForceFeedbackRecoilChanges[0] = new ForceFeedbackRecoilProfileDTO();
             this.unappliedForceFeedbackRecoilChanges[1] = new ForceFeedbackRecoilProfileDTO();
             this.unappliedForceFeedbackRecoilChanges[2] = new ForceFeedbackRecoilProfileDTO();
@@ -551,7 +551,7 @@ namespace BranoLix_v2_Pro_Utility
             this.unappliedForceFeedbackRecoilChanges[6] = new ForceFeedbackRecoilProfileDTO();
             this.unappliedForceFeedbackRecoilChanges[7] = new ForceFeedbackRecoilProfileDTO();
             this.unappliedForceFeedbackRecoilChanges[8] = new ForceFeedbackRecoilProfileDTO();
-            this.unappliedForceFeedbackVibrateChanges = new ForceFeedbackVibrateProfileDTO[this.totalPlayers];
+            this.unappliedForceFeedbackVibrateChanges = new ForceFeedbackVibrateProfileDTO[totalPlayers];
             this.unappliedForceFeedbackVibrateChanges[0] = new ForceFeedbackVibrateProfileDTO();
             this.unappliedForceFeedbackVibrateChanges[1] = new ForceFeedbackVibrateProfileDTO();
             this.unappliedForceFeedbackVibrateChanges[2] = new ForceFeedbackVibrateProfileDTO();
@@ -562,7 +562,7 @@ namespace BranoLix_v2_Pro_Utility
             this.unappliedForceFeedbackVibrateChanges[7] = new ForceFeedbackVibrateProfileDTO();
             this.unappliedForceFeedbackVibrateChanges[8] = new ForceFeedbackVibrateProfileDTO();
             
-			this.controlProfiles = new ControlProfiles[this.totalPlayers];
+			this.controlProfiles = new ControlProfiles[totalPlayers];
 			this.controlProfiles[0] = new ControlProfiles();
 			this.controlProfiles[1] = new ControlProfiles();
 			this.controlProfiles[2] = new ControlProfiles();
@@ -572,7 +572,7 @@ namespace BranoLix_v2_Pro_Utility
 			this.controlProfiles[6] = new ControlProfiles();
 			this.controlProfiles[7] = new ControlProfiles();
 			this.controlProfiles[8] = new ControlProfiles();
-			this.irGainProfiles = new IRGainProfiles[this.totalPlayers];
+			this.irGainProfiles = new IRGainProfiles[totalPlayers];
 			this.irGainProfiles[0] = new IRGainProfiles();
 			this.irGainProfiles[1] = new IRGainProfiles();
 			this.irGainProfiles[2] = new IRGainProfiles();
@@ -582,7 +582,7 @@ namespace BranoLix_v2_Pro_Utility
 			this.irGainProfiles[6] = new IRGainProfiles();
 			this.irGainProfiles[7] = new IRGainProfiles();
 			this.irGainProfiles[8] = new IRGainProfiles();
-			this.zAxisProfiles = new ZAxisProfiles[this.totalPlayers];
+			this.zAxisProfiles = new ZAxisProfiles[totalPlayers];
 			this.zAxisProfiles[0] = new ZAxisProfiles();
 			this.zAxisProfiles[1] = new ZAxisProfiles();
 			this.zAxisProfiles[2] = new ZAxisProfiles();
@@ -592,7 +592,7 @@ namespace BranoLix_v2_Pro_Utility
 			this.zAxisProfiles[6] = new ZAxisProfiles();
 			this.zAxisProfiles[7] = new ZAxisProfiles();
 			this.zAxisProfiles[8] = new ZAxisProfiles();
-			this.calibrationProfiles = new CalibrationProfiles[this.totalPlayers];
+			this.calibrationProfiles = new CalibrationProfiles[totalPlayers];
 			this.calibrationProfiles[0] = new CalibrationProfiles();
 			this.calibrationProfiles[1] = new CalibrationProfiles();
 			this.calibrationProfiles[2] = new CalibrationProfiles();
@@ -602,7 +602,7 @@ namespace BranoLix_v2_Pro_Utility
 			this.calibrationProfiles[6] = new CalibrationProfiles();
 			this.calibrationProfiles[7] = new CalibrationProfiles();
 			this.calibrationProfiles[8] = new CalibrationProfiles();
-			this.recoilProfiles = new RecoilProfiles[this.totalPlayers];
+			this.recoilProfiles = new RecoilProfiles[totalPlayers];
 			this.recoilProfiles[0] = new RecoilProfiles();
 			this.recoilProfiles[1] = new RecoilProfiles();
 			this.recoilProfiles[2] = new RecoilProfiles();
@@ -612,7 +612,7 @@ namespace BranoLix_v2_Pro_Utility
 			this.recoilProfiles[6] = new RecoilProfiles();
 			this.recoilProfiles[7] = new RecoilProfiles();
 			this.recoilProfiles[8] = new RecoilProfiles();
-            this.forceFeedbackRecoilProfiles = new ForceFeedbackRecoilProfiles[this.totalPlayers];
+            this.forceFeedbackRecoilProfiles = new ForceFeedbackRecoilProfiles[totalPlayers];
             this.forceFeedbackRecoilProfiles[0] = new ForceFeedbackRecoilProfiles();
             this.forceFeedbackRecoilProfiles[1] = new ForceFeedbackRecoilProfiles();
             this.forceFeedbackRecoilProfiles[2] = new ForceFeedbackRecoilProfiles();
@@ -622,7 +622,7 @@ namespace BranoLix_v2_Pro_Utility
             this.forceFeedbackRecoilProfiles[6] = new ForceFeedbackRecoilProfiles();
             this.forceFeedbackRecoilProfiles[7] = new ForceFeedbackRecoilProfiles();
             this.forceFeedbackRecoilProfiles[8] = new ForceFeedbackRecoilProfiles();
-            this.forceFeedbackVibrateProfiles = new ForceFeedbackVibrateProfiles[this.totalPlayers];
+            this.forceFeedbackVibrateProfiles = new ForceFeedbackVibrateProfiles[totalPlayers];
             this.forceFeedbackVibrateProfiles[0] = new ForceFeedbackVibrateProfiles();
             this.forceFeedbackVibrateProfiles[1] = new ForceFeedbackVibrateProfiles();
             this.forceFeedbackVibrateProfiles[2] = new ForceFeedbackVibrateProfiles();
@@ -635,7 +635,7 @@ namespace BranoLix_v2_Pro_Utility
 
 			// Only slots 0 to 7 of colorProfiles receive an object here. Any slot from 8 upward
 			// stays null.
-			this.colorProfiles = new ColorProfiles[this.totalPlayers];
+			this.colorProfiles = new ColorProfiles[totalPlayers];
 			{
 				// Each colour profile is tied to one player's radio button on three tabs: gun
 				// configuration, force feedback and game hooks, in that order.

@@ -282,7 +282,7 @@ namespace BranoLix_v2_Pro_Utility
             {
                 this.hidDeviceManager.checkForDeviceChange(false);
 
-                removedPlayerDeviceHash = this.hidDeviceManager.getRemovedPlayerDevices();
+                removedPlayerDeviceHash = new HashSet<Players>(this.hidDeviceManager.getRemovedPlayerDevices());
                 // Distinct on a HashSet adds nothing; the point of the call is the List copy used
                 // for Contains and iteration below.
                 removedPlayerDeviceList = removedPlayerDeviceHash.Distinct().ToList();

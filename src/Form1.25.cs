@@ -3,8 +3,6 @@ using System.Management;
 using System.Windows.Forms;
 using System.Drawing;
 using BranoLix_v2_Pro_Utility.MameAutoConfigUtility;
-using BranoLix_v2_Pro_Utility.ShootSP;
-using IWshRuntimeLibrary;
 using Microsoft.VisualBasic;
 using Microsoft.Win32;
 using Microsoft.DirectX.DirectInput;

@@ -5,14 +5,7 @@ using Microsoft.Win32;
 
 using Microsoft.DirectX.DirectInput;
 
-using BranoLix_v2_Pro_Utility.JoystickUtility;
-using BranoLix_v2_Pro_Utility.MouseUtility;
-using BranoLix_v2_Pro_Utility.KeyboardUtility;
-using BranoLix_v2_Pro_Utility.General;
 using BranoLix_v2_Pro_Utility.MameAutoConfigUtility;
-using BranoLix_v2_Pro_Utility.Led;
-using BranoLix_v2_Pro_Utility.Folders;
-using BranoLix_v2_Pro_Utility.FileCopier;
 
 namespace BranoLix_v2_Pro_Utility
 {

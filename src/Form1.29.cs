@@ -8,9 +8,7 @@ using System.Security.AccessControl;
 using System.Management;
 using Microsoft.DirectX;
 using Microsoft.DirectX.DirectInput;
-using nforceRealtek;
 using BranoLix_v2_Pro_Utility.MameAutoConfigUtility;
-using BranoLix_v2_Pro_Utility.XinputControllers;
 
 namespace BranoLix_v2_Pro_Utility
 {

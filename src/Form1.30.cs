@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Media;
 using System.Management;
 
-using TeknoParrotUtilityWinForms;
 using BranoLix_v2_Pro_Utility.MameAutoConfigUtility;
 using BranoLix_v2_Pro_Utility;
 

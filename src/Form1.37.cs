@@ -8,8 +8,6 @@ using System.Management;
 using System.Xml.Serialization;
 using Microsoft.DirectX.DirectInput;
 using System.Diagnostics;
-using CrossPlatformUI;
-using System.Deployment.Application;
 using System.Linq;
 
 

@@ -1,5 +1,4 @@
 using BranoLix_v2_Pro_Utility.XInputWrapper;
-using INIFileMan;
 using Microsoft.DirectX.DirectInput;
 using Microsoft.VisualBasic;
 using System;
@@ -132,11 +131,11 @@ namespace BranoLix_v2_Pro_Utility
                     // Carries names from the previous pass onto a slot, but only when the same
                     // player number keeps the same wired or wireless kind. If a wired pad is
                     // swapped for a wireless one in the same slot, the slot starts with no names.
-                    if (this.xInputDevicesOrderedByPlayer != null)
+                    if (xInputDevicesOrderedByPlayer != null)
                     {
                         foreach (DeviceXInput deviceXInput5 in list4)
                         {
-                            foreach (DeviceXInput deviceXInput6 in this.xInputDevicesOrderedByPlayer)
+                            foreach (DeviceXInput deviceXInput6 in xInputDevicesOrderedByPlayer)
                             {
                                 if (deviceXInput6.xInputPlayer == deviceXInput5.xInputPlayer && deviceXInput6.xInputWireless == deviceXInput5.xInputWireless)
                                 {
@@ -152,7 +151,7 @@ namespace BranoLix_v2_Pro_Utility
                     }
                     // Stored before the HID matching so the partition into list12 and list13 below
                     // reads this pass's slots, even if the HID utility is missing.
-                    this.xInputDevicesOrderedByPlayer = list4;
+                    xInputDevicesOrderedByPlayer = list4;
                     // Without the HID utility no DirectInput devices are listed. The XInput slot
                     // data and the status controls are still refreshed from the empty lists.
                     if (HidDeviceFactory.getHidUtility() != null)
@@ -527,7 +526,7 @@ namespace BranoLix_v2_Pro_Utility
                     // wired slots.
                     List<DeviceXInput> list12 = new List<DeviceXInput>();
                     List<DeviceXInput> list13 = new List<DeviceXInput>();
-                    foreach (DeviceXInput deviceXInput7 in this.xInputDevicesOrderedByPlayer)
+                    foreach (DeviceXInput deviceXInput7 in xInputDevicesOrderedByPlayer)
                     {
                         if (deviceXInput7.xInputWireless)
                         {
@@ -657,13 +656,13 @@ namespace BranoLix_v2_Pro_Utility
                         int num6 = 0;
                         // num5 and num6 are the player counts of the stored wireless and wired
                         // mappings. They stay 0 when no model name has been saved for that kind.
-                        if (this.xInputWirelessPlayerEnumeration.XInputName != null)
+                        if (xInputWirelessPlayerEnumeration.XInputName != null)
                         {
-                            num5 = this.xInputWirelessPlayerEnumeration.dInputPlayerEnumeration.Count;
+                            num5 = xInputWirelessPlayerEnumeration.dInputPlayerEnumeration.Count;
                         }
-                        if (this.xInputWiredPlayerEnumeration.XInputName != null)
+                        if (xInputWiredPlayerEnumeration.XInputName != null)
                         {
-                            num6 = this.xInputWiredPlayerEnumeration.dInputPlayerEnumeration.Count;
+                            num6 = xInputWiredPlayerEnumeration.dInputPlayerEnumeration.Count;
                         }
                         if (num2 == 0)
                         {
@@ -715,14 +714,14 @@ namespace BranoLix_v2_Pro_Utility
                                 this.MappedWiredXIputTextBox.BackColor = Color.FromArgb(SystemColors.Window.ToArgb());
                             }
                         }
-                        else if ((list10.Count > 0 && this.xInputWirelessPlayerEnumeration.XInputName != null && this.xInputWirelessPlayerEnumeration.XInputName != list10[0]) || (list9.Count > 0 && this.xInputWiredPlayerEnumeration.XInputName != null && this.xInputWiredPlayerEnumeration.XInputName != list9[0]))
+                        else if ((list10.Count > 0 && xInputWirelessPlayerEnumeration.XInputName != null && xInputWirelessPlayerEnumeration.XInputName != list10[0]) || (list9.Count > 0 && xInputWiredPlayerEnumeration.XInputName != null && xInputWiredPlayerEnumeration.XInputName != list9[0]))
                         {
                             this.XInputMapAllControllersButton.Enabled = true;
                             this.XInputMapAllControllersButton.Text = "Remapping XInput is Required";
                             this.XInputMapAllControllersButton.BackColor = Color.Yellow;
                             this.totalXInputTextBox.BackColor = Color.Yellow;
                             flag2 = true;
-                            if (list10.Count > 0 && this.xInputWirelessPlayerEnumeration.XInputName != null && this.xInputWirelessPlayerEnumeration.XInputName != list10[0])
+                            if (list10.Count > 0 && xInputWirelessPlayerEnumeration.XInputName != null && xInputWirelessPlayerEnumeration.XInputName != list10[0])
                             {
                                 this.MappedWirelessXIputCountTextBox.BackColor = Color.Yellow;
                                 this.MappedWirelessXIputTextBox.BackColor = Color.Yellow;
@@ -732,7 +731,7 @@ namespace BranoLix_v2_Pro_Utility
                                 this.MappedWirelessXIputCountTextBox.BackColor = Color.FromArgb(SystemColors.Window.ToArgb());
                                 this.MappedWirelessXIputTextBox.BackColor = Color.FromArgb(SystemColors.Window.ToArgb());
                             }
-                            if (list9.Count > 0 && this.xInputWiredPlayerEnumeration.XInputName != null && this.xInputWiredPlayerEnumeration.XInputName != list9[0])
+                            if (list9.Count > 0 && xInputWiredPlayerEnumeration.XInputName != null && xInputWiredPlayerEnumeration.XInputName != list9[0])
                             {
                                 this.MappedWiredXIputCountTextBox.BackColor = Color.Yellow;
                                 this.MappedWiredXIputTextBox.BackColor = Color.Yellow;
@@ -762,26 +761,26 @@ namespace BranoLix_v2_Pro_Utility
                         this.XInputMapAllControllersButton.BackColor = Color.Red;
                         // Any mapping already in progress is stopped once the device mix makes
                         // mapping impossible.
-                        this.mapAllXInputControllers.CancelMapping();
+                        mapAllXInputControllers.CancelMapping();
                     }
                     // The mapped-name text boxes need both stored mappings and their player lists.
                     // If either is missing, everything resets to "Not Mapped" and empty names.
-                    if (this.xInputWirelessPlayerEnumeration != null && this.xInputWiredPlayerEnumeration != null && this.xInputWirelessPlayerEnumeration.dInputPlayerEnumeration != null && this.xInputWiredPlayerEnumeration.dInputPlayerEnumeration != null)
+                    if (xInputWirelessPlayerEnumeration != null && xInputWiredPlayerEnumeration != null && xInputWirelessPlayerEnumeration.dInputPlayerEnumeration != null && xInputWiredPlayerEnumeration.dInputPlayerEnumeration != null)
                     {
-                        if (this.xInputWirelessPlayerEnumeration.XInputName != null)
+                        if (xInputWirelessPlayerEnumeration.XInputName != null)
                         {
-                            this.MappedWirelessXIputTextBox.Text = this.xInputWirelessPlayerEnumeration.XInputName;
-                            this.MappedWirelessXIputCountTextBox.Text = this.xInputWirelessPlayerEnumeration.dInputPlayerEnumeration.Count.ToString();
+                            this.MappedWirelessXIputTextBox.Text = xInputWirelessPlayerEnumeration.XInputName;
+                            this.MappedWirelessXIputCountTextBox.Text = xInputWirelessPlayerEnumeration.dInputPlayerEnumeration.Count.ToString();
                         }
                         else
                         {
                             this.MappedWirelessXIputTextBox.Text = "Not Mapped";
                             this.MappedWirelessXIputCountTextBox.Text = "0";
                         }
-                        if (this.xInputWiredPlayerEnumeration.XInputName != null)
+                        if (xInputWiredPlayerEnumeration.XInputName != null)
                         {
-                            this.MappedWiredXIputTextBox.Text = this.xInputWiredPlayerEnumeration.XInputName;
-                            this.MappedWiredXIputCountTextBox.Text = this.xInputWiredPlayerEnumeration.dInputPlayerEnumeration.Count.ToString();
+                            this.MappedWiredXIputTextBox.Text = xInputWiredPlayerEnumeration.XInputName;
+                            this.MappedWiredXIputCountTextBox.Text = xInputWiredPlayerEnumeration.dInputPlayerEnumeration.Count.ToString();
                         }
                         else
                         {
@@ -794,13 +793,13 @@ namespace BranoLix_v2_Pro_Utility
                             int num8 = 0;
                             // Total number of mapped players across both kinds. It is passed to
                             // both adjustDInputPlayerEnumeration calls as the same value.
-                            int index = this.xInputWirelessPlayerEnumeration.dInputPlayerEnumeration.Count + this.xInputWiredPlayerEnumeration.dInputPlayerEnumeration.Count;
+                            int index = xInputWirelessPlayerEnumeration.dInputPlayerEnumeration.Count + xInputWiredPlayerEnumeration.dInputPlayerEnumeration.Count;
                             // Each returned entry is read by the position of a slot in list12 or
                             // list13. The returned list must have at least as many entries as that
                             // slot list. If it has fewer, the indexing throws and the outer catch
                             // ends the pass.
-                            List<int> list16 = this.adjustDInputPlayerEnumeration(this.xInputWirelessPlayerEnumeration, list12, this.xInputDevicesOrderedByPlayer, index);
-                            List<int> list17 = this.adjustDInputPlayerEnumeration(this.xInputWiredPlayerEnumeration, list13, this.xInputDevicesOrderedByPlayer, index);
+                            List<int> list16 = this.adjustDInputPlayerEnumeration(xInputWirelessPlayerEnumeration, list12, xInputDevicesOrderedByPlayer, index);
+                            List<int> list17 = this.adjustDInputPlayerEnumeration(xInputWiredPlayerEnumeration, list13, xInputDevicesOrderedByPlayer, index);
                             if (list16.Count > 0)
                             {
                                 foreach (DeviceXInput deviceXInput8 in list12)
@@ -1026,7 +1025,7 @@ namespace BranoLix_v2_Pro_Utility
                         this.xInputControllerNamePlayerFourLabel.ForeColor = Color.Black;
                         foreach (DeviceXInput deviceXInput12 in list12)
                         {
-                            if (deviceXInput12.deviceXInputControllerName != this.xInputWirelessPlayerEnumeration.XInputName)
+                            if (deviceXInput12.deviceXInputControllerName != xInputWirelessPlayerEnumeration.XInputName)
                             {
                                 if (deviceXInput12.xInputPlayer == 1)
                                 {
@@ -1048,7 +1047,7 @@ namespace BranoLix_v2_Pro_Utility
                         }
                         foreach (DeviceXInput deviceXInput13 in list13)
                         {
-                            if (deviceXInput13.deviceXInputControllerName != this.xInputWiredPlayerEnumeration.XInputName)
+                            if (deviceXInput13.deviceXInputControllerName != xInputWiredPlayerEnumeration.XInputName)
                             {
                                 if (deviceXInput13.xInputPlayer == 1)
                                 {

@@ -13,7 +13,7 @@ namespace BranoLix_v2_Pro_Utility {
     /// No explicit values, so the members are 0 to 3 in declaration order. Reordering or inserting
     /// changes the int each one casts to.
     /// </summary>
-    public enum RecoilModes : int { controls, realTimeGameOutput, realTimeControls, disableRecoil };
+    public enum RecoilModes : int { controls, realTimeGameOutput, realTimeControls, disableRecoil, off = disableRecoil, realTimeDisabled = disableRecoil };
 
     internal enum BroadcastDeviceType : uint {
         DBT_DEVTYPE_DEVICEINTERFACE = 5

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-namespace NorsaLin
+namespace BranoLix_v2_Pro_Utility
 {
     public class Mame
     {
