@@ -474,6 +474,10 @@ namespace BranoLix_v2_Pro_Utility
             // The short pauses around Abort give the splash thread time to start and then wind
             // down before the main form takes focus.
             Thread.Sleep(100);
+            // The splash closes on its own thread first: Mono leaves the window of an aborted
+            // thread on screen, and the abort of the ended thread then does nothing.
+            splashScreenForm.Invoke(new MethodInvoker(splashScreenForm.Close));
+            this.splashThread.Join();
             this.splashThread.Abort();
             Thread.Sleep(100);
         } //KillSplashScreen()

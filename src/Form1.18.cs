@@ -580,7 +580,9 @@ namespace BranoLix_v2_Pro_Utility
 		}
 
 		/// <summary>
-		/// Starts calibration on the first aimtrak only; if the player has none, nothing happens.
+		/// Opens the calibration assistant for the player's first aimtrak; if the player has none,
+		/// nothing happens. Its standard calibration starts the gun's own routine. Its easy
+		/// calibration takes each press of the player's gun, caught by raw input, as a shot.
 		/// </summary>
 		private void buttonAdvancedCalibration_Click(object sender, EventArgs e)
 		{
@@ -590,8 +592,13 @@ namespace BranoLix_v2_Pro_Utility
 
 			if (aimTraks.Count > 0)
 			{
-				IHidDevice aimTrak = aimTraks[0];
-				aimTrak.startCalibration();
+				CalibrationAssistantForm form = new CalibrationAssistantForm(hidDeviceManager, selectedPlayer);
+				form.StartPosition = FormStartPosition.Manual;
+				form.Location = new System.Drawing.Point((this.Location.X + 160), (this.Location.Y + 100));
+				rawInputCapture.startRawInputCapture(selectedPlayer);
+				rawInputCapture.setCalibrationAssistant(form);
+				form.ShowDialog();
+				rawInputCapture.setCalibrationAssistant(null);
 			}
 		}
 

@@ -4,9 +4,7 @@ using System.Collections.Generic; // IEnumerable
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Management;
-using static BranoLix_v2_Pro_Utility.HID;
 using Microsoft.DirectX.DirectInput;
-using static BranoLix_v2_Pro_Utility.KeyboardAPI;
 
 namespace BranoLix_v2_Pro_Utility {
     /// <summary>

@@ -240,27 +240,7 @@ namespace BranoLix_v2_Pro_Utility
         /// </summary>
         public void FindAllJoysticks()
         {
-            try
-            {
-                //Find all the GameControl devices that are attached.
-                DeviceList gameControllerList = Manager.GetDevices(DeviceClass.GameControl,
-                            EnumDevicesFlags.AttachedOnly);
-                //check that we have at least one device.
-                if (gameControllerList.Count > 0)
-                {
-                    foreach (DeviceInstance g in gameControllerList)
-                    {
-                        // Create a Joystick device.
-                        Device joystickDevice = new Device(g.InstanceGuid);
-                        // Set joystick cooperative level flags
-                        joystickDevice.SetCooperativeLevel(hWnd,
-                            CooperativeLevelFlags.NonExclusive | CooperativeLevelFlags.Background);
-                        joystickDevices.Add(joystickDevice);
-                    }
-                }
-            }
-            catch (Exception)
-            {}
+            joystickDevices.AddRange(new Joystick(hWnd).FindJoystickDevices());
         }
 
 
@@ -538,13 +518,7 @@ namespace BranoLix_v2_Pro_Utility
                 {
                     result = true;
 
-                    // Set joystick cooperative level flags
-                    device.SetCooperativeLevel(hWnd,
-                        CooperativeLevelFlags.NonExclusive | CooperativeLevelFlags.Background);
-                    // Set joystick data format
-                    device.SetDataFormat(DeviceDataFormat.Joystick);
-                    // Acquire the joystick
-                    device.Acquire();
+                    Joystick.AcquireDevice(device, hWnd);
 
                     UpdateStatus(device);
 
@@ -579,19 +553,7 @@ namespace BranoLix_v2_Pro_Utility
             Poll(device);
             extraAxis = state.GetSlider();
             pointOfView = state.GetPointOfView();
-            byte[] tempButtons = state.GetButtons();
-            // The array is rebuilt on every poll, so its length always follows what the device
-            // reports rather than the initial 128.
-            buttons = new bool[tempButtons.Length];
-
-            int index = 0;
-            foreach (byte tempButton in tempButtons)
-            {
-                // A button counts as pressed when the high bit of its state byte is set (value 128
-                // or more).
-                buttons[index] = tempButton >= 128;
-                index++;
-            }
+            buttons = Joystick.GetButtons(state);
 
 
             Xaxis = state.X;

@@ -133,7 +133,7 @@ namespace BranoLix_v2_Pro_Utility
                                             {
                                                 DeviceName = "Global Keyboard",
                                                 DeviceHandle = IntPtr.Zero,
-                                                DeviceType = DeviceManagement.GetDeviceType(RawInputDeviceType.KEYBOARD),
+                                                DeviceType = DeviceManagement.GetDeviceType(DeviceType.RimTypekeyboard),
                                                 Name = ("Fake Keyboard. Some keys (ZOOM, MUTE, VOLUMEUP, VOLUMEDOWN) are sent to rawinput with a handle of zero."),
                                                 Source = (count++).ToString(CultureInfo.InvariantCulture)
                                             };
@@ -168,7 +168,7 @@ namespace BranoLix_v2_Pro_Utility
 
                             //If the device is identified in the list as a keyboard, mouse or 
                             //a HID device then add it to the list
-                            if (rid.dwType == RawInputDeviceType.KEYBOARD || rid.dwType == RawInputDeviceType.HID || rid.dwType == RawInputDeviceType.MOUSE)
+                            if (rid.dwType == DeviceType.RimTypekeyboard || rid.dwType == DeviceType.RimTypeHid || rid.dwType == DeviceType.RimTypemouse)
                             {
                                 string deviceDescription = DeviceManagement.GetDeviceDescription(deviceName);
                                 KeyPressEvent keyPressEvent = new KeyPressEvent();
@@ -230,7 +230,7 @@ namespace BranoLix_v2_Pro_Utility
                             var deviceName = Marshal.PtrToStringAnsi(pData);
 
 
-                            if(rid.dwType == RawInputDeviceType.MOUSE)
+                            if(rid.dwType == DeviceType.RimTypemouse)
                             {
                                 DeviceEnumeration deviceEnumeration = new DeviceEnumeration();
                                 deviceEnumeration.deviceName = DeviceManagement.GetDeviceDescription(deviceName);

@@ -35,6 +35,8 @@ namespace BranoLix_v2_Pro_Utility
 
         private Joystick jstControlsView;
 
+        private CalibrationAssistantForm calibrationAssistantForm;
+
         /// <summary>
         /// Only events from the gun assigned to this player colour the mouse buttons; Unset matches
         /// no gun slot's player.
@@ -224,6 +226,15 @@ namespace BranoLix_v2_Pro_Utility
             this.joystick8ControlsButton = joystick8ControlsButton;
         }
 
+        /// <summary>
+        /// While an assistant is set, each press of the viewed player's gun is handed to it as a
+        /// calibration shot. Null ends that.
+        /// </summary>
+        public void setCalibrationAssistant(CalibrationAssistantForm calibrationAssistantForm)
+        {
+            this.calibrationAssistantForm = calibrationAssistantForm;
+        }
+
         public void setKeyboardCapture(TextBox KeyChangeTextBox, Button KeyChangeApplyButton, Panel KeyChangePanel, RadioButton EnterKeyPadRadioButton, RadioButton EnterKeyRadioButton)
         {
             this.KeyChangeTextBox = KeyChangeTextBox;
@@ -291,6 +302,10 @@ namespace BranoLix_v2_Pro_Utility
                     if (rawInputCaptureMouseControls.player.Equals(rawInputControlsViewPlayer))
                     {
                         controlsViewMouse(e, rawInputCaptureMouseControls);
+                        if (calibrationAssistantForm != null && e.KeyPressEvent.KeyPressState.Equals("MAKE"))
+                        {
+                            calibrationAssistantForm.buttonClick();
+                        }
                     }
                 }
             }

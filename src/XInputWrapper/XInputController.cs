@@ -45,6 +45,28 @@ namespace BranoLix_v2_Pro_Utility.XInputWrapper {
 
     #region Structures
     /// <summary>
+    /// Mirrors XINPUT_GAMEPAD in 12 bytes: the button bits, the triggers 0 to 255 and the
+    /// thumbstick axes -32768 to 32767.
+    /// </summary>
+    public struct XInputGamepad {
+        public ushort Buttons;
+        public byte LeftTrigger;
+        public byte RightTrigger;
+        public short ThumbLX;
+        public short ThumbLY;
+        public short ThumbRX;
+        public short ThumbRY;
+    }
+
+    /// <summary>
+    /// Mirrors XINPUT_STATE. The packet number changes whenever the gamepad state changes.
+    /// </summary>
+    public struct XInputState {
+        public uint PacketNumber;
+        public XInputGamepad Gamepad;
+    }
+
+    /// <summary>
     /// Mirrors XINPUT_CAPABILITIES: type and subtype bytes, 16-bit flags at 2, the gamepad at 4 and
     /// vibration at 16. This layout assumes XInputGamepad takes exactly 12 bytes.
     /// </summary>
