@@ -573,6 +573,7 @@ namespace BranoLix_v2_Pro_Utility
             this.XIputPlayerFourPanel.Name = "XIputPlayerFourPanel";
             this.XIputPlayerFourPanel.Size = new System.Drawing.Size(260, 67);
             this.XIputPlayerFourPanel.TabIndex = 26;
+            this.XIputPlayerFourPanel.Click += new System.EventHandler(this.xinputPlayerFourPropertiesButton_Click);
             // 
             // xInputControllerNamePlayerFourLabel
             // 
@@ -632,6 +633,7 @@ namespace BranoLix_v2_Pro_Utility
             this.XIputPlayerThreePanel.Name = "XIputPlayerThreePanel";
             this.XIputPlayerThreePanel.Size = new System.Drawing.Size(260, 67);
             this.XIputPlayerThreePanel.TabIndex = 25;
+            this.XIputPlayerThreePanel.Click += new System.EventHandler(this.xinputPlayerThreePropertiesButton_Click);
             // 
             // xInputControllerNamePlayerThreeLabel
             // 
@@ -693,6 +695,7 @@ namespace BranoLix_v2_Pro_Utility
             this.XIputPlayerTwoPanel.Name = "XIputPlayerTwoPanel";
             this.XIputPlayerTwoPanel.Size = new System.Drawing.Size(260, 67);
             this.XIputPlayerTwoPanel.TabIndex = 25;
+            this.XIputPlayerTwoPanel.Click += new System.EventHandler(this.xinputPlayerTwoPropertiesButton_Click);
             // 
             // xInputControllerNamePlayerTwoLabel
             // 
@@ -753,6 +756,7 @@ namespace BranoLix_v2_Pro_Utility
             this.XIputPlayerOnePanel.Name = "XIputPlayerOnePanel";
             this.XIputPlayerOnePanel.Size = new System.Drawing.Size(260, 67);
             this.XIputPlayerOnePanel.TabIndex = 24;
+            this.XIputPlayerOnePanel.Click += new System.EventHandler(this.xinputPlayerOnePropertiesButton_Click);
             // 
             // xInputControllerNamePlayerOneLabel
             // 

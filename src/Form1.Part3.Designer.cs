@@ -29,7 +29,6 @@ namespace BranoLix_v2_Pro_Utility
             this.CloseUtilityMenuItem});
             this.BranoLixcontextMenu.Name = "BranoLixcontextMenu";
             this.BranoLixcontextMenu.Size = new System.Drawing.Size(213, 98);
-            this.BranoLixcontextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.BranoLixcontextMenu_Opening);
             // 
             // OpenMenuItem
             // 

@@ -32,6 +32,12 @@ exedir=$(cd "${EXE_DIR:-$stubs/../src/bin/Debug/net48}" && pwd)
 prepare "$exedir"
 run=${RUN_DIR:-$exedir/run}
 mkdir -p "$run/registry" "$run/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/run"
+# the device descriptions Windows keeps for the simulated mouse and keyboard (the guns are named by the program)
+for dev in "vid_046d&pid_c077&mi_00:HID-compliant mouse" "vid_046d&pid_c31c&mi_00:HID Keyboard Device"; do
+    key="$run/registry/LocalMachine/system/currentcontrolset/enum/hid/${dev%%:*}/7&1a2b3c4d&0&0000"
+    mkdir -p "$key"
+    printf '<values>\n<value name="DeviceDesc"\ntype="string">%s</value>\n</values>\n' "${dev#*:}" > "$key/values.xml"
+done
 export MONO_IOMAP=all HOME="$run" MONO_REGISTRY_PATH="$run/registry"
 export WINSTUB_GUNS="${WINSTUB_GUNS-1}" WINSTUB_SOCKET="${WINSTUB_SOCKET:-$run/winstub.sock}"
 cd "$exedir"

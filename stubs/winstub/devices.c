@@ -2,7 +2,7 @@
  * PID 1601..1608 = player 1..8) with config, joystick and mouse interfaces and an optional Aim-Force One
  * board (VID 29A5, PID 0081..0088), each keeping its settings image; a keyboard, a mouse and XInput pads.
  * A device thread answers the reports written on CreateFile handles and serves the control socket
- * (WINSTUB_SOCKET, default $HOME/winstub.sock) whose line commands are listed in stubs/README-winstub.txt.
+ * (WINSTUB_SOCKET, default $HOME/winstub.sock) whose line commands stubs/wsctl.py lists and sends.
  * Guns at start: WINSTUB_GUNS, e.g. "1" or "1:af1,2" (player[:af1 board]); pads: WINSTUB_PADS (default 1). */
 #include "winstub.h"
 #include <ctype.h>

@@ -17,11 +17,16 @@ static const guid_t HID_CLASS = { 0x745a17a0, 0x74d3, 0x11d0, { 0xb6, 0xfe, 0x00
 static const guid_t MOUSE_CLASS = { 0x4d36e96f, 0xe325, 0x11ce, { 0xbf, 0xc1, 0x08, 0x00, 0x2b, 0xe1, 0x03, 0x18 } };
 static const char *iface_guid[3] = { "{4d1e55b2-f16f-11cf-88cb-001111000030}", "{378de44c-56ef-11d1-bc8c-00a0c91405dd}", "{884b96c3-56ef-11d1-bc8c-00a0c91405dd}" };
 
-/* "\\?\hid#vid_d209&pid_1601&mi_00#7&..&0&0000#{guid}"; raw = the upper-case form raw input names */
+/* "\\?\hid#vid_d209&pid_1601&mi_00#7&..&0&0000#{guid}"; raw = the upper-case form raw input names;
+ * gun MAXGUNS + k is pad k, whose HID interface is the XInput one (IG_) of a wired Xbox 360 pad */
 static void iface_path(int g, int kind, char *buf, int raw)
 {
     caps_t c;
     char inst[32];
+    if (g >= MAXGUNS) {
+        sprintf(buf, "\\\\?\\hid#vid_045e&pid_028e&ig_%02d#8&%08x&0&0000#%s", g - MAXGUNS, 0x3A4B5C00u + g, iface_guid[0]);
+        return;
+    }
     ws_iface(g, kind, &c);
     ws_instance(g, kind, inst, raw);
     sprintf(buf, raw ? "\\\\?\\HID#VID_%04X&PID_%04X&MI_%02d#%s#%s" : "\\\\?\\hid#vid_%04x&pid_%04x&mi_%02d#%s#%s", c.vid, c.pid, c.mi, inst,
@@ -158,6 +163,9 @@ void *SetupDiGetClassDevsA(const guid_t *cls, const char *enumerator, void *hwnd
         for (int k = 0; k < IF_COUNT; k++)
             if (ws_iface(g, k, &caps))
                 s->item[s->n++] = g << 8 | k;
+    for (int k = 0; s->interfaces && cls && !memcmp(cls, &HID_GUID, 16) && k < MAXPADS; k++)
+        if (ws_pads[k].connected)
+            s->item[s->n++] = (MAXGUNS + k) << 8;
     for (int dev = 1; !s->interfaces && dev < 0x100 * (MAXGUNS + 1); dev++)
         if (node(dev, id, hwid, desc, &c, &parent) && ((flags & 4) || (cls && !memcmp(cls, c, 16))))
             s->item[s->n++] = dev;
