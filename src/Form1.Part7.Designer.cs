@@ -368,6 +368,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideCalDelayComboBox
             // 
             this.GamesGunControlsOverrideCalDelayComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.GamesGunControlsOverrideCalDelayComboBox.Enabled = false;
             this.GamesGunControlsOverrideCalDelayComboBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.GamesGunControlsOverrideCalDelayComboBox.FormattingEnabled = true;
             this.GamesGunControlsOverrideCalDelayComboBox.Items.AddRange(new object[] {
@@ -388,6 +389,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideCalDelayLabel
             // 
             this.GamesGunControlsOverrideCalDelayLabel.AutoSize = true;
+            this.GamesGunControlsOverrideCalDelayLabel.Enabled = false;
             this.GamesGunControlsOverrideCalDelayLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.GamesGunControlsOverrideCalDelayLabel.Location = new System.Drawing.Point(53, 219);
             this.GamesGunControlsOverrideCalDelayLabel.Name = "GamesGunControlsOverrideCalDelayLabel";
@@ -398,6 +400,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideOffScreenLargeButtonComboBox
             // 
             this.GamesGunControlsOverrideOffScreenLargeButtonComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.GamesGunControlsOverrideOffScreenLargeButtonComboBox.Enabled = false;
             this.GamesGunControlsOverrideOffScreenLargeButtonComboBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.GamesGunControlsOverrideOffScreenLargeButtonComboBox.FormattingEnabled = true;
             this.GamesGunControlsOverrideOffScreenLargeButtonComboBox.Items.AddRange(new object[] {
@@ -421,6 +424,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideOffScreenSmallButtonComboBox
             // 
             this.GamesGunControlsOverrideOffScreenSmallButtonComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.GamesGunControlsOverrideOffScreenSmallButtonComboBox.Enabled = false;
             this.GamesGunControlsOverrideOffScreenSmallButtonComboBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.GamesGunControlsOverrideOffScreenSmallButtonComboBox.FormattingEnabled = true;
             this.GamesGunControlsOverrideOffScreenSmallButtonComboBox.Items.AddRange(new object[] {
@@ -444,6 +448,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideOffScreenLargeButtonCalCheckBox
             // 
             this.GamesGunControlsOverrideOffScreenLargeButtonCalCheckBox.AutoSize = true;
+            this.GamesGunControlsOverrideOffScreenLargeButtonCalCheckBox.Enabled = false;
             this.GamesGunControlsOverrideOffScreenLargeButtonCalCheckBox.Location = new System.Drawing.Point(292, 129);
             this.GamesGunControlsOverrideOffScreenLargeButtonCalCheckBox.Name = "GamesGunControlsOverrideOffScreenLargeButtonCalCheckBox";
             this.GamesGunControlsOverrideOffScreenLargeButtonCalCheckBox.Size = new System.Drawing.Size(15, 14);
@@ -454,6 +459,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideOffScreenSmallButtonCalCheckBox
             // 
             this.GamesGunControlsOverrideOffScreenSmallButtonCalCheckBox.AutoSize = true;
+            this.GamesGunControlsOverrideOffScreenSmallButtonCalCheckBox.Enabled = false;
             this.GamesGunControlsOverrideOffScreenSmallButtonCalCheckBox.Location = new System.Drawing.Point(292, 102);
             this.GamesGunControlsOverrideOffScreenSmallButtonCalCheckBox.Name = "GamesGunControlsOverrideOffScreenSmallButtonCalCheckBox";
             this.GamesGunControlsOverrideOffScreenSmallButtonCalCheckBox.Size = new System.Drawing.Size(15, 14);
@@ -464,6 +470,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideOnScreenLargeButtonCalCheckBox
             // 
             this.GamesGunControlsOverrideOnScreenLargeButtonCalCheckBox.AutoSize = true;
+            this.GamesGunControlsOverrideOnScreenLargeButtonCalCheckBox.Enabled = false;
             this.GamesGunControlsOverrideOnScreenLargeButtonCalCheckBox.Location = new System.Drawing.Point(178, 129);
             this.GamesGunControlsOverrideOnScreenLargeButtonCalCheckBox.Name = "GamesGunControlsOverrideOnScreenLargeButtonCalCheckBox";
             this.GamesGunControlsOverrideOnScreenLargeButtonCalCheckBox.Size = new System.Drawing.Size(15, 14);
@@ -474,6 +481,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideOnScreenSmallButtonCalCheckBox
             // 
             this.GamesGunControlsOverrideOnScreenSmallButtonCalCheckBox.AutoSize = true;
+            this.GamesGunControlsOverrideOnScreenSmallButtonCalCheckBox.Enabled = false;
             this.GamesGunControlsOverrideOnScreenSmallButtonCalCheckBox.Location = new System.Drawing.Point(178, 102);
             this.GamesGunControlsOverrideOnScreenSmallButtonCalCheckBox.Name = "GamesGunControlsOverrideOnScreenSmallButtonCalCheckBox";
             this.GamesGunControlsOverrideOnScreenSmallButtonCalCheckBox.Size = new System.Drawing.Size(15, 14);
@@ -484,6 +492,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideOffScreenCalLabel
             // 
             this.GamesGunControlsOverrideOffScreenCalLabel.AutoSize = true;
+            this.GamesGunControlsOverrideOffScreenCalLabel.Enabled = false;
             this.GamesGunControlsOverrideOffScreenCalLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.GamesGunControlsOverrideOffScreenCalLabel.Location = new System.Drawing.Point(282, 55);
             this.GamesGunControlsOverrideOffScreenCalLabel.Name = "GamesGunControlsOverrideOffScreenCalLabel";
@@ -494,6 +503,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideOnScreenCalLabel
             // 
             this.GamesGunControlsOverrideOnScreenCalLabel.AutoSize = true;
+            this.GamesGunControlsOverrideOnScreenCalLabel.Enabled = false;
             this.GamesGunControlsOverrideOnScreenCalLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.GamesGunControlsOverrideOnScreenCalLabel.Location = new System.Drawing.Point(168, 55);
             this.GamesGunControlsOverrideOnScreenCalLabel.Name = "GamesGunControlsOverrideOnScreenCalLabel";
@@ -504,6 +514,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideOffScreenTriggerCalCheckBox
             // 
             this.GamesGunControlsOverrideOffScreenTriggerCalCheckBox.AutoSize = true;
+            this.GamesGunControlsOverrideOffScreenTriggerCalCheckBox.Enabled = false;
             this.GamesGunControlsOverrideOffScreenTriggerCalCheckBox.Location = new System.Drawing.Point(292, 76);
             this.GamesGunControlsOverrideOffScreenTriggerCalCheckBox.Name = "GamesGunControlsOverrideOffScreenTriggerCalCheckBox";
             this.GamesGunControlsOverrideOffScreenTriggerCalCheckBox.Size = new System.Drawing.Size(15, 14);
@@ -514,6 +525,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideOnScreenTriggerCalCheckBox
             // 
             this.GamesGunControlsOverrideOnScreenTriggerCalCheckBox.AutoSize = true;
+            this.GamesGunControlsOverrideOnScreenTriggerCalCheckBox.Enabled = false;
             this.GamesGunControlsOverrideOnScreenTriggerCalCheckBox.Location = new System.Drawing.Point(178, 76);
             this.GamesGunControlsOverrideOnScreenTriggerCalCheckBox.Name = "GamesGunControlsOverrideOnScreenTriggerCalCheckBox";
             this.GamesGunControlsOverrideOnScreenTriggerCalCheckBox.Size = new System.Drawing.Size(15, 14);
@@ -524,6 +536,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideOffScreenLabel
             // 
             this.GamesGunControlsOverrideOffScreenLabel.AutoSize = true;
+            this.GamesGunControlsOverrideOffScreenLabel.Enabled = false;
             this.GamesGunControlsOverrideOffScreenLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.GamesGunControlsOverrideOffScreenLabel.Location = new System.Drawing.Point(203, 55);
             this.GamesGunControlsOverrideOffScreenLabel.Name = "GamesGunControlsOverrideOffScreenLabel";
@@ -534,6 +547,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideOffScreenTriggerComboBox
             // 
             this.GamesGunControlsOverrideOffScreenTriggerComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.GamesGunControlsOverrideOffScreenTriggerComboBox.Enabled = false;
             this.GamesGunControlsOverrideOffScreenTriggerComboBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.GamesGunControlsOverrideOffScreenTriggerComboBox.FormattingEnabled = true;
             this.GamesGunControlsOverrideOffScreenTriggerComboBox.Items.AddRange(new object[] {
@@ -556,6 +570,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideOnScreenLabel
             // 
             this.GamesGunControlsOverrideOnScreenLabel.AutoSize = true;
+            this.GamesGunControlsOverrideOnScreenLabel.Enabled = false;
             this.GamesGunControlsOverrideOnScreenLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.GamesGunControlsOverrideOnScreenLabel.Location = new System.Drawing.Point(87, 55);
             this.GamesGunControlsOverrideOnScreenLabel.Name = "GamesGunControlsOverrideOnScreenLabel";
@@ -566,6 +581,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideTrackingLabel
             // 
             this.GamesGunControlsOverrideTrackingLabel.AutoSize = true;
+            this.GamesGunControlsOverrideTrackingLabel.Enabled = false;
             this.GamesGunControlsOverrideTrackingLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.GamesGunControlsOverrideTrackingLabel.Location = new System.Drawing.Point(52, 191);
             this.GamesGunControlsOverrideTrackingLabel.Name = "GamesGunControlsOverrideTrackingLabel";
@@ -576,6 +592,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideTrackingComboBox
             // 
             this.GamesGunControlsOverrideTrackingComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.GamesGunControlsOverrideTrackingComboBox.Enabled = false;
             this.GamesGunControlsOverrideTrackingComboBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.GamesGunControlsOverrideTrackingComboBox.FormattingEnabled = true;
             this.GamesGunControlsOverrideTrackingComboBox.Items.AddRange(new object[] {
@@ -590,6 +607,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideLargeButtonLabel
             // 
             this.GamesGunControlsOverrideLargeButtonLabel.AutoSize = true;
+            this.GamesGunControlsOverrideLargeButtonLabel.Enabled = false;
             this.GamesGunControlsOverrideLargeButtonLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.GamesGunControlsOverrideLargeButtonLabel.Location = new System.Drawing.Point(5, 127);
             this.GamesGunControlsOverrideLargeButtonLabel.Name = "GamesGunControlsOverrideLargeButtonLabel";
@@ -600,6 +618,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideSmallButtonLabel
             // 
             this.GamesGunControlsOverrideSmallButtonLabel.AutoSize = true;
+            this.GamesGunControlsOverrideSmallButtonLabel.Enabled = false;
             this.GamesGunControlsOverrideSmallButtonLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.GamesGunControlsOverrideSmallButtonLabel.Location = new System.Drawing.Point(5, 100);
             this.GamesGunControlsOverrideSmallButtonLabel.Name = "GamesGunControlsOverrideSmallButtonLabel";
@@ -610,6 +629,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideOnScreenLargeButtonComboBox
             // 
             this.GamesGunControlsOverrideOnScreenLargeButtonComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.GamesGunControlsOverrideOnScreenLargeButtonComboBox.Enabled = false;
             this.GamesGunControlsOverrideOnScreenLargeButtonComboBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.GamesGunControlsOverrideOnScreenLargeButtonComboBox.FormattingEnabled = true;
             this.GamesGunControlsOverrideOnScreenLargeButtonComboBox.Items.AddRange(new object[] {
@@ -633,6 +653,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideTriggerLabel
             // 
             this.GamesGunControlsOverrideTriggerLabel.AutoSize = true;
+            this.GamesGunControlsOverrideTriggerLabel.Enabled = false;
             this.GamesGunControlsOverrideTriggerLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.GamesGunControlsOverrideTriggerLabel.Location = new System.Drawing.Point(5, 74);
             this.GamesGunControlsOverrideTriggerLabel.Name = "GamesGunControlsOverrideTriggerLabel";
@@ -643,6 +664,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideOnScreenSmallButtonComboBox
             // 
             this.GamesGunControlsOverrideOnScreenSmallButtonComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.GamesGunControlsOverrideOnScreenSmallButtonComboBox.Enabled = false;
             this.GamesGunControlsOverrideOnScreenSmallButtonComboBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.GamesGunControlsOverrideOnScreenSmallButtonComboBox.FormattingEnabled = true;
             this.GamesGunControlsOverrideOnScreenSmallButtonComboBox.Items.AddRange(new object[] {
@@ -666,6 +688,7 @@ namespace BranoLix_v2_Pro_Utility
             // GamesGunControlsOverrideOnScreenTriggerComboBox
             // 
             this.GamesGunControlsOverrideOnScreenTriggerComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.GamesGunControlsOverrideOnScreenTriggerComboBox.Enabled = false;
             this.GamesGunControlsOverrideOnScreenTriggerComboBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.GamesGunControlsOverrideOnScreenTriggerComboBox.FormattingEnabled = true;
             this.GamesGunControlsOverrideOnScreenTriggerComboBox.Items.AddRange(new object[] {

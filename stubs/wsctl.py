@@ -14,9 +14,10 @@ Commands (G = gun number as "plug" replied, guns from WINSTUB_GUNS are 1, 2, ...
   pad N plug|unplug         pad N press|release B (a b x y lb rb back start lthumb rthumb up down left right)
   pad N axis lx|ly|rx|ry|lt|rt V        pad N state (-> connected, buttons, axes, rumble motors)
   mame start ROM | mame out NAME VALUE | mame stop   a MAME game starting, changing an output, stopping
-  state G                   what gun G holds and received: player, plugged, board, eeprom (40 bytes hex),
-                            board_eeprom (20), recoil (0x5C pulses), board_recoil (reports on the board's recoil
-                            interface) and the last one, rumbles and the last, offscreen_out, calibrating, buttons"""
+  state G                   what gun G holds and received: player, board_player, plugged, board, eeprom (40
+                            bytes hex), board_eeprom (20), recoil (0x5C pulses), board_recoil (reports on the
+                            board's recoil interface) and the last one, rumbles and the last, offscreen_out,
+                            calibrating, buttons"""
 import os, socket, sys
 
 path = os.environ.get("WINSTUB_SOCKET") or os.path.join(os.environ.get("HOME", "/tmp"), "winstub.sock")

@@ -34,7 +34,6 @@ typedef struct { int fd, len; char buf[512]; } client_t;
 static client_t clients[8];
 static int listen_fd = -1, wake[2];
 static long replug_at[MAXGUNS];   /* ms time at which a re-enumerating gun comes back, 0 = none */
-static int replug_player[MAXGUNS];
 typedef struct { intptr_t hwnd, wp, lp; int msg; } post_t;
 static post_t posts[64];
 static int nposts;
@@ -63,7 +62,7 @@ int ws_iface(int g, int kind, caps_t *c)
     if (g < 0 || g >= MAXGUNS || !gun->used || !gun->plugged || kind < 0 || kind >= IF_COUNT || (kind >= IF_BCFG && !gun->board))
         return 0;
     *c = tab[kind];
-    c->pid += gun->player;
+    c->pid += kind >= IF_BCFG ? gun->board_player : gun->player;
     return 1;
 }
 
@@ -106,7 +105,7 @@ int ws_mono_devnull(void)
     return r ? (int)*(intptr_t *)mono_object_unbox(r) : -1;
 }
 
-/* runs on the device thread with no lock held: posts queued messages; hwnd 0 = every open form */
+/* runs on the Mono worker with no lock held: posts the queued messages; hwnd 0 = every open form */
 static void flush_posts(void)
 {
     static MonoMethod *post, *forms, *count, *item, *handle;
@@ -213,14 +212,13 @@ static void reply(chan_t *c, const uint8_t *d, int reports)
 }
 
 /* ---- gun behaviour ---- */
-static void unplug(int g, long back_in_ms, int player)
+static void unplug(int g, long back_in_ms)
 {
     for (int i = 0; i < 64; i++)
         if (chans[i].dev && chans[i].g == g)
             close_chan(&chans[i]);
     ws_guns[g].plugged = 0;
     replug_at[g] = back_in_ms ? now_ms() + back_in_ms : 0;
-    replug_player[g] = player;
     ws_devchange();
 }
 
@@ -282,10 +280,11 @@ static void gun_report(chan_t *c, const uint8_t *r, int len)
     else if (r[1] == 0x50) {
         c->wr_left = size / 4 - (c->kind == IF_CFG);
         c->wr_pos = c->kind == IF_CFG ? 4 : 0;
-    } else if (r[1] >= 0x51 && r[1] <= 0x58) {
+    } else if (r[1] >= 0x51 && r[1] <= 0x58) {   /* re-enumerates under the new PID */
+        *(c->kind == IF_CFG ? &gun->player : &gun->board_player) = r[1] - 0x50;
         if (c->kind == IF_BCFG)
             gun->bee[16] = r[1] - 0x50;
-        unplug(c->g, 700, r[1] - 0x50);   /* re-enumerates under the new PID */
+        unplug(c->g, 700);
     } else if (r[1] == 0x59 && c->kind == IF_CFG) {
         coordinates(gun, buf);
         reply(c, buf, 8);
@@ -293,14 +292,10 @@ static void gun_report(chan_t *c, const uint8_t *r, int len)
         gun->calibrating = 1;
     else if (r[1] == 0x5C && c->kind == IF_CFG)
         gun->recoil++;
-    else if (r[1] == 0x80 && c->kind == IF_BCFG) {
-        c->hs_left = 4;
-        c->hs_reply = 4;
-    } else if (r[1] == 0x81 && c->kind == IF_BCFG) {
-        c->hs_left = 2;
-        c->hs_reply = 2;
-    } else if (r[1] == 0xFF)
-        unplug(c->g, 0, gun->player);   /* firmware mode: gone until plugged again */
+    else if ((r[1] == 0x80 || r[1] == 0x81) && c->kind == IF_BCFG)   /* two IVs, or a challenge, follow */
+        c->hs_left = c->hs_reply = r[1] == 0x80 ? 4 : 2;
+    else if (r[1] == 0xFF)
+        unplug(c->g, 0);   /* firmware mode: gone until plugged again */
 }
 
 static void status_tick(void)
@@ -358,7 +353,7 @@ static void gun_defaults(gun_t *gun, int player, int board)
     memcpy(gun->bee, bee, 20);
     gun->bee[16] = player;
     gun->used = gun->plugged = gun->onscreen = 1;
-    gun->player = player;
+    gun->player = gun->board_player = player;
     gun->board = board;
     gun->x = gun->y = 32767;
 }
@@ -464,7 +459,7 @@ static void command(char *line, char *out)
         if (g >= 0)
             sprintf(out, "ok %d", g + 1);
     } else if (!strcmp(w[0], "unplug") && gun) {
-        unplug(g, 0, gun->player);
+        unplug(g, 0);
         strcpy(out, "ok");
     } else if (!strcmp(w[0], "aim") && gun && n >= 3) {
         gun->onscreen = strcmp(w[2], "off") != 0;
@@ -509,8 +504,8 @@ static void command(char *line, char *out)
         char e[81], b[41];
         hex(e, gun->ee, 40);
         hex(b, gun->bee, 20);
-        sprintf(out, "ok player=%d plugged=%d board=%d eeprom=%s board_eeprom=%s recoil=%d board_recoil=%d board_recoil_last=%d "
-            "rumbles=%d rumble_last=%04x offscreen_out=%d calibrating=%d buttons=%d joybuttons=%d", gun->player, gun->plugged,
+        sprintf(out, "ok player=%d board_player=%d plugged=%d board=%d eeprom=%s board_eeprom=%s recoil=%d board_recoil=%d board_recoil_last=%d "
+            "rumbles=%d rumble_last=%04x offscreen_out=%d calibrating=%d buttons=%d joybuttons=%d", gun->player, gun->board_player, gun->plugged,
             gun->board, e, b, gun->recoil, gun->board_recoil, gun->board_recoil_last, gun->rumbles, gun->rumble_last,
             gun->offscreen_out, gun->calibrating, gun->buttons, gun->joybuttons);
     }
@@ -604,7 +599,6 @@ static void *device_thread(void *arg)
         for (int g = 0; g < MAXGUNS; g++)
             if (replug_at[g] && now_ms() >= replug_at[g]) {
                 replug_at[g] = 0;
-                ws_guns[g].player = replug_player[g];
                 ws_guns[g].plugged = 1;
                 ws_devchange();
             }

@@ -12,7 +12,7 @@ enum { IF_CFG, IF_JOY, IF_MOUSE, IF_BCFG, IF_BRECOIL, IF_BSTATUS, IF_BRUMBLE, IF
 enum { BT_TRIGGER, BT_SMALL, BT_LARGE, BT_PEDAL };
 
 typedef struct {
-    int used, plugged, board, player;
+    int used, plugged, board, player, board_player;
     uint8_t ee[40], bee[20];                  /* gun and board settings images */
     int x, y, onscreen, buttons, joybuttons;  /* aim 0..65535, pressed gun buttons, joystick buttons */
     int recoil, calibrating, board_recoil, board_recoil_last, rumbles, rumble_last, offscreen_out;
