@@ -10,10 +10,9 @@ else
     dotnet build tests/BranoLix_v2_Pro_Utility.Tests.csproj -nologo -v q
     out=tests/bin/Debug/net48
 fi
-sh stubs/run.sh --prepare "$out"
 runner=$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 run=$(mktemp -d)
-mkdir -p "$run/registry" "$run/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/run"
+RUN_DIR=$run sh stubs/run.sh --prepare "$out"
 export MONO_IOMAP=all HOME="$run" MONO_REGISTRY_PATH="$run/registry" WINSTUB_SOCKET="$run/winstub.sock"
 export WINSTUB_GUNS="1:af1" WINSTUB_CTL="$PWD/stubs/wsctl.py"
 xvfb-run -a mono "$runner" "$out/BranoLix_v2_Pro_Utility.Tests.dll" -noshadow -parallel none "$@"
