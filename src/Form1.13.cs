@@ -257,12 +257,12 @@ namespace BranoLix_v2_Pro_Utility
                                 DeviceAimForceOneSettingsDTO eepromSettings = (DeviceAimForceOneSettingsDTO)hidDevice2.getEepromSettings();
                                 if ((eepromSettings != null) && (eepromSettings.getForceFeedbackGeneralProfileDTO() != null))
                                 {
-                                    byte playerNumber = (byte)currentPlayer;
+                                    byte playerNumber = (byte)selectedPlayer;
                                     if (playerNumber != eepromSettings.getForceFeedbackGeneralProfileDTO().player)
                                     {
                                         eepromSettings.getForceFeedbackGeneralProfileDTO().player = playerNumber;
                                         hidDevice2.setEepromSettings(eepromSettings);
-                                        setAppliedValues(currentPlayer);
+                                        setAppliedValues(selectedPlayer);
                                     }
                                 }
                             }

@@ -526,7 +526,9 @@ namespace BranoLix_v2_Pro_Utility
             try
             {
                 string line = string.Empty;
-                using (StreamReader r = new StreamReader(utilitySettingsPath))
+                // The file is read whole first: ticking the box below saves it again, which must
+                // not cut the file while it is still being read.
+                using (StringReader r = new StringReader(File.ReadAllText(utilitySettingsPath)))
                 {
                     while ((line = r.ReadLine()) != null)
                     {

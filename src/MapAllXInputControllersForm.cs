@@ -329,7 +329,7 @@ namespace BranoLix_v2_Pro_Utility
         private void cancelXInputMappingButton_Click(object sender, EventArgs e)
         {
             restartMapping();
-            Hide();
+            Close();
         }
 
         private void saveXInputMappingButton_Click(object sender, EventArgs e)
@@ -364,9 +364,9 @@ namespace BranoLix_v2_Pro_Utility
                     mappedDInputOrder.Add(dInputPlayerFour);
                     dInputPlayerFour.directXDevice.Poll();
                 }
-                // Hidden rather than closed, so the instance and mappedDInputOrder stay readable
-                // afterwards.
-                Hide();
+                // Closing a modal dialog only hides it, so the instance and mappedDInputOrder stay
+                // readable afterwards; Mono re-enables the main window only when a dialog closes.
+                Close();
             }
             catch (Exception exception)
             {

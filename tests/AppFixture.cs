@@ -33,8 +33,15 @@ namespace BranoLix_v2_Pro_Utility.Tests
             WaitFor(() => Get<bool>("programLoadingComplete"), 60000);
         }
 
+        /// <summary>
+        /// Ends the program the way its process exit does (OnProcessExit), on its UI thread, so that
+        /// the runner's own exit finds nothing left to do.
+        /// </summary>
         public void Dispose()
         {
+            EventHandler onExit = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Form, "OnProcessExit");
+            AppDomain.CurrentDomain.ProcessExit -= onExit;
+            Ui(() => onExit(null, EventArgs.Empty));
         }
 
         public T Ui<T>(Func<T> f)

@@ -105,6 +105,15 @@ int ws_mono_devnull(void)
     return r ? (int)*(intptr_t *)mono_object_unbox(r) : -1;
 }
 
+static void add_domain(MonoDomain *domain, void *list)
+{
+    for (int i = 0; i < 8; i++)
+        if (!((MonoDomain **)list)[i]) {
+            ((MonoDomain **)list)[i] = domain;
+            return;
+        }
+}
+
 /* runs on the Mono worker with no lock held: posts the queued messages; hwnd 0 = every open form */
 static void flush_posts(void)
 {
@@ -130,20 +139,26 @@ static void flush_posts(void)
     }
     for (int i = 0; i < n; i++) {
         void *args[4] = { &q[i].hwnd, &q[i].msg, &q[i].wp, &q[i].lp };
-        if (q[i].hwnd) {
-            call(post, NULL, args);
-            continue;
-        }
-        MonoObject *all = call(forms, NULL, NULL), *c = all ? call(count, all, NULL) : NULL;
-        for (int f = 0; c && f < *(int *)mono_object_unbox(c); f++) {
-            void *fa[1] = { &f };
-            MonoObject *form = call(item, all, fa), *h = form ? call(handle, form, NULL) : NULL;
-            if (h) {
-                intptr_t hwnd = *(intptr_t *)mono_object_unbox(h);
-                void *pa[4] = { &hwnd, &q[i].msg, &q[i].wp, &q[i].lp };
-                call(post, NULL, pa);
+        MonoDomain *doms[9] = { 0 };
+        mono_domain_foreach(add_domain, doms);   /* the forms may live in another domain, e.g. a test host's */
+        for (int d = 0; doms[d]; d++) {
+            mono_domain_set(doms[d], 0);
+            if (q[i].hwnd) {   /* only the domain that made the window knows its handle */
+                call(post, NULL, args);
+                continue;
+            }
+            MonoObject *all = call(forms, NULL, NULL), *c = all ? call(count, all, NULL) : NULL;
+            for (int f = 0; c && f < *(int *)mono_object_unbox(c); f++) {
+                void *fa[1] = { &f };
+                MonoObject *form = call(item, all, fa), *h = form ? call(handle, form, NULL) : NULL;
+                if (h) {
+                    intptr_t hwnd = *(intptr_t *)mono_object_unbox(h);
+                    void *pa[4] = { &hwnd, &q[i].msg, &q[i].wp, &q[i].lp };
+                    call(post, NULL, pa);
+                }
             }
         }
+        mono_domain_set(mono_get_root_domain(), 0);
     }
 }
 
@@ -212,10 +227,10 @@ static void reply(chan_t *c, const uint8_t *d, int reports)
 }
 
 /* ---- gun behaviour ---- */
-static void unplug(int g, long back_in_ms)
+static void unplug(int g, long back_in_ms, int board)   /* board: close only the board's (1) or the gun's (0) handles, -1 both */
 {
     for (int i = 0; i < 64; i++)
-        if (chans[i].dev && chans[i].g == g)
+        if (chans[i].dev && chans[i].g == g && (board < 0 || (chans[i].kind >= IF_BCFG) == board))
             close_chan(&chans[i]);
     ws_guns[g].plugged = 0;
     replug_at[g] = back_in_ms ? now_ms() + back_in_ms : 0;
@@ -284,7 +299,7 @@ static void gun_report(chan_t *c, const uint8_t *r, int len)
         *(c->kind == IF_CFG ? &gun->player : &gun->board_player) = r[1] - 0x50;
         if (c->kind == IF_BCFG)
             gun->bee[16] = r[1] - 0x50;
-        unplug(c->g, 700);
+        unplug(c->g, 700, c->kind == IF_BCFG);
     } else if (r[1] == 0x59 && c->kind == IF_CFG) {
         coordinates(gun, buf);
         reply(c, buf, 8);
@@ -295,7 +310,7 @@ static void gun_report(chan_t *c, const uint8_t *r, int len)
     else if ((r[1] == 0x80 || r[1] == 0x81) && c->kind == IF_BCFG)   /* two IVs, or a challenge, follow */
         c->hs_left = c->hs_reply = r[1] == 0x80 ? 4 : 2;
     else if (r[1] == 0xFF)
-        unplug(c->g, 0);   /* firmware mode: gone until plugged again */
+        unplug(c->g, 0, -1);   /* firmware mode: gone until plugged again */
 }
 
 static void status_tick(void)
@@ -459,7 +474,7 @@ static void command(char *line, char *out)
         if (g >= 0)
             sprintf(out, "ok %d", g + 1);
     } else if (!strcmp(w[0], "unplug") && gun) {
-        unplug(g, 0);
+        unplug(g, 0, -1);
         strcpy(out, "ok");
     } else if (!strcmp(w[0], "aim") && gun && n >= 3) {
         gun->onscreen = strcmp(w[2], "off") != 0;

@@ -1,0 +1,239 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BranoLix_v2_Pro_Utility.Tests
+{
+    /// <summary>Light Guns tab: live views, raw data, calibration (jobs 13 to 17) and raw key decoding.</summary>
+    [Collection("App")]
+    public class ViewsTests
+    {
+        private readonly AppFixture app;
+
+        public ViewsTests(AppFixture app)
+        {
+            this.app = app;
+        }
+
+        private T F<T>(string name)
+        {
+            return this.app.Get<T>(name);
+        }
+
+        [Fact]
+        public void ControlsViewLightsTheButtonsTheGunPresses()
+        {
+            this.app.Ui(() => F<RadioButton>("radioButtonControlsView1").Checked = true);
+            try
+            {
+                RawInputCaptureMouseControls slot = AppFixture.Get<RawInputCaptureMouseControls[]>(F<RawInputCapture>("rawInputCapture"), "rawInputCaptureMouseControls")[0];
+                // The trigger is the gun's left mouse button: a MAKE event lights it and fills player one's slot.
+                AppFixture.Ws("press 1 trigger");
+                this.app.WaitFor(() => F<Button>("mouseLeftControlsButton").BackColor == Color.Green && slot.buttons[0]);
+                AppFixture.Ws("release 1 trigger");
+                this.app.WaitFor(() => F<Button>("mouseLeftControlsButton").BackColor == Color.WhiteSmoke && !slot.buttons[0]);
+                // The pedal is joystick button 5, read through DirectInput when its raw HID report comes.
+                AppFixture.Ws("press 1 pedal");
+                this.app.WaitFor(() => F<Button>("joystick5ControlsButton").BackColor == Color.Green);
+                AppFixture.Ws("release 1 pedal");
+                this.app.WaitFor(() => F<Button>("joystick5ControlsButton").BackColor == Color.WhiteSmoke);
+            }
+            finally
+            {
+                this.app.Ui(() => F<RadioButton>("radioButtonGunView1").Checked = true);
+            }
+        }
+
+        [Fact]
+        public void SensorViewDrawsTheAimedPoint()
+        {
+            // Aim 16384,16384 is raw 255,255: drawn mirrored at 209,55 as a red cross 10 px wide.
+            AppFixture.Ws("aim 1 16384 16384");
+            this.app.Ui(() => F<RadioButton>("radioButtonSensorView1").Checked = true);
+            try
+            {
+                this.app.WaitFor(() =>
+                {
+                    Bitmap image = F<PictureBox>("pictureBoxSensorView1").Image as Bitmap;
+                    return image != null && image.GetPixel(214, 60).ToArgb() == Color.Red.ToArgb();
+                });
+            }
+            finally
+            {
+                this.app.Ui(() => F<RadioButton>("radioButtonGunView1").Checked = true);
+                AppFixture.Ws("aim 1 32767 32767");
+                this.app.WaitFor(() => !CoordinatesWorker._running);
+            }
+        }
+
+        [Fact]
+        public void RawDataTabShowsTheAimAndPointingOffScreen()
+        {
+            // The off-screen message compares with the first reading of the program's run: start as a fresh run would.
+            CoordinatesWorker.outOfBounds = -1;
+            AppFixture.Ws("aim 1 off");
+            TabControl tabs = F<TabControl>("tabControlGunConfiguration");
+            this.app.Ui(() => tabs.SelectedTab = F<TabPage>("tabRawData"));
+            try
+            {
+                this.app.WaitFor(() => F<TextBox>("textBoxRawDataCoordinateX").Text == "XXXX" && F<TextBox>("textBoxRawDataCalStatus").Text == "Pointing Off Screen");
+                // 16384 and 49151 of 65535 are 255 and 766 of the sensor's 0..1022.
+                AppFixture.Ws("aim 1 16384 49151");
+                this.app.WaitFor(() => F<TextBox>("textBoxRawDataCoordinateX").Text == "255" && F<TextBox>("textBoxRawDataCoordinateY").Text == "766" && F<TextBox>("textBoxRawDataCalStatus").Text == "");
+            }
+            finally
+            {
+                this.app.Ui(() => tabs.SelectedTab = F<TabPage>("tabControls"));
+                AppFixture.Ws("aim 1 32767 32767");
+                this.app.WaitFor(() => !CoordinatesWorker._running);
+            }
+        }
+
+        [Fact]
+        public void CalibrationRefreshShowsTheGunsEeprom()
+        {
+            byte[] ee = TestForms.Eeprom(1);
+            this.app.Ui(() => F<TabControl>("tabControlGunConfiguration").SelectedTab = F<TabPage>("tabCalibration"));
+            string[] boxes = { "textBoxRawDataCalTLX", "textBoxRawDataCalTLY", "textBoxRawDataCalTRX", "textBoxRawDataCalTRY", "textBoxRawDataCalBM" };
+            this.app.Ui(() =>
+            {
+                foreach (string box in boxes)
+                {
+                    F<TextBox>(box).Text = "";
+                }
+                F<Button>("buttonCalibrationRefresh").PerformClick();
+            });
+            for (int i = 0; i < boxes.Length; i++)
+            {
+                Assert.Equal((ee[28 + 2 * i] << 8 | ee[29 + 2 * i]).ToString(), this.app.Ui(() => F<TextBox>(boxes[i]).Text));
+            }
+            Assert.Equal(ee[39].ToString(), this.app.Ui(() => F<TextBox>("textBoxRawDataCalUnk2").Text));
+        }
+
+        [Fact]
+        public void StandardCalibrationStartsTheGunsRoutine()
+        {
+            this.app.Ui(() => F<TabControl>("tabControlGunConfiguration").SelectedTab = F<TabPage>("tabCalibration"));
+            CalibrationAssistantForm assistant = TestForms.Open<CalibrationAssistantForm>(this.app, () => F<Button>("buttonAdvancedCalibration").PerformClick());
+            this.app.Ui(() =>
+            {
+                AppFixture.Get<RadioButton>(assistant, "traditionalCalibrationRadioButton").PerformClick();
+                AppFixture.Get<Button>(assistant, "CalibrationButton").PerformClick();
+            });
+            Assert.Contains("calibrating=1", AppFixture.Ws("state 1"));
+            this.app.Ui(() => AppFixture.Get<Button>(assistant, "closeButton").PerformClick());
+            this.app.WaitFor(() => !assistant.Visible);
+        }
+
+        [Fact]
+        public void EasyCalibrationWritesTheThreeShotsToTheGun()
+        {
+            DeviceSettingsDTO saved = TestForms.Save(this.app);
+            string before = TestForms.EepromHex(1);
+            this.app.Ui(() => F<TabControl>("tabControlGunConfiguration").SelectedTab = F<TabPage>("tabCalibration"));
+            CalibrationAssistantForm assistant = TestForms.Open<CalibrationAssistantForm>(this.app, () => F<Button>("buttonAdvancedCalibration").PerformClick());
+            FullScreenCalibrationForm full = TestForms.Open<FullScreenCalibrationForm>(this.app, () => AppFixture.Get<Button>(assistant, "CalibrationButton").PerformClick());
+            try
+            {
+                // FormState: the calibration window covers the whole screen.
+                Assert.Equal(Screen.PrimaryScreen.Bounds.Size, this.app.Ui(() => full.Bounds.Size));
+                // The on-screen trigger is off while calibrating, so the small button shoots.
+                Shoot(full, "bottomMiddle", 32767, 60000);
+                Shoot(full, "upperLeftCorner", 6000, 6000);
+                Shoot(full, "upperRightCorner", 59000, 6000);
+                this.app.Form.BeginInvoke((Action)(() => AppFixture.Get<Button>(full, "ApplyAndRestartButton").PerformClick()));
+                this.app.WaitFor(() => AppFixture.Get<Label>(full, "ShootingDirectionsLabel").Text == "Calibration Complete", 30000);
+                // Top left 93,93, top right 920,93, bottom 935, unknown1 1, distance 0xA5 of the bottom shot.
+                Assert.Equal("005d005d0398005d03a701a5", TestForms.EepromHex(1).Substring(56));
+                // The controls and IR gain that calibration turned off are the gun's own again.
+                Assert.Equal(before.Substring(8, 40), TestForms.EepromHex(1).Substring(8, 40));
+                this.app.Form.BeginInvoke((Action)(() => AppFixture.Call(AppFixture.Get<Button>(full, "cancelCalibrationButton"), "OnDoubleClick", EventArgs.Empty)));
+                this.app.WaitFor(() => !full.Visible && !assistant.Visible);
+            }
+            finally
+            {
+                AppFixture.Ws("aim 1 32767 32767");
+                TestForms.Restore(this.app, saved);
+            }
+        }
+
+        private void Shoot(FullScreenCalibrationForm full, string step, int x, int y)
+        {
+            this.app.WaitFor(() => AppFixture.Get<bool>(full, "finished"));
+            AppFixture.Ws("aim 1 " + x + " " + y);
+            AppFixture.Ws("press 1 small");
+            AppFixture.Ws("release 1 small");
+            this.app.WaitFor(() => AppFixture.Get<int>(full, step) == 1);
+        }
+
+        [Fact]
+        public void KeyCaptureNamesTheRawKeys()
+        {
+            KeyboardCapture capture = TestForms.Open<KeyboardCapture>(this.app, () => AppFixture.Call(this.app.Form, "MameAutoConfigKeyboardPlayer1UpTextBox_Click", null, EventArgs.Empty));
+            TextBox text = AppFixture.Get<TextBox>(capture, "KeyChangeTextBox");
+            try
+            {
+                // Control is told left from right by its E0 flag, OEM names lose "OEM", and the pipe key shows as BACKSLASH.
+                foreach (string[] key in new[] { new[] { "LCONTROL", "LCONTROL" }, new[] { "0xBA", "SEMICOLON" }, new[] { "0xDC", "BACKSLASH" } })
+                {
+                    AppFixture.Ws("key " + key[0]);
+                    this.app.WaitFor(() => text.Text == key[1]);
+                }
+            }
+            finally
+            {
+                this.app.Ui(() => AppFixture.Get<Button>(capture, "KeyChangeCancelButton").PerformClick());
+            }
+        }
+    }
+
+    /// <summary>Helpers shared by ViewsTests and DialogsTests.</summary>
+    internal static class TestForms
+    {
+        /// <summary>Starts a click that opens a modal dialog on the UI thread, and returns the dialog once shown.</summary>
+        public static T Open<T>(AppFixture app, Action click) where T : Form
+        {
+            app.Form.BeginInvoke(click);
+            T form = null;
+            app.WaitFor(() => (form = Application.OpenForms.Cast<Form>().OfType<T>().FirstOrDefault(f => f.Visible)) != null);
+            return form;
+        }
+
+        public static string EepromHex(int gun)
+        {
+            string state = AppFixture.Ws("state " + gun);
+            return state.Substring(state.IndexOf(" eeprom=") + 8, 80);
+        }
+
+        public static byte[] Eeprom(int gun)
+        {
+            string hex = EepromHex(gun);
+            return Enumerable.Range(0, 40).Select(i => Convert.ToByte(hex.Substring(2 * i, 2), 16)).ToArray();
+        }
+
+        public static IHidDevice Gun(AppFixture app)
+        {
+            return app.Ui(() => app.Get<HidDeviceManager>("hidDeviceManager").getHidDevices(Players.One, DeviceTypes.aimtrak, DeviceTypes.configuration)[0]);
+        }
+
+        /// <summary>Reads player one's gun settings; a second read takes the gun's cache, which the program changes in place.</summary>
+        public static DeviceSettingsDTO Save(AppFixture app)
+        {
+            IHidDevice gun = Gun(app);
+            DeviceSettingsDTO saved = app.Ui(() => (DeviceSettingsDTO)gun.getEepromSettingsNoCache());
+            app.Ui(() => gun.getEepromSettingsNoCache());
+            return saved;
+        }
+
+        /// <summary>Writes saved settings back to player one's gun (waiting for it if it re-enumerates) and reloads the view.</summary>
+        public static void Restore(AppFixture app, DeviceSettingsDTO saved)
+        {
+            app.WaitFor(() => app.Get<HidDeviceManager>("hidDeviceManager").getHidDevices(Players.One, DeviceTypes.aimtrak, DeviceTypes.configuration).Count > 0, 20000);
+            IHidDevice gun = Gun(app);
+            app.Ui(() => gun.setEepromSettings(saved));
+            app.Call("playerSelected", Players.One);
+        }
+    }
+}
