@@ -260,7 +260,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
         public void ApplyWritesTheEditsToTheGunInOneWrite()
         {
             IHidDevice gun = Devices(Players.One, DeviceTypes.aimtrak)[0];
-            DeviceSettingsDTO saved = this.app.Ui(() => (DeviceSettingsDTO)gun.getEepromSettingsNoCache());
+            DeviceSettingsDTO saved = TestForms.Save(this.app);
             string recoilBefore = State(1, "eeprom").Substring(48, 2);
             try
             {

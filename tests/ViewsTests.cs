@@ -43,6 +43,8 @@ namespace BranoLix_v2_Pro_Utility.Tests
             finally
             {
                 this.app.Ui(() => F<RadioButton>("radioButtonGunView1").Checked = true);
+                AppFixture.Ws("release 1 trigger");
+                AppFixture.Ws("release 1 pedal");
             }
         }
 
