@@ -177,8 +177,9 @@ namespace BranoLix_v2_Pro_Utility.Tests
             TextBox text = AppFixture.Get<TextBox>(capture, "KeyChangeTextBox");
             try
             {
-                // Control is told left from right by its E0 flag, OEM names lose "OEM", and the pipe key shows as BACKSLASH.
-                foreach (string[] key in new[] { new[] { "LCONTROL", "LCONTROL" }, new[] { "0xBA", "SEMICOLON" }, new[] { "0xDC", "BACKSLASH" } })
+                // Control is told left from right by its E0 flag, OEM names lose "OEM", the pipe key shows as BACKSLASH and
+                // Alt, a system key, as LALT.
+                foreach (string[] key in new[] { new[] { "LCONTROL", "LCONTROL" }, new[] { "0xBA", "SEMICOLON" }, new[] { "0xDC", "BACKSLASH" }, new[] { "0xA4", "LALT" } })
                 {
                     AppFixture.Ws("key " + key[0]);
                     this.app.WaitFor(() => text.Text == key[1]);

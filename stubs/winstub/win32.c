@@ -485,7 +485,8 @@ void ws_raw_mouse(int dev, int flags, int buttonflags, int x, int y)
 
 void ws_raw_key(int vk, int make, int up)
 {
-    uint16_t k[8] = { make & 0xFF, up | (make & 0x100 ? 2 : 0), 0, vk, up ? 0x101 : 0x100, 0, 0, 0 };
+    /* Alt keys come as WM_SYSKEYDOWN/UP, the others as WM_KEYDOWN/UP */
+    uint16_t k[8] = { make & 0xFF, up | (make & 0x100 ? 2 : 0), 0, vk, (vk == 0x12 || vk == 0xA4 || vk == 0xA5 ? 0x104 : 0x100) + up, 0, 0, 0 };
     raw_event(0, 1, RAW_KEYBOARD, k, 16);
 }
 
