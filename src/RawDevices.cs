@@ -82,6 +82,14 @@ namespace BranoLix_v2_Pro_Utility
         /// rid[2] is never touched. INPUTSINK delivers input even when hwnd is not in the
         /// foreground. Throws ApplicationException if registration fails.
         /// </summary>
+        /// <summary>
+        /// Lists devices only: registers no window for raw input, so it takes the input from no
+        /// capture that is running.
+        /// </summary>
+        public RawDevices()
+        {
+        }
+
         public RawDevices(IntPtr hwnd, Joystick joystick)
         {
             jst = joystick;

@@ -44,6 +44,15 @@ namespace BranoLix_v2_Pro_Utility
             this.rawDevices.EnumerateDevices();
         }
 
+        /// <summary>
+        /// Hooks hwnd without registering it for raw input, for a view that only lists devices.
+        /// </summary>
+        protected RawInputControlsView(IntPtr hwnd)
+        {
+            this.AssignHandle(hwnd);
+            this.rawDevices = new RawDevices();
+        }
+
         public void AddMessageFilter()
         {
             this.filterRawInput = true;

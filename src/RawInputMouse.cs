@@ -9,7 +9,7 @@ namespace BranoLix_v2_Pro_Utility
     /// </summary>
     public class RawInputMouse : RawInputControlsView
     {
-        public RawInputMouse(IntPtr hwnd) : base(hwnd, null)
+        public RawInputMouse(IntPtr hwnd) : base(hwnd)
         {
         }
 

@@ -168,8 +168,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
         }
 
         /// <summary>
-        /// Hands the program the WM_DEVICECHANGE the stand-in posts on a plug or unplug: its post reaches the
-        /// forms of Mono's first application domain only, and the tests' Form1 lives in xunit's.
+        /// Hands the program a WM_DEVICECHANGE at once, as Windows broadcasts one on a plug or unplug.
         /// </summary>
         public static void DeviceChange(AppFixture app)
         {

@@ -29,6 +29,9 @@ namespace BranoLix_v2_Pro_Utility.Tests
             try
             {
                 RawInputCaptureMouseControls slot = AppFixture.Get<RawInputCaptureMouseControls[]>(F<RawInputCapture>("rawInputCapture"), "rawInputCaptureMouseControls")[0];
+                // A device change lists the mice again; the view must still get the gun's input afterwards.
+                Dialogs.DeviceChange(this.app);
+                this.app.WaitFor(() => !this.app.Get<bool>("foundHidDevice"));
                 // The trigger is the gun's left mouse button: a MAKE event lights it and fills player one's slot.
                 AppFixture.Ws("press 1 trigger");
                 this.app.WaitFor(() => F<Button>("mouseLeftControlsButton").BackColor == Color.Green && slot.buttons[0]);
