@@ -619,7 +619,7 @@ static void *device_thread(void *arg)
             }
         status_tick();
         pthread_mutex_unlock(&ws_lock);
-        if (job.nl || nposts) {
+        if ((job.nl || nposts) && !mono_runtime_is_shutting_down()) {   /* no new Mono thread once Mono ends */
             pthread_t t;
             pthread_create(&t, NULL, mono_worker, &job);
             pthread_join(t, NULL);
