@@ -105,15 +105,6 @@ int ws_mono_devnull(void)
     return r ? (int)*(intptr_t *)mono_object_unbox(r) : -1;
 }
 
-static void add_domain(MonoDomain *domain, void *list)
-{
-    for (int i = 0; i < 8; i++)
-        if (!((MonoDomain **)list)[i]) {
-            ((MonoDomain **)list)[i] = domain;
-            return;
-        }
-}
-
 /* runs on the Mono worker with no lock held: posts the queued messages; hwnd 0 = every open form */
 static void flush_posts(void)
 {
@@ -139,26 +130,20 @@ static void flush_posts(void)
     }
     for (int i = 0; i < n; i++) {
         void *args[4] = { &q[i].hwnd, &q[i].msg, &q[i].wp, &q[i].lp };
-        MonoDomain *doms[9] = { 0 };
-        mono_domain_foreach(add_domain, doms);   /* the forms may live in another domain, e.g. a test host's */
-        for (int d = 0; doms[d]; d++) {
-            mono_domain_set(doms[d], 0);
-            if (q[i].hwnd) {   /* only the domain that made the window knows its handle */
-                call(post, NULL, args);
-                continue;
-            }
-            MonoObject *all = call(forms, NULL, NULL), *c = all ? call(count, all, NULL) : NULL;
-            for (int f = 0; c && f < *(int *)mono_object_unbox(c); f++) {
-                void *fa[1] = { &f };
-                MonoObject *form = call(item, all, fa), *h = form ? call(handle, form, NULL) : NULL;
-                if (h) {
-                    intptr_t hwnd = *(intptr_t *)mono_object_unbox(h);
-                    void *pa[4] = { &hwnd, &q[i].msg, &q[i].wp, &q[i].lp };
-                    call(post, NULL, pa);
-                }
+        if (q[i].hwnd) {
+            call(post, NULL, args);
+            continue;
+        }
+        MonoObject *all = call(forms, NULL, NULL), *c = all ? call(count, all, NULL) : NULL;
+        for (int f = 0; c && f < *(int *)mono_object_unbox(c); f++) {
+            void *fa[1] = { &f };
+            MonoObject *form = call(item, all, fa), *h = form ? call(handle, form, NULL) : NULL;
+            if (h) {
+                intptr_t hwnd = *(intptr_t *)mono_object_unbox(h);
+                void *pa[4] = { &hwnd, &q[i].msg, &q[i].wp, &q[i].lp };
+                call(post, NULL, pa);
             }
         }
-        mono_domain_set(mono_get_root_domain(), 0);
     }
 }
 
