@@ -16,16 +16,11 @@ namespace BranoLix_v2_Pro_Utility.Tests
             this.app = app;
         }
 
-        private T F<T>(string name)
-        {
-            return this.app.Get<T>(name);
-        }
-
         [Fact]
         public void DetailsShowsTheGunAndFactoryResetWritesTheDefaults()
         {
             DeviceSettingsDTO saved = TestForms.Save(this.app);
-            Details details = TestForms.Open<Details>(this.app, () => F<Button>("buttonGunDetails1").PerformClick());
+            Details details = TestForms.Open<Details>(this.app, () => this.app.Get<Button>("buttonGunDetails1").PerformClick());
             try
             {
                 Assert.Equal("BranoLix\nAimtrak\n9.2\nOne", this.app.Ui(() => AppFixture.Get<Label>(details, "gunValuesLabel").Text).Replace("\r", ""));
@@ -35,7 +30,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
                 // large button's calibration bit); gain low, cal delay 0, Z-axis continuous; firmware kept; recoil 140; colours; calibration.
                 Assert.Equal("989091958f8f8f04" + "999293958f8f8f04" + "04050a92" + "8c000010" + "01620282037a029600e601a5", TestForms.EepromHex(1).Substring(8));
                 // The form reads the new settings back: the on-screen trigger shows Enter (index 0; the gun had left mouse).
-                Assert.Equal(0, this.app.Ui(() => F<ComboBox>("comboBoxOnscreenTrigger1").SelectedIndex));
+                Assert.Equal(0, this.app.Ui(() => this.app.Get<ComboBox>("comboBoxOnscreenTrigger1").SelectedIndex));
             }
             finally
             {
@@ -59,7 +54,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
         {
             WithPlayerThree(() =>
             {
-                SetGunForPlayerForm dialog = TestForms.Open<SetGunForPlayerForm>(this.app, () => F<Button>("buttonSetGunId1").PerformClick());
+                SetGunForPlayerForm dialog = TestForms.Open<SetGunForPlayerForm>(this.app, () => this.app.Get<Button>("buttonSetGunId1").PerformClick());
                 Button[] slots = this.app.Ui(() => dialog.Controls.OfType<Button>().Where(b => b.Text.StartsWith("Player ")).ToArray());
                 Assert.Equal(new[] { "Player 1" }, this.app.Ui(() => slots.Where(b => b.Enabled).Select(b => b.Text).ToArray()));
                 this.app.Ui(() =>
@@ -76,8 +71,8 @@ namespace BranoLix_v2_Pro_Utility.Tests
         [Fact]
         public void ControlsMenuOpensTheProfileManager()
         {
-            this.app.Ui(() => F<TabControl>("tabControlGunConfiguration").SelectedTab = F<TabPage>("tabControls"));
-            ProfileMenuForm menu = TestForms.Open<ProfileMenuForm>(this.app, () => F<Button>("controlsHamburgerButton").PerformClick());
+            this.app.Ui(() => this.app.Get<TabControl>("tabControlGunConfiguration").SelectedTab = this.app.Get<TabPage>("tabControls"));
+            ProfileMenuForm menu = TestForms.Open<ProfileMenuForm>(this.app, () => this.app.Get<Button>("controlsHamburgerButton").PerformClick());
             Assert.Equal("Controls - Custom Profile Manager", this.app.Ui(() => AppFixture.Get<Label>(menu, "CustomProfileManagerLabel").Text));
             this.app.Ui(() => menu.Close());
             this.app.WaitFor(() => !menu.Visible);
@@ -86,14 +81,14 @@ namespace BranoLix_v2_Pro_Utility.Tests
         /// <summary>Runs a check with player three (who has no gun) selected, then selects player one again.</summary>
         private void WithPlayerThree(Action check)
         {
-            this.app.Ui(() => F<RadioButton>("radioButtonPlayerThree1").Checked = true);
+            this.app.Ui(() => this.app.Get<RadioButton>("radioButtonPlayerThree1").Checked = true);
             try
             {
                 check();
             }
             finally
             {
-                this.app.Ui(() => F<RadioButton>("radioButtonPlayerOne1").Checked = true);
+                this.app.Ui(() => this.app.Get<RadioButton>("radioButtonPlayerOne1").Checked = true);
             }
         }
     }

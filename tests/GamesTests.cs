@@ -22,14 +22,9 @@ namespace BranoLix_v2_Pro_Utility.Tests
             this.app = app;
         }
 
-        private T Control<T>(string name)
-        {
-            return app.Get<T>(name);
-        }
-
         private void Select(string game)
         {
-            app.Ui(() => Control<ListBox>("listBoxGameHooksGames").SelectedItem = game);
+            app.Ui(() => app.Get<ListBox>("listBoxGameHooksGames").SelectedItem = game);
         }
 
         /// <summary>Starts a handler that opens a modal dialog, then returns the dialog.</summary>
@@ -102,7 +97,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
                 Press(unique, "SaveChangesButton");
             }
             Press(edit, "SaveChangesButton");
-            app.WaitFor(() => name.Equals(Control<ListBox>("listBoxGameHooksGames").SelectedItem));
+            app.WaitFor(() => name.Equals(app.Get<ListBox>("listBoxGameHooksGames").SelectedItem));
         }
 
         /// <summary>Opens Edit for a sub-game, lets the test act on the dialog, then applies it.</summary>
@@ -117,7 +112,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
         private void DeleteSubGame(string game)
         {
             EditSubGame(game, edit => AppFixture.Get<Button>(edit, "deleteSubGameButton").PerformClick());
-            app.WaitFor(() => !Control<ListBox>("listBoxGameHooksGames").Items.Contains(game));
+            app.WaitFor(() => !app.Get<ListBox>("listBoxGameHooksGames").Items.Contains(game));
         }
 
         // job 24: the Recoil Hooks list holds the game's outputs, checked where the player's saved output is not _Disabled
@@ -127,11 +122,11 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Select("Point Blank");
             try
             {
-                CheckedListBox hooks = Control<CheckedListBox>("gameSettingsRecoilRealTimeCheckedListBox");
+                CheckedListBox hooks = app.Get<CheckedListBox>("gameSettingsRecoilRealTimeCheckedListBox");
                 app.Ui(() =>
                 {
-                    Assert.Equal("Point Blank", Control<Label>("labelGameHooksGames").Text);
-                    Assert.Equal("MAME", Control<Label>("labelGameHooksEmulator").Text);
+                    Assert.Equal("Point Blank", app.Get<Label>("labelGameHooksGames").Text);
+                    Assert.Equal("MAME", app.Get<Label>("labelGameHooksEmulator").Text);
                     Assert.Equal(new[] { "Player1_Gun_Recoil:1", "Player2_Gun_Recoil:1" }, hooks.Items.Cast<string>());
                     Assert.Equal(new[] { CheckState.Checked, CheckState.Unchecked }, new[] { hooks.GetItemCheckState(0), hooks.GetItemCheckState(1) });
                 });
@@ -181,7 +176,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
                 Assert.Equal("Delete Sub-Game", AppFixture.Get<Button>(edit, "deleteSubGameButton").Text);
                 AppFixture.Get<TextBox>(edit, "editAndAddSubGameNameTextBox").Text = "Zz Renamed";
             });
-            app.WaitFor(() => "Zz Renamed".Equals(Control<ListBox>("listBoxGameHooksGames").SelectedItem));
+            app.WaitFor(() => "Zz Renamed".Equals(app.Get<ListBox>("listBoxGameHooksGames").SelectedItem));
             Assert.Equal(new[] { "Gun:1_Disabled" }, SavedRecoil("Zz Renamed").realTime.output.Select(o => o.outputState[0]));
             DeleteSubGame("Zz Renamed");
             Assert.DoesNotContain("Zz ", HookFile("gameoutputs.xml"));
@@ -206,9 +201,9 @@ namespace BranoLix_v2_Pro_Utility.Tests
         [Fact]
         public void RecoilHookEditsAreSavedAfterTheDebounce()
         {
-            CheckedListBox hooks = Control<CheckedListBox>("gameSettingsRecoilRealTimeCheckedListBox");
-            ComboBox mode = Control<ComboBox>("gameSettingsRecoilRealTimeSettingsRecoilModeComboBox");
-            TextBox power = Control<TextBox>("GameSettingsRecoilPowerTextBox");
+            CheckedListBox hooks = app.Get<CheckedListBox>("gameSettingsRecoilRealTimeCheckedListBox");
+            ComboBox mode = app.Get<ComboBox>("gameSettingsRecoilRealTimeSettingsRecoilModeComboBox");
+            TextBox power = app.Get<TextBox>("GameSettingsRecoilPowerTextBox");
             Select("Point Blank");
             try
             {
@@ -246,11 +241,11 @@ namespace BranoLix_v2_Pro_Utility.Tests
         public void DefaultResetsTheGamesRecoilToTheEmbeddedDefault()
         {
             Select("Operation Wolf");
-            app.Ui(() => Control<TextBox>("GameSettingsRecoilPowerTextBox").Text = "99");
+            app.Ui(() => app.Get<TextBox>("GameSettingsRecoilPowerTextBox").Text = "99");
             Until(() => SavedRecoil("Operation Wolf").power == "99");
             ResetController confirm = Open<ResetController>("GameSettingsRecoilDefaultButton_Click");
             Press(confirm, "ResetControllerYesButton");
-            app.WaitFor(() => Control<TextBox>("GameSettingsRecoilPowerTextBox").Text == "60");
+            app.WaitFor(() => app.Get<TextBox>("GameSettingsRecoilPowerTextBox").Text == "60");
             Until(() => SavedRecoil("Operation Wolf").power == "60");
         }
 
@@ -261,8 +256,8 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Func<GunControlsPlayers> saved = () => Saved().gunControls.players.First(p => p.player == "One");
             app.Ui(() =>
             {
-                Control<CheckBox>("GamesGunControlsOverrideEnableCheckBox").Checked = true;
-                Control<ComboBox>("GamesGunControlsOverrideOnScreenTriggerComboBox").SelectedItem = "Joy Button 2";
+                app.Get<CheckBox>("GamesGunControlsOverrideEnableCheckBox").Checked = true;
+                app.Get<ComboBox>("GamesGunControlsOverrideOnScreenTriggerComboBox").SelectedItem = "Joy Button 2";
             });
             Until(() => saved().enableSettings == "True" && saved().OnscreenTrigger == "Joy Button 2");
             ResetController confirm = Open<ResetController>("GamesGunControlsOverrideDefaultButton_Click");
@@ -274,7 +269,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
         [Fact]
         public void GameLauncherStartsTheExeWithTheChosenRom()
         {
-            TextBox exe = Control<TextBox>("MameExeTextBox");
+            TextBox exe = app.Get<TextBox>("MameExeTextBox");
             string configured = app.Ui(() => exe.Text);
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(dir);
@@ -314,7 +309,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             app.Ui(() =>
             {
                 AppFixture.Call(interop, "start", "opwolf");
-                Assert.Equal("Operation Wolf (opwolf)", Control<TextBox>("GameNameTextBox").Text);
+                Assert.Equal("Operation Wolf (opwolf)", app.Get<TextBox>("GameNameTextBox").Text);
                 Assert.Equal(59, Stand.EepromByte(1, "eeprom", 24));
                 AppFixture.Ws("mame start opwolf");
                 AppFixture.Ws("mame out Player1_Gun_Recoil 1");
@@ -325,10 +320,10 @@ namespace BranoLix_v2_Pro_Utility.Tests
                 }
                 AppFixture.Call(interop, "stop");
             });
-            string shown = app.Ui(() => Control<TextBox>("MameOutputTextBox").Text);
+            string shown = app.Ui(() => app.Get<TextBox>("MameOutputTextBox").Text);
             Assert.Contains("[0] opwolf", shown);
             Assert.Contains("[1] Player1_Gun_Recoil:1", shown);
-            Assert.Equal("MAME (Stopped)", app.Ui(() => Control<TextBox>("EmulatorNameTextBox").Text));
+            Assert.Equal("MAME (Stopped)", app.Ui(() => app.Get<TextBox>("EmulatorNameTextBox").Text));
             Assert.Equal(eeprom, Stand.Value(1, "eeprom"));
             Assert.Equal(board, Stand.Count(1, "board_recoil"));
         }
@@ -343,7 +338,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             {
                 recoil.power = "300";
                 app.Ui(() => AppFixture.Call(interop, "start", "timecrisa"));
-                Assert.Equal("Time Crisis (timecrisa)", app.Ui(() => Control<TextBox>("GameNameTextBox").Text));
+                Assert.Equal("Time Crisis (timecrisa)", app.Ui(() => app.Get<TextBox>("GameNameTextBox").Text));
                 Assert.Equal(127, AppFixture.Get<int>(interop, "player_1_power"));
                 Assert.Equal(new[] { "Player1_Gun_Recoil:1" }, AppFixture.Get<List<string>>(interop, "player_1_Start_OutputStates"));
                 Assert.Equal(new[] { 236 }, AppFixture.Get<List<int>>(interop, "player_1_Start_Rate_OutputStates"));
@@ -351,7 +346,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
                 Assert.Empty(AppFixture.Get<List<string>>(interop, "player_1_Toggle_OutputStates"));
                 app.Ui(() => AppFixture.Call(interop, "stop"));
                 app.Ui(() => AppFixture.Call(interop, "start", "nosuchrom"));
-                Assert.Equal("Game (nosuchrom)", app.Ui(() => Control<TextBox>("GameNameTextBox").Text));
+                Assert.Equal("Game (nosuchrom)", app.Ui(() => app.Get<TextBox>("GameNameTextBox").Text));
             }
             finally
             {

@@ -18,14 +18,9 @@ namespace BranoLix_v2_Pro_Utility.Tests
             this.app = app;
         }
 
-        private T F<T>(string name)
-        {
-            return this.app.Get<T>(name);
-        }
-
         private List<IHidDevice> Devices(Players player, DeviceTypes type)
         {
-            return this.app.Ui(() => F<HidDeviceManager>("hidDeviceManager").getHidDevices(player, type, DeviceTypes.configuration));
+            return this.app.Ui(() => this.app.Get<HidDeviceManager>("hidDeviceManager").getHidDevices(player, type, DeviceTypes.configuration));
         }
 
         /// <summary>One field of the stand-in's `state N` reply, e.g. "player" or "eeprom".</summary>
@@ -37,14 +32,14 @@ namespace BranoLix_v2_Pro_Utility.Tests
         /// <summary>Waits for the hot-plug poll to see this many guns for the player; after an unplug it opens nothing new until its grey list clears.</summary>
         private void WaitForGuns(Players player, int count)
         {
-            this.app.WaitFor(() => F<HidDeviceManager>("hidDeviceManager").getHidDevices(player, DeviceTypes.aimtrak, DeviceTypes.configuration).Count == count, 30000);
+            this.app.WaitFor(() => this.app.Get<HidDeviceManager>("hidDeviceManager").getHidDevices(player, DeviceTypes.aimtrak, DeviceTypes.configuration).Count == count, 30000);
         }
 
         private void Select(string radio)
         {
             this.app.Ui(() =>
             {
-                F<RadioButton>(radio).Checked = true;
+                this.app.Get<RadioButton>(radio).Checked = true;
             });
         }
 
@@ -53,18 +48,18 @@ namespace BranoLix_v2_Pro_Utility.Tests
         {
             Select("radioButtonPlayerOne1");
             this.app.Call("playerSelected", Players.One);
-            Assert.False(this.app.Ui(() => F<Button>("buttonHomeApplyChanges").Enabled));
+            Assert.False(this.app.Ui(() => this.app.Get<Button>("buttonHomeApplyChanges").Enabled));
         }
 
         private bool HasTab(string page)
         {
-            return this.app.Ui(() => F<TabControl>("tabControlGunConfiguration").TabPages.Contains(F<TabPage>(page)));
+            return this.app.Ui(() => this.app.Get<TabControl>("tabControlGunConfiguration").TabPages.Contains(this.app.Get<TabPage>(page)));
         }
 
         /// <summary>Clicks a button that opens a modal dialog of exactly this type, and returns the dialog once shown.</summary>
         private Form OpenDialog(Type type, string button)
         {
-            this.app.Form.BeginInvoke((Action)(() => F<Button>(button).PerformClick()));
+            this.app.Form.BeginInvoke((Action)(() => this.app.Get<Button>(button).PerformClick()));
             Form form = null;
             this.app.WaitFor(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == type && f.Visible)) != null);
             return form;
@@ -90,20 +85,20 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Assert.Equal("02", State(1, "board_eeprom").Substring(32, 2));
 
             Select("radioButtonPlayerThree1");
-            Assert.Equal("Player Three", this.app.Ui(() => F<Label>("labelPlayerTitle1").Text));
-            Assert.Equal("Set Gun ID Player Three", this.app.Ui(() => F<Button>("buttonSetGunId1").Text));
-            Assert.False(this.app.Ui(() => F<TabControl>("tabControlGunConfiguration").Visible || F<PictureBox>("pictureBoxGunView1").Visible));
+            Assert.Equal("Player Three", this.app.Ui(() => this.app.Get<Label>("labelPlayerTitle1").Text));
+            Assert.Equal("Set Gun ID Player Three", this.app.Ui(() => this.app.Get<Button>("buttonSetGunId1").Text));
+            Assert.False(this.app.Ui(() => this.app.Get<TabControl>("tabControlGunConfiguration").Visible || this.app.Get<PictureBox>("pictureBoxGunView1").Visible));
 
             Select("radioButtonPlayerOne1");
-            Assert.Equal("Player One", this.app.Ui(() => F<Label>("labelPlayerTitle1").Text));
-            Assert.Equal("Change Gun ID Player One", this.app.Ui(() => F<Button>("buttonSetGunId1").Text));
-            Assert.True(this.app.Ui(() => F<PictureBox>("pictureBoxGunView1").Visible));
+            Assert.Equal("Player One", this.app.Ui(() => this.app.Get<Label>("labelPlayerTitle1").Text));
+            Assert.Equal("Change Gun ID Player One", this.app.Ui(() => this.app.Get<Button>("buttonSetGunId1").Text));
+            Assert.True(this.app.Ui(() => this.app.Get<PictureBox>("pictureBoxGunView1").Visible));
             Assert.Equal("01", State(1, "board_eeprom").Substring(32, 2));
             // The pages follow the gun's EEPROM; its own Recoil page is left out beside a board.
             Assert.True(HasTab("tabControls") && HasTab("tabIRGain") && HasTab("tabZAxis") && HasTab("tabColors"));
             Assert.False(HasTab("tabRecoil"));
             // EEPROM byte 20 = 0x02 (medium gain), byte 22 = 0x0A (manual gain, continuous Z-axis).
-            Assert.True(this.app.Ui(() => F<RadioButton>("radioButtonManualGain1").Checked && F<TrackBar>("trackBarIRGain1").Value == 1 && F<RadioButton>("radioButtonZAxisContinuous1").Checked));
+            Assert.True(this.app.Ui(() => this.app.Get<RadioButton>("radioButtonManualGain1").Checked && this.app.Get<TrackBar>("trackBarIRGain1").Value == 1 && this.app.Get<RadioButton>("radioButtonZAxisContinuous1").Checked));
         }
 
         [Fact]
@@ -118,15 +113,15 @@ namespace BranoLix_v2_Pro_Utility.Tests
                 Pick(dialog, "SetGunForPlayerTwoButton");
                 // Gun and board received 0x52 and came back as PIDs 1602 and 0082; the view follows them to Player Two.
                 WaitForGuns(Players.Two, 1);
-                Assert.True(this.app.Ui(() => F<RadioButton>("radioButtonPlayerTwo1").Checked));
+                Assert.True(this.app.Ui(() => this.app.Get<RadioButton>("radioButtonPlayerTwo1").Checked));
                 Assert.Equal("2", State(1, "player"));
                 Assert.Equal("2", State(1, "board_player"));
                 Assert.Empty(Devices(Players.One, DeviceTypes.aimtrak));
 
                 // Player One has no gun now: the button offers Set, and only gun 2 can be picked once the 10 s lock is over.
                 Select("radioButtonPlayerOne1");
-                Assert.Equal("Set Gun ID Player One", this.app.Ui(() => F<Button>("buttonSetGunId1").Text));
-                this.app.WaitFor(() => F<List<Players>>("playerChangesInProgress").Count == 0, 20000);
+                Assert.Equal("Set Gun ID Player One", this.app.Ui(() => this.app.Get<Button>("buttonSetGunId1").Text));
+                this.app.WaitFor(() => this.app.Get<List<Players>>("playerChangesInProgress").Count == 0, 20000);
                 dialog = OpenDialog(typeof(SetGunForPlayerForm), "buttonSetGunId1");
                 Assert.Equal("Set Gun ID Player One", this.app.Ui(() => dialog.Text));
                 Assert.False(this.app.Ui(() => dialog.Controls["SetGunForPlayerThreeButton"].Enabled));
@@ -137,7 +132,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             }
             finally
             {
-                this.app.WaitFor(() => F<List<Players>>("playerChangesInProgress").Count == 0, 20000);
+                this.app.WaitFor(() => this.app.Get<List<Players>>("playerChangesInProgress").Count == 0, 20000);
                 if (State(1, "player") != "1")
                 {
                     WaitForGuns(Players.Two, 1);
@@ -154,13 +149,13 @@ namespace BranoLix_v2_Pro_Utility.Tests
             string eeprom = State(1, "eeprom");
             try
             {
-                this.app.Ui(() => F<ComboBox>("comboBoxOnscreenTrigger1").SelectedIndex = 0);
-                Assert.True(this.app.Ui(() => F<Button>("buttonHomeApplyChanges").Enabled));
-                this.app.Ui(() => F<ComboBox>("comboBoxTracking1").SelectedIndex = 1);
-                Assert.Equal("Joy Button 6", this.app.Ui(() => F<ComboBox>("comboBoxOnscreenTrigger1").Text));
+                this.app.Ui(() => this.app.Get<ComboBox>("comboBoxOnscreenTrigger1").SelectedIndex = 0);
+                Assert.True(this.app.Ui(() => this.app.Get<Button>("buttonHomeApplyChanges").Enabled));
+                this.app.Ui(() => this.app.Get<ComboBox>("comboBoxTracking1").SelectedIndex = 1);
+                Assert.Equal("Joy Button 6", this.app.Ui(() => this.app.Get<ComboBox>("comboBoxOnscreenTrigger1").Text));
                 // Picking a mouse button again puts tracking back to the mouse.
-                this.app.Ui(() => F<ComboBox>("comboBoxOnscreenTrigger1").SelectedIndex = 1);
-                Assert.Equal(0, this.app.Ui(() => F<ComboBox>("comboBoxTracking1").SelectedIndex));
+                this.app.Ui(() => this.app.Get<ComboBox>("comboBoxOnscreenTrigger1").SelectedIndex = 1);
+                Assert.Equal(0, this.app.Ui(() => this.app.Get<ComboBox>("comboBoxTracking1").SelectedIndex));
                 Assert.Equal(eeprom, State(1, "eeprom"));
             }
             finally
@@ -175,10 +170,10 @@ namespace BranoLix_v2_Pro_Utility.Tests
             string eeprom = State(1, "eeprom");
             try
             {
-                this.app.Ui(() => F<RadioButton>("radioButtonAutoGain1").Checked = true);
-                Assert.True(this.app.Ui(() => F<TrackBar>("trackBarIRGain1").Value == 2 && !F<TrackBar>("trackBarIRGain1").Enabled));
-                Assert.True(this.app.Ui(() => F<Button>("buttonHomeApplyChanges").Enabled));
-                Assert.Equal(Color.YellowGreen, this.app.Ui(() => F<RadioButton>("radioButtonAutoGain1").BackColor));
+                this.app.Ui(() => this.app.Get<RadioButton>("radioButtonAutoGain1").Checked = true);
+                Assert.True(this.app.Ui(() => this.app.Get<TrackBar>("trackBarIRGain1").Value == 2 && !this.app.Get<TrackBar>("trackBarIRGain1").Enabled));
+                Assert.True(this.app.Ui(() => this.app.Get<Button>("buttonHomeApplyChanges").Enabled));
+                Assert.Equal(Color.YellowGreen, this.app.Ui(() => this.app.Get<RadioButton>("radioButtonAutoGain1").BackColor));
                 Assert.Equal(eeprom, State(1, "eeprom"));
             }
             finally
@@ -193,9 +188,9 @@ namespace BranoLix_v2_Pro_Utility.Tests
             string eeprom = State(1, "eeprom");
             try
             {
-                this.app.Ui(() => F<RadioButton>("radioButtonZAxisOff1").Checked = true);
-                Assert.True(this.app.Ui(() => F<Button>("buttonHomeApplyChanges").Enabled));
-                Assert.Equal(Color.YellowGreen, this.app.Ui(() => F<RadioButton>("radioButtonZAxisOff1").BackColor));
+                this.app.Ui(() => this.app.Get<RadioButton>("radioButtonZAxisOff1").Checked = true);
+                Assert.True(this.app.Ui(() => this.app.Get<Button>("buttonHomeApplyChanges").Enabled));
+                Assert.Equal(Color.YellowGreen, this.app.Ui(() => this.app.Get<RadioButton>("radioButtonZAxisOff1").BackColor));
                 Assert.Equal(eeprom, State(1, "eeprom"));
             }
             finally
@@ -207,23 +202,23 @@ namespace BranoLix_v2_Pro_Utility.Tests
         [Fact]
         public void ShellColourRepaintsTheGunAndThePlayerButton()
         {
-            TabControl tabs = F<TabControl>("tabControlGunConfiguration");
-            this.app.Ui(() => tabs.SelectedTab = F<TabPage>("tabColors"));
+            TabControl tabs = this.app.Get<TabControl>("tabControlGunConfiguration");
+            this.app.Ui(() => tabs.SelectedTab = this.app.Get<TabPage>("tabColors"));
             try
             {
                 // A BranoLix v2 with a red shell, black trigger and black nose is picture 8.
-                Bitmap red = F<Bitmap[]>("gunImageV2")[8];
-                Assert.NotSame(red, this.app.Ui(() => F<PictureBox>("pictureBoxGunView1").Image));
-                this.app.Ui(() => F<ComboBox>("comboBoxGunShellColor").Text = "Red");
-                this.app.WaitFor(() => F<PictureBox>("pictureBoxGunView1").Image == red && F<RadioButton>("radioButtonPlayerOne1").BackColor.ToArgb() == Color.Red.ToArgb(), 5000);
-                Assert.True(this.app.Ui(() => F<Button>("buttonHomeApplyChanges").Enabled));
+                Bitmap red = this.app.Get<Bitmap[]>("gunImageV2")[8];
+                Assert.NotSame(red, this.app.Ui(() => this.app.Get<PictureBox>("pictureBoxGunView1").Image));
+                this.app.Ui(() => this.app.Get<ComboBox>("comboBoxGunShellColor").Text = "Red");
+                this.app.WaitFor(() => this.app.Get<PictureBox>("pictureBoxGunView1").Image == red && this.app.Get<RadioButton>("radioButtonPlayerOne1").BackColor.ToArgb() == Color.Red.ToArgb(), 5000);
+                Assert.True(this.app.Ui(() => this.app.Get<Button>("buttonHomeApplyChanges").Enabled));
                 // Another gun type has no trigger or nose colour and no white shell.
-                this.app.Ui(() => F<ComboBox>("comboBoxGunType").Text = "Aimtrak Gun");
-                Assert.False(this.app.Ui(() => F<ComboBox>("comboBoxTriggerColor").Visible || F<ComboBox>("comboBoxGunShellColor").Items.Contains("White")));
+                this.app.Ui(() => this.app.Get<ComboBox>("comboBoxGunType").Text = "Aimtrak Gun");
+                Assert.False(this.app.Ui(() => this.app.Get<ComboBox>("comboBoxTriggerColor").Visible || this.app.Get<ComboBox>("comboBoxGunShellColor").Items.Contains("White")));
             }
             finally
             {
-                this.app.Ui(() => tabs.SelectedTab = F<TabPage>("tabControls"));
+                this.app.Ui(() => tabs.SelectedTab = this.app.Get<TabPage>("tabControls"));
                 Reselect();
             }
         }
@@ -240,11 +235,11 @@ namespace BranoLix_v2_Pro_Utility.Tests
                 WaitForGuns(Players.Two, 1);
                 Select("radioButtonPlayerTwo1");
                 Assert.True(HasTab("tabRecoil"));
-                Assert.Null(this.app.Ui(() => F<HidDeviceManager>("hidDeviceManager").getMatchingAimForceOneDevice(Devices(Players.Two, DeviceTypes.aimtrak)[0])));
+                Assert.Null(this.app.Ui(() => this.app.Get<HidDeviceManager>("hidDeviceManager").getMatchingAimForceOneDevice(Devices(Players.Two, DeviceTypes.aimtrak)[0])));
                 string eeprom = State(int.Parse(gun), "eeprom");
-                this.app.Ui(() => F<TrackBar>("trackBarRecoil").Value = 200);
-                Assert.True(this.app.Ui(() => F<Button>("buttonHomeApplyChanges").Enabled));
-                Assert.Equal(Color.YellowGreen, this.app.Ui(() => F<Label>("labelRecoilStrong").BackColor));
+                this.app.Ui(() => this.app.Get<TrackBar>("trackBarRecoil").Value = 200);
+                Assert.True(this.app.Ui(() => this.app.Get<Button>("buttonHomeApplyChanges").Enabled));
+                Assert.Equal(Color.YellowGreen, this.app.Ui(() => this.app.Get<Label>("labelRecoilStrong").BackColor));
                 Assert.Equal(eeprom, State(int.Parse(gun), "eeprom"));
             }
             finally
@@ -266,17 +261,17 @@ namespace BranoLix_v2_Pro_Utility.Tests
             {
                 this.app.Ui(() =>
                 {
-                    F<RadioButton>("radioButtonAutoGain1").Checked = true;
-                    F<RadioButton>("radioButtonZAxisOff1").Checked = true;
-                    F<Button>("buttonHomeApplyChanges").PerformClick();
+                    this.app.Get<RadioButton>("radioButtonAutoGain1").Checked = true;
+                    this.app.Get<RadioButton>("radioButtonZAxisOff1").Checked = true;
+                    this.app.Get<Button>("buttonHomeApplyChanges").PerformClick();
                 });
                 // Byte 20: high gain (bits 0 and 1); byte 22: automatic gain, Z-axis off; the rest is kept.
                 string eeprom = State(1, "eeprom");
                 Assert.Equal("03", eeprom.Substring(40, 2));
                 Assert.Equal("00", eeprom.Substring(44, 2));
                 Assert.Equal(recoilBefore, eeprom.Substring(48, 2));
-                Assert.False(this.app.Ui(() => F<Button>("buttonHomeApplyChanges").Enabled));
-                Assert.Equal(Color.WhiteSmoke, this.app.Ui(() => F<RadioButton>("radioButtonAutoGain1").BackColor));
+                Assert.False(this.app.Ui(() => this.app.Get<Button>("buttonHomeApplyChanges").Enabled));
+                Assert.Equal(Color.WhiteSmoke, this.app.Ui(() => this.app.Get<RadioButton>("radioButtonAutoGain1").BackColor));
             }
             finally
             {
@@ -291,15 +286,15 @@ namespace BranoLix_v2_Pro_Utility.Tests
             string eeprom = State(1, "eeprom");
             this.app.Ui(() =>
             {
-                F<RadioButton>("radioButtonAutoGain1").Checked = true;
-                F<RadioButton>("radioButtonZAxisIntelligent1").Checked = true;
-                F<ComboBox>("comboBoxCalDelay1").SelectedIndex = 7;
-                F<Button>("buttonHomeCancelChanges").PerformClick();
+                this.app.Get<RadioButton>("radioButtonAutoGain1").Checked = true;
+                this.app.Get<RadioButton>("radioButtonZAxisIntelligent1").Checked = true;
+                this.app.Get<ComboBox>("comboBoxCalDelay1").SelectedIndex = 7;
+                this.app.Get<Button>("buttonHomeCancelChanges").PerformClick();
             });
-            Assert.True(this.app.Ui(() => F<RadioButton>("radioButtonManualGain1").Checked && F<TrackBar>("trackBarIRGain1").Value == 1));
-            Assert.True(this.app.Ui(() => F<RadioButton>("radioButtonZAxisContinuous1").Checked));
-            Assert.Equal(0, this.app.Ui(() => F<ComboBox>("comboBoxCalDelay1").SelectedIndex));
-            Assert.False(this.app.Ui(() => F<Button>("buttonHomeApplyChanges").Enabled));
+            Assert.True(this.app.Ui(() => this.app.Get<RadioButton>("radioButtonManualGain1").Checked && this.app.Get<TrackBar>("trackBarIRGain1").Value == 1));
+            Assert.True(this.app.Ui(() => this.app.Get<RadioButton>("radioButtonZAxisContinuous1").Checked));
+            Assert.Equal(0, this.app.Ui(() => this.app.Get<ComboBox>("comboBoxCalDelay1").SelectedIndex));
+            Assert.False(this.app.Ui(() => this.app.Get<Button>("buttonHomeApplyChanges").Enabled));
             Assert.Equal(eeprom, State(1, "eeprom"));
         }
 
@@ -311,13 +306,13 @@ namespace BranoLix_v2_Pro_Utility.Tests
             try
             {
                 AppFixture.Ws("unplug 1");
-                this.app.WaitFor(() => F<HidDeviceManager>("hidDeviceManager").getHidDevices(Players.One, DeviceTypes.aimtrak, DeviceTypes.configuration).Count == 0
-                    && F<Button>("buttonSetGunId1").Text == "Set Gun ID Player One" && F<RadioButton>("radioButtonPlayerOne1").UseVisualStyleBackColor, 3000);
+                this.app.WaitFor(() => this.app.Get<HidDeviceManager>("hidDeviceManager").getHidDevices(Players.One, DeviceTypes.aimtrak, DeviceTypes.configuration).Count == 0
+                    && this.app.Get<Button>("buttonSetGunId1").Text == "Set Gun ID Player One" && this.app.Get<RadioButton>("radioButtonPlayerOne1").UseVisualStyleBackColor, 3000);
                 // Recently removed paths hold back new ones for four polls each; a gun plugged after that settle shows within two seconds.
                 this.app.WaitFor(() => AppFixture.Get<List<string>>(hidUtility, "greyListDevicePathNameList").Count == 0, 30000);
                 AppFixture.Ws("plug 1");
-                this.app.WaitFor(() => F<HidDeviceManager>("hidDeviceManager").getHidDevices(Players.One, DeviceTypes.aimtrak, DeviceTypes.configuration).Count == 1
-                    && F<Button>("buttonSetGunId1").Text == "Change Gun ID Player One" && F<RadioButton>("radioButtonPlayerOne1").BackColor.ToArgb() == Color.Black.ToArgb(), 3000);
+                this.app.WaitFor(() => this.app.Get<HidDeviceManager>("hidDeviceManager").getHidDevices(Players.One, DeviceTypes.aimtrak, DeviceTypes.configuration).Count == 1
+                    && this.app.Get<Button>("buttonSetGunId1").Text == "Change Gun ID Player One" && this.app.Get<RadioButton>("radioButtonPlayerOne1").BackColor.ToArgb() == Color.Black.ToArgb(), 3000);
             }
             finally
             {

@@ -29,12 +29,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
 
         public void Dispose()
         {
-            app.Ui(() => C<TabControl>("tabControlMain").SelectedIndex = 0);
-        }
-
-        private T C<T>(string name)
-        {
-            return app.Get<T>(name);
+            app.Ui(() => app.Get<TabControl>("tabControlMain").SelectedIndex = 0);
         }
 
         /// <summary>A fresh MAME folder under $HOME: mame.exe (empty), mame.ini and cfg/default.cfg holding an input section.</summary>
@@ -58,8 +53,8 @@ namespace BranoLix_v2_Pro_Utility.Tests
         {
             app.Ui(() =>
             {
-                TextBox exe = C<TextBox>("MameExeTextBox");
-                TextBox ini = C<TextBox>("MameConfigTextBox");
+                TextBox exe = app.Get<TextBox>("MameExeTextBox");
+                TextBox ini = app.Get<TextBox>("MameConfigTextBox");
                 if (dir != null)
                 {
                     saved[0] = exe.Text;
@@ -67,7 +62,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
                     exe.Text = dir.TrimEnd('/') + "\\mame.exe";
                     ini.Text = dir.TrimEnd('/') + "\\mame.ini";
                 }
-                C<CheckBox>("EnableMameAutoConfigCheckBox").Checked = dir != null;
+                app.Get<CheckBox>("EnableMameAutoConfigCheckBox").Checked = dir != null;
                 if (dir == null)
                 {
                     exe.Text = saved[0];
@@ -123,7 +118,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(CONTROLLER_SETTINGS));
                 StringWriter copy = new StringWriter();
-                serializer.Serialize(copy, C<CONTROLLER_SETTINGS>("controllerSettings"));
+                serializer.Serialize(copy, app.Get<CONTROLLER_SETTINGS>("controllerSettings"));
                 CONTROLLER_SETTINGS settings = (CONTROLLER_SETTINGS)serializer.Deserialize(new StringReader(copy.ToString()));
                 settings.player1.joystick.controller.name = Pad;
                 change(settings);
@@ -133,7 +128,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
                 mouse.RemoveMessageFilter();
                 mouse.ReleaseHandle();
                 new MameRemapper().run(settings, Enumerable.Range(0, 9).Select(i => new ControlProfileDTO()).ToArray(), dir, mice,
-                    C<List<DeviceEnumeration>>("joystickEnumerations"));
+                    app.Get<List<DeviceEnumeration>>("joystickEnumerations"));
             });
             return File.ReadAllText(dir + "BranoLix.cfg");
         }
@@ -146,11 +141,11 @@ namespace BranoLix_v2_Pro_Utility.Tests
             string[] saved = new string[2];
             app.Ui(() =>
             {
-                saved[0] = C<TextBox>("MameExeTextBox").Text;
-                saved[1] = C<TextBox>("MameConfigTextBox").Text;
-                C<TextBox>("MameExeTextBox").Text = Home + "/gone\\mame.exe";
-                C<TextBox>("MameConfigTextBox").Text = dir + "short.ini";
-                C<CheckBox>("DetectMameCheckBox").Checked = false;
+                saved[0] = app.Get<TextBox>("MameExeTextBox").Text;
+                saved[1] = app.Get<TextBox>("MameConfigTextBox").Text;
+                app.Get<TextBox>("MameExeTextBox").Text = Home + "/gone\\mame.exe";
+                app.Get<TextBox>("MameConfigTextBox").Text = dir + "short.ini";
+                app.Get<CheckBox>("DetectMameCheckBox").Checked = false;
             });
             try
             {
@@ -160,22 +155,22 @@ namespace BranoLix_v2_Pro_Utility.Tests
                 Assert.Contains("autoupdate            false", lines);
                 app.Ui(() =>
                 {
-                    Assert.Equal(Color.Red, C<TextBox>("MameExeTextBox").BackColor);
+                    Assert.Equal(Color.Red, app.Get<TextBox>("MameExeTextBox").BackColor);
                     // An ini without all six keys (ctrlrpath, inipath, mouse, joystick, lightgun, multimouse) is refused.
-                    Assert.Equal(Color.Red, C<TextBox>("MameConfigTextBox").BackColor);
-                    C<TextBox>("MameExeTextBox").Text = dir + "mame.exe";
-                    C<TextBox>("MameConfigTextBox").Text = dir + "mame.ini";
-                    Assert.Equal(Color.White, C<TextBox>("MameExeTextBox").BackColor);
-                    Assert.Equal(Color.White, C<TextBox>("MameConfigTextBox").BackColor);
+                    Assert.Equal(Color.Red, app.Get<TextBox>("MameConfigTextBox").BackColor);
+                    app.Get<TextBox>("MameExeTextBox").Text = dir + "mame.exe";
+                    app.Get<TextBox>("MameConfigTextBox").Text = dir + "mame.ini";
+                    Assert.Equal(Color.White, app.Get<TextBox>("MameExeTextBox").BackColor);
+                    Assert.Equal(Color.White, app.Get<TextBox>("MameConfigTextBox").BackColor);
                 });
             }
             finally
             {
                 app.Ui(() =>
                 {
-                    C<CheckBox>("DetectMameCheckBox").Checked = true;
-                    C<TextBox>("MameExeTextBox").Text = saved[0];
-                    C<TextBox>("MameConfigTextBox").Text = saved[1];
+                    app.Get<CheckBox>("DetectMameCheckBox").Checked = true;
+                    app.Get<TextBox>("MameExeTextBox").Text = saved[0];
+                    app.Get<TextBox>("MameConfigTextBox").Text = saved[1];
                 });
             }
         }
@@ -221,17 +216,17 @@ namespace BranoLix_v2_Pro_Utility.Tests
                 Assert.DoesNotMatch("_BUTTON", Seq(File.ReadAllText(dir + "ctrlr/BranoLix.cfg"), "P1_BUTTON3", "standard").Replace("KEYCODE_", ""));
                 app.Ui(() =>
                 {
-                    UtilTestUi.Show(C<ComboBox>("MameAutoConfigLightGunPlayer1Button3ComboBox"));
-                    C<ComboBox>("MameAutoConfigLightGunPlayer1Button3ComboBox").SelectedItem = "Sm Button (On-Screen)";
+                    UtilTestUi.Show(app.Get<ComboBox>("MameAutoConfigLightGunPlayer1Button3ComboBox"));
+                    app.Get<ComboBox>("MameAutoConfigLightGunPlayer1Button3ComboBox").SelectedItem = "Sm Button (On-Screen)";
                 });
                 // After the 3 s debounce: the XML holds the choice, and BUTTON3 gets the gun's code (its mouse or its joystick).
                 WaitFile(Settings, xml => Xml(xml, "PLAYER_1", "GUN", "BUTTON_3") == "Sm Button (On-Screen)");
                 WaitFile(dir + "ctrlr/BranoLix.cfg", cfg => Regex.IsMatch(Seq(cfg, "P1_BUTTON3", "standard"), "(GUNCODE_2|JOYCODE_1)_BUTTON"));
 
                 // Load Defaults asks first, then puts back buttons 1, 2, -, -, start, coin.
-                Form ask = UtilTestUi.Open(app, () => UtilTestUi.Click(C<Button>("MameAutoConfigLightGunPlayer1DefaultsButton")), f => f is ResetController);
+                Form ask = UtilTestUi.Open(app, () => UtilTestUi.Click(app.Get<Button>("MameAutoConfigLightGunPlayer1DefaultsButton")), f => f is ResetController);
                 app.Ui(() => UtilTestUi.Answer(ask, "Load Default"));
-                app.WaitFor(() => C<ComboBox>("MameAutoConfigLightGunPlayer1Button3ComboBox").SelectedIndex == 0);
+                app.WaitFor(() => app.Get<ComboBox>("MameAutoConfigLightGunPlayer1Button3ComboBox").SelectedIndex == 0);
                 WaitFile(Settings, xml => Xml(xml, "PLAYER_1", "GUN", "BUTTON_3") == null);
             }
             finally
@@ -243,34 +238,34 @@ namespace BranoLix_v2_Pro_Utility.Tests
         [Fact]
         public void TrackballAndSpinnerCannotBeTheSameMouse()
         {
-            string mouse = app.Ui(() => C<ComboBox>("MameAutoConfigTrackballPlayer1ComboBox").Items.Cast<string>().First(m => m.StartsWith("HID-compliant mouse")));
+            string mouse = app.Ui(() => app.Get<ComboBox>("MameAutoConfigTrackballPlayer1ComboBox").Items.Cast<string>().First(m => m.StartsWith("HID-compliant mouse")));
             app.Ui(() =>
             {
-                UtilTestUi.Show(C<ComboBox>("MameAutoConfigSpinnerPlayer1ComboBox"));
-                C<ComboBox>("MameAutoConfigTrackballPlayer1ComboBox").SelectedItem = mouse;
+                UtilTestUi.Show(app.Get<ComboBox>("MameAutoConfigSpinnerPlayer1ComboBox"));
+                app.Get<ComboBox>("MameAutoConfigTrackballPlayer1ComboBox").SelectedItem = mouse;
             });
-            Form refusal = UtilTestUi.Open(app, () => C<ComboBox>("MameAutoConfigSpinnerPlayer1ComboBox").SelectedItem = mouse, f => f is ResetController);
+            Form refusal = UtilTestUi.Open(app, () => app.Get<ComboBox>("MameAutoConfigSpinnerPlayer1ComboBox").SelectedItem = mouse, f => f is ResetController);
             Assert.Equal("Spinner and Trackball Cannot be the Same!", app.Ui(() => AppFixture.Get<TextBox>(refusal, "ResetControllerTextBox").Text));
             app.Ui(() => UtilTestUi.Answer(refusal, "OK"));
             app.Ui(() =>
             {
-                Assert.Equal("Disabled", C<ComboBox>("MameAutoConfigSpinnerPlayer1ComboBox").Text);
-                Assert.NotEqual(mouse, C<CONTROLLER_SETTINGS>("controllerSettings").player1.spinner.controller.name);
-                Assert.Equal(mouse, C<CONTROLLER_SETTINGS>("controllerSettings").player1.trackball.controller.name);
+                Assert.Equal("Disabled", app.Get<ComboBox>("MameAutoConfigSpinnerPlayer1ComboBox").Text);
+                Assert.NotEqual(mouse, app.Get<CONTROLLER_SETTINGS>("controllerSettings").player1.spinner.controller.name);
+                Assert.Equal(mouse, app.Get<CONTROLLER_SETTINGS>("controllerSettings").player1.trackball.controller.name);
             });
         }
 
         [Fact]
         public void KeyboardCaptureMapsTheKeyToItsKeycode()
         {
-            Form capture = UtilTestUi.Open(app, () => UtilTestUi.Click(C<TextBox>("MameAutoConfigKeyboardPlayer2UpTextBox")), f => f is KeyboardCapture);
+            Form capture = UtilTestUi.Open(app, () => UtilTestUi.Click(app.Get<TextBox>("MameAutoConfigKeyboardPlayer2UpTextBox")), f => f is KeyboardCapture);
             try
             {
                 Assert.Equal("Player Two - Up", app.Ui(() => capture.Text));
                 AppFixture.Ws("key up");
                 app.WaitFor(() => AppFixture.Get<TextBox>(capture, "KeyChangeTextBox").Text == "UP");
                 app.Ui(() => AppFixture.Get<Button>(capture, "KeyChangeApplyButton").PerformClick());
-                app.WaitFor(() => C<TextBox>("MameAutoConfigKeyboardPlayer2UpTextBox").Text == "UP");
+                app.WaitFor(() => app.Get<TextBox>("MameAutoConfigKeyboardPlayer2UpTextBox").Text == "UP");
                 WaitFile(Settings, xml => Xml(xml, "PLAYER_2", "KEYBOARD", "UP") == "KEYCODE_UP");
             }
             finally
@@ -281,8 +276,8 @@ namespace BranoLix_v2_Pro_Utility.Tests
                     {
                         ((KeyboardCapture)capture).Cancel();
                     }
-                    C<TextBox>("MameAutoConfigKeyboardPlayer2UpTextBox").Text = "R";
-                    C<CONTROLLER_SETTINGS>("controllerSettings").player2.keyboard.up = "KEYCODE_R";
+                    app.Get<TextBox>("MameAutoConfigKeyboardPlayer2UpTextBox").Text = "R";
+                    app.Get<CONTROLLER_SETTINGS>("controllerSettings").player2.keyboard.up = "KEYCODE_R";
                 });
             }
         }
@@ -290,7 +285,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
         [Fact]
         public void KeyboardCaptureTellsEnterFromKeypadEnter()
         {
-            Form capture = UtilTestUi.Open(app, () => UtilTestUi.Click(C<TextBox>("MameAutoConfigKeyboardPlayer2Button3TextBox")), f => f is KeyboardCapture);
+            Form capture = UtilTestUi.Open(app, () => UtilTestUi.Click(app.Get<TextBox>("MameAutoConfigKeyboardPlayer2Button3TextBox")), f => f is KeyboardCapture);
             try
             {
                 AppFixture.Ws("key enter");
@@ -300,8 +295,8 @@ namespace BranoLix_v2_Pro_Utility.Tests
                     AppFixture.Get<RadioButton>(capture, "EnterKeyPadRadioButton").Checked = true;
                     AppFixture.Get<Button>(capture, "KeyChangeApplyButton").PerformClick();
                 });
-                app.WaitFor(() => C<TextBox>("MameAutoConfigKeyboardPlayer2Button3TextBox").Text == "ENTERPAD");
-                Assert.Equal("KEYCODE_ENTERPAD", app.Ui(() => C<CONTROLLER_SETTINGS>("controllerSettings").player2.keyboard.button3));
+                app.WaitFor(() => app.Get<TextBox>("MameAutoConfigKeyboardPlayer2Button3TextBox").Text == "ENTERPAD");
+                Assert.Equal("KEYCODE_ENTERPAD", app.Ui(() => app.Get<CONTROLLER_SETTINGS>("controllerSettings").player2.keyboard.button3));
             }
             finally
             {
@@ -311,8 +306,8 @@ namespace BranoLix_v2_Pro_Utility.Tests
                     {
                         ((KeyboardCapture)capture).Cancel();
                     }
-                    C<TextBox>("MameAutoConfigKeyboardPlayer2Button3TextBox").Text = "Q";
-                    C<CONTROLLER_SETTINGS>("controllerSettings").player2.keyboard.button3 = "KEYCODE_Q";
+                    app.Get<TextBox>("MameAutoConfigKeyboardPlayer2Button3TextBox").Text = "Q";
+                    app.Get<CONTROLLER_SETTINGS>("controllerSettings").player2.keyboard.button3 = "KEYCODE_Q";
                 });
             }
         }
@@ -320,14 +315,14 @@ namespace BranoLix_v2_Pro_Utility.Tests
         [Fact]
         public void JoystickCaptureMapsThePadButtonToItsJoycode()
         {
-            app.Ui(() => C<ComboBox>("MameAutoConfigJoystickPlayer1ComboBox").SelectedItem = Pad);
-            Form capture = UtilTestUi.Open(app, () => UtilTestUi.Click(C<TextBox>("MameAutoConfigJoystickPlayer1Button1TextBox")), f => f is JoystickCapture);
+            app.Ui(() => app.Get<ComboBox>("MameAutoConfigJoystickPlayer1ComboBox").SelectedItem = Pad);
+            Form capture = UtilTestUi.Open(app, () => UtilTestUi.Click(app.Get<TextBox>("MameAutoConfigJoystickPlayer1Button1TextBox")), f => f is JoystickCapture);
             try
             {
                 AppFixture.Ws("pad 1 press x");
                 app.WaitFor(() => AppFixture.Get<TextBox>(capture, "JoystickButtonChange1TextBox").Text == "BUT_3");
                 app.Ui(() => AppFixture.Get<Button>(capture, "JoystickButtonChangeApplyButton").PerformClick());
-                app.WaitFor(() => C<TextBox>("MameAutoConfigJoystickPlayer1Button1TextBox").Text == "BUT_3");
+                app.WaitFor(() => app.Get<TextBox>("MameAutoConfigJoystickPlayer1Button1TextBox").Text == "BUT_3");
                 string settings = WaitFile(Settings, xml => Xml(xml, "PLAYER_1", "JOYSTICK", "BUTTON_1") == "JOYCODE_#_BUTTON3");
                 Assert.Equal(Pad, Xml(settings, "PLAYER_1", "JOYSTICK", "CONTROLLER", "NAME"));
             }
@@ -340,9 +335,9 @@ namespace BranoLix_v2_Pro_Utility.Tests
                     {
                         ((JoystickCapture)capture).Cancel();
                     }
-                    C<TextBox>("MameAutoConfigJoystickPlayer1Button1TextBox").Text = "BUT_1";
-                    C<CONTROLLER_SETTINGS>("controllerSettings").player1.joystick.button1 = "JOYCODE_#_BUTTON1";
-                    C<ComboBox>("MameAutoConfigJoystickPlayer1ComboBox").SelectedItem = "Disabled";
+                    app.Get<TextBox>("MameAutoConfigJoystickPlayer1Button1TextBox").Text = "BUT_1";
+                    app.Get<CONTROLLER_SETTINGS>("controllerSettings").player1.joystick.button1 = "JOYCODE_#_BUTTON1";
+                    app.Get<ComboBox>("MameAutoConfigJoystickPlayer1ComboBox").SelectedItem = "Disabled";
                 });
             }
         }
@@ -356,7 +351,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
         {
             // X = lx + 32768: 20000 and below is left; the hat counts only at 0, 9000, 18000 and 27000 (up + right is 4500).
             // The pad is set before the dialog opens, so that both hat buttons are down at its first look.
-            int pad = app.Ui(() => int.Parse(C<List<DeviceEnumeration>>("joystickEnumerations").First(j => j.deviceName == Pad).stickId));
+            int pad = app.Ui(() => int.Parse(app.Get<List<DeviceEnumeration>>("joystickEnumerations").First(j => j.deviceName == Pad).stickId));
             foreach (string command in commands.Split('|'))
             {
                 AppFixture.Ws("pad 1 " + command);
@@ -389,15 +384,15 @@ namespace BranoLix_v2_Pro_Utility.Tests
                 Assert.Equal("", Seq(File.ReadAllText(dir + "ctrlr/BranoLix.cfg"), "P1_DIAL", "decrement"));
                 app.Ui(() =>
                 {
-                    UtilTestUi.Show(C<CheckBox>("AdvancedDigitalKeyboardToDialCheckBox"));
-                    C<CheckBox>("AdvancedDigitalKeyboardToDialCheckBox").Checked = true;
+                    UtilTestUi.Show(app.Get<CheckBox>("AdvancedDigitalKeyboardToDialCheckBox"));
+                    app.Get<CheckBox>("AdvancedDigitalKeyboardToDialCheckBox").Checked = true;
                 });
                 WaitFile(Settings, xml => Xml(xml, "ADVANCED", "DIGITAL", "KEYBOARDS", "DIAL") == "true");
                 WaitFile(dir + "ctrlr/BranoLix.cfg", cfg => Seq(cfg, "P1_DIAL", "decrement") == "KEYCODE_LEFT");
             }
             finally
             {
-                app.Ui(() => C<CheckBox>("AdvancedDigitalKeyboardToDialCheckBox").Checked = false);
+                app.Ui(() => app.Get<CheckBox>("AdvancedDigitalKeyboardToDialCheckBox").Checked = false);
                 UseMame(null, saved);
             }
         }
@@ -407,9 +402,9 @@ namespace BranoLix_v2_Pro_Utility.Tests
         {
             // Mono gives no window titles, so a running game is never found: the test starts at the call the
             // watcher makes for one, then lets detectMameRunning see that no MAME process is left.
-            app.Ui(() => AppFixture.Call(C<object>("mameInterop"), "start", "tutilrom"));
+            app.Ui(() => AppFixture.Call(app.Get<object>("mameInterop"), "start", "tutilrom"));
             app.Call("detectMameRunning");
-            Assert.Equal("MAME (Stopped)", app.Ui(() => C<TextBox>("EmulatorNameTextBox").Text));
+            Assert.Equal("MAME (Stopped)", app.Ui(() => app.Get<TextBox>("EmulatorNameTextBox").Text));
         }
 
         [Theory]

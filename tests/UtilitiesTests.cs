@@ -25,12 +25,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
 
         public void Dispose()
         {
-            app.Ui(() => C<TabControl>("tabControlMain").SelectedIndex = 0);
-        }
-
-        private T C<T>(string name)
-        {
-            return app.Get<T>(name);
+            app.Ui(() => app.Get<TabControl>("tabControlMain").SelectedIndex = 0);
         }
 
         [Fact]
@@ -39,10 +34,10 @@ namespace BranoLix_v2_Pro_Utility.Tests
             List<DeviceEnumeration> mice = null;
             app.Ui(() =>
             {
-                ListBox list = C<ListBox>("MouseEnumerationListBox");
+                ListBox list = app.Get<ListBox>("MouseEnumerationListBox");
                 // The gun of player N is "Light Gun #N" (the stand-in's gun is player 1 unless a test moved it).
                 Assert.Contains(list.Items.Cast<string>(), item => Regex.IsMatch(item, @"^Light Gun #(\d) : \[VID_D209#PID_160\1#MI_02\]$"));
-                mice = C<List<DeviceEnumeration>>("mouseEnumerations");
+                mice = app.Get<List<DeviceEnumeration>>("mouseEnumerations");
                 list.SelectedIndex = mice.FindIndex(m => m.deviceName.StartsWith("Light Gun #"));
                 // The designer hides Move Up/Down (and the Enable box that runs Enumeration64.exe), so the handler is called.
                 AppFixture.Call(app.Form, "MoveUpMouseButton_Click", null, EventArgs.Empty);
@@ -62,16 +57,16 @@ namespace BranoLix_v2_Pro_Utility.Tests
         {
             app.Ui(() =>
             {
-                List<string> items = C<ListBox>("JoystickEnumerationListBox").Items.Cast<string>().ToList();
+                List<string> items = app.Get<ListBox>("JoystickEnumerationListBox").Items.Cast<string>().ToList();
                 string gunName = items.Single(item => Regex.IsMatch(item, @"^Light Gun #\d$"));
                 Assert.Contains(items, item => item.StartsWith("Controller (XBOX 360 For Windows) (XInput"));
                 // The gun's "ATRAK Device" keeps only its MI_01 path; the pad's IG_ path names the model.
-                List<DeviceEnumeration> joysticks = C<List<DeviceEnumeration>>("joystickEnumerations");
+                List<DeviceEnumeration> joysticks = app.Get<List<DeviceEnumeration>>("joystickEnumerations");
                 DeviceEnumeration gun = joysticks.Single(j => j.deviceName == gunName);
                 Assert.Contains("&MI_01\\", gun.deviceInstancePath);
                 Assert.Null(gun.deviceXInputControllerName);
                 Assert.Equal("Xbox 360 (Wired)", joysticks.Single(j => j != gun).deviceXInputControllerName);
-                Assert.DoesNotContain(gunName, C<ComboBox>("MameAutoConfigJoystickPlayer1ComboBox").Items.Cast<string>());
+                Assert.DoesNotContain(gunName, app.Get<ComboBox>("MameAutoConfigJoystickPlayer1ComboBox").Items.Cast<string>());
             });
         }
 
@@ -79,13 +74,13 @@ namespace BranoLix_v2_Pro_Utility.Tests
         public void XInputMapperMapsThePadAndResetDeletesTheMapping()
         {
             string file = AppFixture.AppData + "Controllers/Joysticks/xinputdinputmapped.xml";
-            Form mapper = UtilTestUi.Open(app, () => UtilTestUi.Click(C<Button>("XInputMapAllControllersButton")), f => f is MapAllXInputControllersForm);
+            Form mapper = UtilTestUi.Open(app, () => UtilTestUi.Click(app.Get<Button>("XInputMapAllControllersButton")), f => f is MapAllXInputControllersForm);
             try
             {
                 // The poll pairs the XInput press with the DirectInput device pressed at the same time.
                 AppFixture.Ws("pad 1 press a");
                 app.WaitFor(() => AppFixture.Get<TextBox>(mapper, "playerOneWaitingTextBox").Text == "Mapped Successfully!");
-                app.WaitFor(() => C<Panel>("XIputPlayerOnePanel").BackColor == Color.Blue);
+                app.WaitFor(() => app.Get<Panel>("XIputPlayerOnePanel").BackColor == Color.Blue);
             }
             finally
             {
@@ -100,7 +95,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Assert.Contains("<DInput>Controller (XBOX 360 For Windows)</DInput>", xml);
             Assert.Contains("<Mapped>1</Mapped>", xml);
 
-            Form ask = UtilTestUi.Open(app, () => UtilTestUi.Click(C<Button>("XInputResetControllersButton")), f => f.GetType().Name.Contains("MessageBox"));
+            Form ask = UtilTestUi.Open(app, () => UtilTestUi.Click(app.Get<Button>("XInputResetControllersButton")), f => f.GetType().Name.Contains("MessageBox"));
             app.Ui(() => UtilTestUi.Answer(ask, "Yes"));
             app.WaitFor(() => !File.Exists(file));
         }
@@ -110,14 +105,14 @@ namespace BranoLix_v2_Pro_Utility.Tests
         {
             app.Ui(() =>
             {
-                TrackBar bar = C<TrackBar>("RecoilTempSettingTrackBar");
+                TrackBar bar = app.Get<TrackBar>("RecoilTempSettingTrackBar");
                 bar.Value = 5;
                 UtilTestUi.Raise(bar, "OnScroll");
             });
             Assert.Equal("5", Registry.CurrentUser.OpenSubKey(@"Software\BranoLixProUtility").GetValue("Recoil"));
-            app.Ui(() => UtilTestUi.Click(C<Button>("RecoilTempSettingDefaultButton")));
+            app.Ui(() => UtilTestUi.Click(app.Get<Button>("RecoilTempSettingDefaultButton")));
             Assert.Equal("14", Registry.CurrentUser.OpenSubKey(@"Software\BranoLixProUtility").GetValue("Recoil"));
-            Assert.Equal(14, app.Ui(() => C<TrackBar>("RecoilTempSettingTrackBar").Value));
+            Assert.Equal(14, app.Ui(() => app.Get<TrackBar>("RecoilTempSettingTrackBar").Value));
         }
 
         [Fact]

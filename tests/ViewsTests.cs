@@ -17,35 +17,30 @@ namespace BranoLix_v2_Pro_Utility.Tests
             this.app = app;
         }
 
-        private T F<T>(string name)
-        {
-            return this.app.Get<T>(name);
-        }
-
         [Fact]
         public void ControlsViewLightsTheButtonsTheGunPresses()
         {
-            this.app.Ui(() => F<RadioButton>("radioButtonControlsView1").Checked = true);
+            this.app.Ui(() => this.app.Get<RadioButton>("radioButtonControlsView1").Checked = true);
             try
             {
-                RawInputCaptureMouseControls slot = AppFixture.Get<RawInputCaptureMouseControls[]>(F<RawInputCapture>("rawInputCapture"), "rawInputCaptureMouseControls")[0];
+                RawInputCaptureMouseControls slot = AppFixture.Get<RawInputCaptureMouseControls[]>(this.app.Get<RawInputCapture>("rawInputCapture"), "rawInputCaptureMouseControls")[0];
                 // A device change lists the mice again; the view must still get the gun's input afterwards.
                 Dialogs.DeviceChange(this.app);
                 this.app.WaitFor(() => !this.app.Get<bool>("foundHidDevice"));
                 // The trigger is the gun's left mouse button: a MAKE event lights it and fills player one's slot.
                 AppFixture.Ws("press 1 trigger");
-                this.app.WaitFor(() => F<Button>("mouseLeftControlsButton").BackColor == Color.Green && slot.buttons[0]);
+                this.app.WaitFor(() => this.app.Get<Button>("mouseLeftControlsButton").BackColor == Color.Green && slot.buttons[0]);
                 AppFixture.Ws("release 1 trigger");
-                this.app.WaitFor(() => F<Button>("mouseLeftControlsButton").BackColor == Color.WhiteSmoke && !slot.buttons[0]);
+                this.app.WaitFor(() => this.app.Get<Button>("mouseLeftControlsButton").BackColor == Color.WhiteSmoke && !slot.buttons[0]);
                 // The pedal is joystick button 5, read through DirectInput when its raw HID report comes.
                 AppFixture.Ws("press 1 pedal");
-                this.app.WaitFor(() => F<Button>("joystick5ControlsButton").BackColor == Color.Green);
+                this.app.WaitFor(() => this.app.Get<Button>("joystick5ControlsButton").BackColor == Color.Green);
                 AppFixture.Ws("release 1 pedal");
-                this.app.WaitFor(() => F<Button>("joystick5ControlsButton").BackColor == Color.WhiteSmoke);
+                this.app.WaitFor(() => this.app.Get<Button>("joystick5ControlsButton").BackColor == Color.WhiteSmoke);
             }
             finally
             {
-                this.app.Ui(() => F<RadioButton>("radioButtonGunView1").Checked = true);
+                this.app.Ui(() => this.app.Get<RadioButton>("radioButtonGunView1").Checked = true);
                 AppFixture.Ws("release 1 trigger");
                 AppFixture.Ws("release 1 pedal");
             }
@@ -56,18 +51,18 @@ namespace BranoLix_v2_Pro_Utility.Tests
         {
             // Aim 16384,16384 is raw 255,255: drawn mirrored at 209,55 as a red cross 10 px wide.
             AppFixture.Ws("aim 1 16384 16384");
-            this.app.Ui(() => F<RadioButton>("radioButtonSensorView1").Checked = true);
+            this.app.Ui(() => this.app.Get<RadioButton>("radioButtonSensorView1").Checked = true);
             try
             {
                 this.app.WaitFor(() =>
                 {
-                    Bitmap image = F<PictureBox>("pictureBoxSensorView1").Image as Bitmap;
+                    Bitmap image = this.app.Get<PictureBox>("pictureBoxSensorView1").Image as Bitmap;
                     return image != null && image.GetPixel(214, 60).ToArgb() == Color.Red.ToArgb();
                 });
             }
             finally
             {
-                this.app.Ui(() => F<RadioButton>("radioButtonGunView1").Checked = true);
+                this.app.Ui(() => this.app.Get<RadioButton>("radioButtonGunView1").Checked = true);
                 AppFixture.Ws("aim 1 32767 32767");
                 this.app.WaitFor(() => !CoordinatesWorker._running);
             }
@@ -79,18 +74,18 @@ namespace BranoLix_v2_Pro_Utility.Tests
             // The off-screen message compares with the first reading of the program's run: start as a fresh run would.
             CoordinatesWorker.outOfBounds = -1;
             AppFixture.Ws("aim 1 off");
-            TabControl tabs = F<TabControl>("tabControlGunConfiguration");
-            this.app.Ui(() => tabs.SelectedTab = F<TabPage>("tabRawData"));
+            TabControl tabs = this.app.Get<TabControl>("tabControlGunConfiguration");
+            this.app.Ui(() => tabs.SelectedTab = this.app.Get<TabPage>("tabRawData"));
             try
             {
-                this.app.WaitFor(() => F<TextBox>("textBoxRawDataCoordinateX").Text == "XXXX" && F<TextBox>("textBoxRawDataCalStatus").Text == "Pointing Off Screen");
+                this.app.WaitFor(() => this.app.Get<TextBox>("textBoxRawDataCoordinateX").Text == "XXXX" && this.app.Get<TextBox>("textBoxRawDataCalStatus").Text == "Pointing Off Screen");
                 // 16384 and 49151 of 65535 are 255 and 766 of the sensor's 0..1022.
                 AppFixture.Ws("aim 1 16384 49151");
-                this.app.WaitFor(() => F<TextBox>("textBoxRawDataCoordinateX").Text == "255" && F<TextBox>("textBoxRawDataCoordinateY").Text == "766" && F<TextBox>("textBoxRawDataCalStatus").Text == "");
+                this.app.WaitFor(() => this.app.Get<TextBox>("textBoxRawDataCoordinateX").Text == "255" && this.app.Get<TextBox>("textBoxRawDataCoordinateY").Text == "766" && this.app.Get<TextBox>("textBoxRawDataCalStatus").Text == "");
             }
             finally
             {
-                this.app.Ui(() => tabs.SelectedTab = F<TabPage>("tabControls"));
+                this.app.Ui(() => tabs.SelectedTab = this.app.Get<TabPage>("tabControls"));
                 AppFixture.Ws("aim 1 32767 32767");
                 this.app.WaitFor(() => !CoordinatesWorker._running);
             }
@@ -100,28 +95,28 @@ namespace BranoLix_v2_Pro_Utility.Tests
         public void CalibrationRefreshShowsTheGunsEeprom()
         {
             byte[] ee = TestForms.Eeprom(1);
-            this.app.Ui(() => F<TabControl>("tabControlGunConfiguration").SelectedTab = F<TabPage>("tabCalibration"));
+            this.app.Ui(() => this.app.Get<TabControl>("tabControlGunConfiguration").SelectedTab = this.app.Get<TabPage>("tabCalibration"));
             string[] boxes = { "textBoxRawDataCalTLX", "textBoxRawDataCalTLY", "textBoxRawDataCalTRX", "textBoxRawDataCalTRY", "textBoxRawDataCalBM" };
             this.app.Ui(() =>
             {
                 foreach (string box in boxes)
                 {
-                    F<TextBox>(box).Text = "";
+                    this.app.Get<TextBox>(box).Text = "";
                 }
-                F<Button>("buttonCalibrationRefresh").PerformClick();
+                this.app.Get<Button>("buttonCalibrationRefresh").PerformClick();
             });
             for (int i = 0; i < boxes.Length; i++)
             {
-                Assert.Equal((ee[28 + 2 * i] << 8 | ee[29 + 2 * i]).ToString(), this.app.Ui(() => F<TextBox>(boxes[i]).Text));
+                Assert.Equal((ee[28 + 2 * i] << 8 | ee[29 + 2 * i]).ToString(), this.app.Ui(() => this.app.Get<TextBox>(boxes[i]).Text));
             }
-            Assert.Equal(ee[39].ToString(), this.app.Ui(() => F<TextBox>("textBoxRawDataCalUnk2").Text));
+            Assert.Equal(ee[39].ToString(), this.app.Ui(() => this.app.Get<TextBox>("textBoxRawDataCalUnk2").Text));
         }
 
         [Fact]
         public void StandardCalibrationStartsTheGunsRoutine()
         {
-            this.app.Ui(() => F<TabControl>("tabControlGunConfiguration").SelectedTab = F<TabPage>("tabCalibration"));
-            CalibrationAssistantForm assistant = TestForms.Open<CalibrationAssistantForm>(this.app, () => F<Button>("buttonAdvancedCalibration").PerformClick());
+            this.app.Ui(() => this.app.Get<TabControl>("tabControlGunConfiguration").SelectedTab = this.app.Get<TabPage>("tabCalibration"));
+            CalibrationAssistantForm assistant = TestForms.Open<CalibrationAssistantForm>(this.app, () => this.app.Get<Button>("buttonAdvancedCalibration").PerformClick());
             this.app.Ui(() =>
             {
                 AppFixture.Get<RadioButton>(assistant, "traditionalCalibrationRadioButton").PerformClick();
@@ -137,8 +132,8 @@ namespace BranoLix_v2_Pro_Utility.Tests
         {
             DeviceSettingsDTO saved = TestForms.Save(this.app);
             string before = TestForms.EepromHex(1);
-            this.app.Ui(() => F<TabControl>("tabControlGunConfiguration").SelectedTab = F<TabPage>("tabCalibration"));
-            CalibrationAssistantForm assistant = TestForms.Open<CalibrationAssistantForm>(this.app, () => F<Button>("buttonAdvancedCalibration").PerformClick());
+            this.app.Ui(() => this.app.Get<TabControl>("tabControlGunConfiguration").SelectedTab = this.app.Get<TabPage>("tabCalibration"));
+            CalibrationAssistantForm assistant = TestForms.Open<CalibrationAssistantForm>(this.app, () => this.app.Get<Button>("buttonAdvancedCalibration").PerformClick());
             FullScreenCalibrationForm full = TestForms.Open<FullScreenCalibrationForm>(this.app, () => AppFixture.Get<Button>(assistant, "CalibrationButton").PerformClick());
             try
             {
