@@ -14,7 +14,9 @@ exe=BranoLix_v2_Pro_Utility.exe
 make -s -C "$stubs/winstub" libwinstub.so
 
 prepare() {
-    cp "$stubs/winstub/libwinstub.so" "$1/"
+    # a new file renamed into place: a running program keeps the library it has mapped
+    cp "$stubs/winstub/libwinstub.so" "$1/libwinstub.so.new"
+    mv "$1/libwinstub.so.new" "$1/libwinstub.so"
     if [ -f "$1/$exe.config" ] && ! grep -q dllmap "$1/$exe.config"; then
         # the build wrote a config of its own: add the dllmaps to it
         awk -v ours="$stubs/$exe.config" 'BEGIN { while ((getline l < ours) > 0) if (l ~ /dllmap/) m = m l "\n" }
