@@ -133,9 +133,16 @@ namespace BranoLix_v2_Pro_Utility
 			{	
 				Process[] processList = Process.GetProcesses();
 				for(int a = 0; a < processList.Length; a++) {
+					string processName;
+					try {
+						processName = processList[a].ProcessName;
+					}
+					catch(Exception ex) { // The process has ended since the list was taken, so there is nothing to kill
+						continue;
+					}
 					// The match is a case-insensitive substring test, so any process whose name
 					// merely contains this text is treated as another copy of this utility.
-					if(processList[a].ProcessName.ToLower().Contains("branolixproutility")) {
+					if(processName.ToLower().Contains("branolixproutility")) {
 						int currentProcessId = Process.GetCurrentProcess().Id;
 						// Comparing process ids keeps the running instance from killing itself,
 						// since it also matches the name test above.
@@ -171,9 +178,9 @@ namespace BranoLix_v2_Pro_Utility
 					// Uses the same substring test as above. The kill targets the first process
 					// returned for the full name, which may not be processList[a] when several
 					// processes share that name.
-					if(processList[a].ProcessName.ToLower().Contains("aimtrak")) {
+					if(processName.ToLower().Contains("aimtrak")) {
 						try{ // Ends the running Aimtrak software
-							Process.GetProcessesByName(processList[a].ProcessName)[0].Kill();
+							Process.GetProcessesByName(processName)[0].Kill();
 						}
 						catch(Exception ex) {
 							// The Aimtrak software belongs to another user account and cannot be closed by the current user

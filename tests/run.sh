@@ -4,10 +4,10 @@
 set -e
 cd "$(dirname "$0")/.."
 if [ -n "$TEST_OUT" ]; then
-    dotnet build tests/BranoLix_v2_Pro_Utility.Tests.csproj -nologo -v q --disable-build-servers -p:OutputPath="$TEST_OUT/bin/" -p:IntermediateOutputPath="$TEST_OUT/obj/"
+    dotnet build tests/BranoLix_v2_Pro_Utility.Tests.csproj -nologo -v q -p:OutputPath="$TEST_OUT/bin/" -p:IntermediateOutputPath="$TEST_OUT/obj/"
     out=$TEST_OUT/bin
 else
-    dotnet build tests/BranoLix_v2_Pro_Utility.Tests.csproj -nologo -v q --disable-build-servers
+    dotnet build tests/BranoLix_v2_Pro_Utility.Tests.csproj -nologo -v q
     out=tests/bin/Debug/net48
 fi
 # the runner sits beside the tests so that the program, run in the runner's own domain, finds its files there
