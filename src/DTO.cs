@@ -16,8 +16,7 @@ namespace BranoLix_v2_Pro_Utility
 
     /// <summary>
     /// The button fields hold indexes 0..11 shared with the read and write code in
-    /// HidDeviceAimtrak: 0 keyboard enter, 1 keyboard space, 2 keyboard P, 3..5 mouse
-    /// left/right/center, 6..9 gamepad A/B/X/Y, 10 foot pedal, 11 custom.
+    /// HidDeviceAimtrak: 0..2 mouse left/right/middle, 3..10 joystick buttons 1..8, 11 custom.
     /// </summary>
     public class ControlProfileDTO : IControlProfileDTO
     {
@@ -56,7 +55,7 @@ namespace BranoLix_v2_Pro_Utility
 
         /// <summary>
         /// Named button indexes used by the full-screen calibration: 11 is the custom code, which
-        /// sends nothing, and 10 the foot pedal, the gun's external input.
+        /// sends nothing, and 10 joystick button 8.
         /// </summary>
         public enum Onscreen { Disabled = 11 }
         public enum Offscreen { External = 10 }

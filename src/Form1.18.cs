@@ -596,9 +596,15 @@ namespace BranoLix_v2_Pro_Utility
 				form.StartPosition = FormStartPosition.Manual;
 				form.Location = new System.Drawing.Point((this.Location.X + 160), (this.Location.Y + 100));
 				rawInputCapture.startRawInputCapture(selectedPlayer);
+				// The Controls view's capture, when it finds the gun's joystick, also takes its buttons
+				StartControlsView();
 				rawInputCapture.setCalibrationAssistant(form);
 				form.ShowDialog();
 				rawInputCapture.setCalibrationAssistant(null);
+				if (!radioButtonControlsView1.Checked)
+				{
+					StopControlsView();
+				}
 			}
 		}
 

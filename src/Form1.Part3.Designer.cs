@@ -256,6 +256,7 @@ namespace BranoLix_v2_Pro_Utility
             this.comboBoxOffscreenLargeButton1.Items.AddRange(new object[] {
             "Mouse Left",
             "Mouse Right",
+            "Mouse Middle",
             "Joy Button 1",
             "Joy Button 2",
             "Joy Button 3",
@@ -279,6 +280,7 @@ namespace BranoLix_v2_Pro_Utility
             this.comboBoxOffscreenSmallButton1.Items.AddRange(new object[] {
             "Mouse Left",
             "Mouse Right",
+            "Mouse Middle",
             "Joy Button 1",
             "Joy Button 2",
             "Joy Button 3",
@@ -392,6 +394,7 @@ namespace BranoLix_v2_Pro_Utility
             this.comboBoxOffscreenTrigger1.Items.AddRange(new object[] {
             "Mouse Left",
             "Mouse Right",
+            "Mouse Middle",
             "Joy Button 1",
             "Joy Button 2",
             "Joy Button 3",
@@ -489,6 +492,7 @@ namespace BranoLix_v2_Pro_Utility
             this.comboBoxOnscreenLargeButton1.Items.AddRange(new object[] {
             "Mouse Left",
             "Mouse Right",
+            "Mouse Middle",
             "Joy Button 1",
             "Joy Button 2",
             "Joy Button 3",
@@ -522,6 +526,7 @@ namespace BranoLix_v2_Pro_Utility
             this.comboBoxOnscreenSmallButton1.Items.AddRange(new object[] {
             "Mouse Left",
             "Mouse Right",
+            "Mouse Middle",
             "Joy Button 1",
             "Joy Button 2",
             "Joy Button 3",
@@ -545,6 +550,7 @@ namespace BranoLix_v2_Pro_Utility
             this.comboBoxOnscreenTrigger1.Items.AddRange(new object[] {
             "Mouse Left",
             "Mouse Right",
+            "Mouse Middle",
             "Joy Button 1",
             "Joy Button 2",
             "Joy Button 3",

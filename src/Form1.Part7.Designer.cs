@@ -406,6 +406,7 @@ namespace BranoLix_v2_Pro_Utility
             this.GamesGunControlsOverrideOffScreenLargeButtonComboBox.Items.AddRange(new object[] {
             "Mouse Left",
             "Mouse Right",
+            "Mouse Middle",
             "Joy Button 1",
             "Joy Button 2",
             "Joy Button 3",
@@ -430,6 +431,7 @@ namespace BranoLix_v2_Pro_Utility
             this.GamesGunControlsOverrideOffScreenSmallButtonComboBox.Items.AddRange(new object[] {
             "Mouse Left",
             "Mouse Right",
+            "Mouse Middle",
             "Joy Button 1",
             "Joy Button 2",
             "Joy Button 3",
@@ -553,6 +555,7 @@ namespace BranoLix_v2_Pro_Utility
             this.GamesGunControlsOverrideOffScreenTriggerComboBox.Items.AddRange(new object[] {
             "Mouse Left",
             "Mouse Right",
+            "Mouse Middle",
             "Joy Button 1",
             "Joy Button 2",
             "Joy Button 3",
@@ -635,6 +638,7 @@ namespace BranoLix_v2_Pro_Utility
             this.GamesGunControlsOverrideOnScreenLargeButtonComboBox.Items.AddRange(new object[] {
             "Mouse Left",
             "Mouse Right",
+            "Mouse Middle",
             "Joy Button 1",
             "Joy Button 2",
             "Joy Button 3",
@@ -670,6 +674,7 @@ namespace BranoLix_v2_Pro_Utility
             this.GamesGunControlsOverrideOnScreenSmallButtonComboBox.Items.AddRange(new object[] {
             "Mouse Left",
             "Mouse Right",
+            "Mouse Middle",
             "Joy Button 1",
             "Joy Button 2",
             "Joy Button 3",
@@ -694,6 +699,7 @@ namespace BranoLix_v2_Pro_Utility
             this.GamesGunControlsOverrideOnScreenTriggerComboBox.Items.AddRange(new object[] {
             "Mouse Left",
             "Mouse Right",
+            "Mouse Middle",
             "Joy Button 1",
             "Joy Button 2",
             "Joy Button 3",

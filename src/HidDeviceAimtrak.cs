@@ -643,31 +643,31 @@ namespace BranoLix_v2_Pro_Utility
                                 controlProfileDTO.OnscreenTrigger = 11; //custom
                                 break;
                             case (byte)0x90:
-                                controlProfileDTO.OnscreenTrigger = 3; //mouse left
+                                controlProfileDTO.OnscreenTrigger = 3; //joystick button 1
                                 break;
                             case (byte)0x91:
-                                controlProfileDTO.OnscreenTrigger = 4; //mouse right
+                                controlProfileDTO.OnscreenTrigger = 4; //joystick button 2
                                 break;
                             case (byte)0x92:
-                                controlProfileDTO.OnscreenTrigger = 5; //mouse center
+                                controlProfileDTO.OnscreenTrigger = 5; //joystick button 3
                                 break;
                             case (byte)0x93:
-                                controlProfileDTO.OnscreenTrigger = 6; //gamepad A button
+                                controlProfileDTO.OnscreenTrigger = 6; //joystick button 4
                                 break;
                             case (byte)0x94:
-                                controlProfileDTO.OnscreenTrigger = 7; //gamepad B button
+                                controlProfileDTO.OnscreenTrigger = 7; //joystick button 5
                                 break;
                             case (byte)0x95:
-                                controlProfileDTO.OnscreenTrigger = 8; //gamepad X button
+                                controlProfileDTO.OnscreenTrigger = 8; //joystick button 6
                                 break;
                             case (byte)0x96:
-                                controlProfileDTO.OnscreenTrigger = 9; //gamepad Y button
+                                controlProfileDTO.OnscreenTrigger = 9; //joystick button 7
                                 break;
                             case (byte)0x97:
-                                controlProfileDTO.OnscreenTrigger = 10; //foot pedal
+                                controlProfileDTO.OnscreenTrigger = 10; //joystick button 8
                                 break;
                             case (byte)0x98:
-                                controlProfileDTO.OnscreenTrigger = 0; //keyboard enter
+                                controlProfileDTO.OnscreenTrigger = 0; //mouse left
                                 break;
                             case (byte)0x99:
                                 controlProfileDTO.OnscreenTrigger = 1;
@@ -686,31 +686,31 @@ namespace BranoLix_v2_Pro_Utility
                                 controlProfileDTO.OnscreenSmallButton = 11; //custom
                                 break;
                             case (byte)0x90:
-                                controlProfileDTO.OnscreenSmallButton = 3; //mouse left
+                                controlProfileDTO.OnscreenSmallButton = 3; //joystick button 1
                                 break;
                             case (byte)0x91:
-                                controlProfileDTO.OnscreenSmallButton = 4; //mouse right
+                                controlProfileDTO.OnscreenSmallButton = 4; //joystick button 2
                                 break;
                             case (byte)0x92:
-                                controlProfileDTO.OnscreenSmallButton = 5; //mouse center
+                                controlProfileDTO.OnscreenSmallButton = 5; //joystick button 3
                                 break;
                             case (byte)0x93:
-                                controlProfileDTO.OnscreenSmallButton = 6; //gamepad A button
+                                controlProfileDTO.OnscreenSmallButton = 6; //joystick button 4
                                 break;
                             case (byte)0x94:
-                                controlProfileDTO.OnscreenSmallButton = 7; //gamepad B button
+                                controlProfileDTO.OnscreenSmallButton = 7; //joystick button 5
                                 break;
                             case (byte)0x95:
-                                controlProfileDTO.OnscreenSmallButton = 8; //gamepad X button
+                                controlProfileDTO.OnscreenSmallButton = 8; //joystick button 6
                                 break;
                             case (byte)0x96:
-                                controlProfileDTO.OnscreenSmallButton = 9; //gamepad Y button
+                                controlProfileDTO.OnscreenSmallButton = 9; //joystick button 7
                                 break;
                             case (byte)0x97:
-                                controlProfileDTO.OnscreenSmallButton = 10; //foot pedal
+                                controlProfileDTO.OnscreenSmallButton = 10; //joystick button 8
                                 break;
                             case (byte)0x98:
-                                controlProfileDTO.OnscreenSmallButton = 0; //keyboard enter
+                                controlProfileDTO.OnscreenSmallButton = 0; //mouse left
                                 break;
                             case (byte)0x99:
                                 controlProfileDTO.OnscreenSmallButton = 1;
@@ -729,31 +729,31 @@ namespace BranoLix_v2_Pro_Utility
                                 controlProfileDTO.OnscreenLargeButton = 11; //custom
                                 break;
                             case (byte)0x90:
-                                controlProfileDTO.OnscreenLargeButton = 3; //mouse left
+                                controlProfileDTO.OnscreenLargeButton = 3; //joystick button 1
                                 break;
                             case (byte)0x91:
-                                controlProfileDTO.OnscreenLargeButton = 4; //mouse right
+                                controlProfileDTO.OnscreenLargeButton = 4; //joystick button 2
                                 break;
                             case (byte)0x92:
-                                controlProfileDTO.OnscreenLargeButton = 5; //mouse center
+                                controlProfileDTO.OnscreenLargeButton = 5; //joystick button 3
                                 break;
                             case (byte)0x93:
-                                controlProfileDTO.OnscreenLargeButton = 6; //gamepad A button
+                                controlProfileDTO.OnscreenLargeButton = 6; //joystick button 4
                                 break;
                             case (byte)0x94:
-                                controlProfileDTO.OnscreenLargeButton = 7; //gamepad B button
+                                controlProfileDTO.OnscreenLargeButton = 7; //joystick button 5
                                 break;
                             case (byte)0x95:
-                                controlProfileDTO.OnscreenLargeButton = 8; //gamepad X button
+                                controlProfileDTO.OnscreenLargeButton = 8; //joystick button 6
                                 break;
                             case (byte)0x96:
-                                controlProfileDTO.OnscreenLargeButton = 9; //gamepad Y button
+                                controlProfileDTO.OnscreenLargeButton = 9; //joystick button 7
                                 break;
                             case (byte)0x97:
-                                controlProfileDTO.OnscreenLargeButton = 10; //foot pedal
+                                controlProfileDTO.OnscreenLargeButton = 10; //joystick button 8
                                 break;
                             case (byte)0x98:
-                                controlProfileDTO.OnscreenLargeButton = 0; //keyboard enter
+                                controlProfileDTO.OnscreenLargeButton = 0; //mouse left
                                 break;
                             case (byte)0x99:
                                 controlProfileDTO.OnscreenLargeButton = 1;
@@ -772,31 +772,31 @@ namespace BranoLix_v2_Pro_Utility
                                 controlProfileDTO.OnscreenFootPedal = 11; //custom
                                 break;
                             case (byte)0x90:
-                                controlProfileDTO.OnscreenFootPedal = 3; //mouse left
+                                controlProfileDTO.OnscreenFootPedal = 3; //joystick button 1
                                 break;
                             case (byte)0x91:
-                                controlProfileDTO.OnscreenFootPedal = 4; //mouse right
+                                controlProfileDTO.OnscreenFootPedal = 4; //joystick button 2
                                 break;
                             case (byte)0x92:
-                                controlProfileDTO.OnscreenFootPedal = 5; //mouse center
+                                controlProfileDTO.OnscreenFootPedal = 5; //joystick button 3
                                 break;
                             case (byte)0x93:
-                                controlProfileDTO.OnscreenFootPedal = 6; //gamepad A button
+                                controlProfileDTO.OnscreenFootPedal = 6; //joystick button 4
                                 break;
                             case (byte)0x94:
-                                controlProfileDTO.OnscreenFootPedal = 7; //gamepad B button
+                                controlProfileDTO.OnscreenFootPedal = 7; //joystick button 5
                                 break;
                             case (byte)0x95:
-                                controlProfileDTO.OnscreenFootPedal = 8; //gamepad X button
+                                controlProfileDTO.OnscreenFootPedal = 8; //joystick button 6
                                 break;
                             case (byte)0x96:
-                                controlProfileDTO.OnscreenFootPedal = 9; //gamepad Y button
+                                controlProfileDTO.OnscreenFootPedal = 9; //joystick button 7
                                 break;
                             case (byte)0x97:
-                                controlProfileDTO.OnscreenFootPedal = 10; //foot pedal
+                                controlProfileDTO.OnscreenFootPedal = 10; //joystick button 8
                                 break;
                             case (byte)0x98:
-                                controlProfileDTO.OnscreenFootPedal = 0; //keyboard enter
+                                controlProfileDTO.OnscreenFootPedal = 0; //mouse left
                                 break;
                             case (byte)0x99:
                                 controlProfileDTO.OnscreenFootPedal = 1;
@@ -817,31 +817,31 @@ namespace BranoLix_v2_Pro_Utility
                                 controlProfileDTO.OffscreenTrigger = 11; //custom
                                 break;
                             case (byte)0x90:
-                                controlProfileDTO.OffscreenTrigger = 3; //mouse left
+                                controlProfileDTO.OffscreenTrigger = 3; //joystick button 1
                                 break;
                             case (byte)0x91:
-                                controlProfileDTO.OffscreenTrigger = 4; //mouse right
+                                controlProfileDTO.OffscreenTrigger = 4; //joystick button 2
                                 break;
                             case (byte)0x92:
-                                controlProfileDTO.OffscreenTrigger = 5; //mouse center
+                                controlProfileDTO.OffscreenTrigger = 5; //joystick button 3
                                 break;
                             case (byte)0x93:
-                                controlProfileDTO.OffscreenTrigger = 6; //gamepad A button
+                                controlProfileDTO.OffscreenTrigger = 6; //joystick button 4
                                 break;
                             case (byte)0x94:
-                                controlProfileDTO.OffscreenTrigger = 7; //gamepad B button
+                                controlProfileDTO.OffscreenTrigger = 7; //joystick button 5
                                 break;
                             case (byte)0x95:
-                                controlProfileDTO.OffscreenTrigger = 8; //gamepad X button
+                                controlProfileDTO.OffscreenTrigger = 8; //joystick button 6
                                 break;
                             case (byte)0x96:
-                                controlProfileDTO.OffscreenTrigger = 9; //gamepad Y button
+                                controlProfileDTO.OffscreenTrigger = 9; //joystick button 7
                                 break;
                             case (byte)0x97:
-                                controlProfileDTO.OffscreenTrigger = 10; //foot pedal
+                                controlProfileDTO.OffscreenTrigger = 10; //joystick button 8
                                 break;
                             case (byte)0x98:
-                                controlProfileDTO.OffscreenTrigger = 0; //keyboard enter
+                                controlProfileDTO.OffscreenTrigger = 0; //mouse left
                                 break;
                             case (byte)0x99:
                                 controlProfileDTO.OffscreenTrigger = 1;
@@ -859,31 +859,31 @@ namespace BranoLix_v2_Pro_Utility
                                 controlProfileDTO.OffscreenSmallButton = 11; //custom
                                 break;
                             case (byte)0x90:
-                                controlProfileDTO.OffscreenSmallButton = 3; //mouse left
+                                controlProfileDTO.OffscreenSmallButton = 3; //joystick button 1
                                 break;
                             case (byte)0x91:
-                                controlProfileDTO.OffscreenSmallButton = 4; //mouse right
+                                controlProfileDTO.OffscreenSmallButton = 4; //joystick button 2
                                 break;
                             case (byte)0x92:
-                                controlProfileDTO.OffscreenSmallButton = 5; //mouse center
+                                controlProfileDTO.OffscreenSmallButton = 5; //joystick button 3
                                 break;
                             case (byte)0x93:
-                                controlProfileDTO.OffscreenSmallButton = 6; //gamepad A button
+                                controlProfileDTO.OffscreenSmallButton = 6; //joystick button 4
                                 break;
                             case (byte)0x94:
-                                controlProfileDTO.OffscreenSmallButton = 7; //gamepad B button
+                                controlProfileDTO.OffscreenSmallButton = 7; //joystick button 5
                                 break;
                             case (byte)0x95:
-                                controlProfileDTO.OffscreenSmallButton = 8; //gamepad X button
+                                controlProfileDTO.OffscreenSmallButton = 8; //joystick button 6
                                 break;
                             case (byte)0x96:
-                                controlProfileDTO.OffscreenSmallButton = 9; //gamepad Y button
+                                controlProfileDTO.OffscreenSmallButton = 9; //joystick button 7
                                 break;
                             case (byte)0x97:
-                                controlProfileDTO.OffscreenSmallButton = 10; //foot pedal
+                                controlProfileDTO.OffscreenSmallButton = 10; //joystick button 8
                                 break;
                             case (byte)0x98:
-                                controlProfileDTO.OffscreenSmallButton = 0; //keyboard enter
+                                controlProfileDTO.OffscreenSmallButton = 0; //mouse left
                                 break;
                             case (byte)0x99:
                                 controlProfileDTO.OffscreenSmallButton = 1;
@@ -892,7 +892,7 @@ namespace BranoLix_v2_Pro_Utility
                                 controlProfileDTO.OffscreenSmallButton = 2;
                                 break;
                             default:
-                                controlProfileDTO.OffscreenSmallButton = 11; //Unkown
+                                controlProfileDTO.OffscreenSmallButton = 11; //custom
                                 break;
                         }
                         switch (b[14])
@@ -901,31 +901,31 @@ namespace BranoLix_v2_Pro_Utility
                                 controlProfileDTO.OffscreenLargeButton = 11; //custom
                                 break;
                             case (byte)0x90:
-                                controlProfileDTO.OffscreenLargeButton = 3; //mouse left
+                                controlProfileDTO.OffscreenLargeButton = 3; //joystick button 1
                                 break;
                             case (byte)0x91:
-                                controlProfileDTO.OffscreenLargeButton = 4; //mouse right
+                                controlProfileDTO.OffscreenLargeButton = 4; //joystick button 2
                                 break;
                             case (byte)0x92:
-                                controlProfileDTO.OffscreenLargeButton = 5; //mouse center
+                                controlProfileDTO.OffscreenLargeButton = 5; //joystick button 3
                                 break;
                             case (byte)0x93:
-                                controlProfileDTO.OffscreenLargeButton = 6; //gamepad A button
+                                controlProfileDTO.OffscreenLargeButton = 6; //joystick button 4
                                 break;
                             case (byte)0x94:
-                                controlProfileDTO.OffscreenLargeButton = 7; //gamepad B button
+                                controlProfileDTO.OffscreenLargeButton = 7; //joystick button 5
                                 break;
                             case (byte)0x95:
-                                controlProfileDTO.OffscreenLargeButton = 8; //gamepad X button
+                                controlProfileDTO.OffscreenLargeButton = 8; //joystick button 6
                                 break;
                             case (byte)0x96:
-                                controlProfileDTO.OffscreenLargeButton = 9; //gamepad Y button
+                                controlProfileDTO.OffscreenLargeButton = 9; //joystick button 7
                                 break;
                             case (byte)0x97:
-                                controlProfileDTO.OffscreenLargeButton = 10; //foot pedal
+                                controlProfileDTO.OffscreenLargeButton = 10; //joystick button 8
                                 break;
                             case (byte)0x98:
-                                controlProfileDTO.OffscreenLargeButton = 0; //keyboard enter
+                                controlProfileDTO.OffscreenLargeButton = 0; //mouse left
                                 break;
                             case (byte)0x99:
                                 controlProfileDTO.OffscreenLargeButton = 1;
@@ -934,7 +934,7 @@ namespace BranoLix_v2_Pro_Utility
                                 controlProfileDTO.OffscreenLargeButton = 2;
                                 break;
                             default:
-                                controlProfileDTO.OffscreenLargeButton = 11; //Unkown
+                                controlProfileDTO.OffscreenLargeButton = 11; //custom
                                 break;
                         }
                         switch (b[15])
@@ -943,31 +943,31 @@ namespace BranoLix_v2_Pro_Utility
                                 controlProfileDTO.OffscreenFootPedal = 11; //custom
                                 break;
                             case (byte)0x90:
-                                controlProfileDTO.OffscreenFootPedal = 3; //mouse left
+                                controlProfileDTO.OffscreenFootPedal = 3; //joystick button 1
                                 break;
                             case (byte)0x91:
-                                controlProfileDTO.OffscreenFootPedal = 4; //mouse right
+                                controlProfileDTO.OffscreenFootPedal = 4; //joystick button 2
                                 break;
                             case (byte)0x92:
-                                controlProfileDTO.OffscreenFootPedal = 5; //mouse center
+                                controlProfileDTO.OffscreenFootPedal = 5; //joystick button 3
                                 break;
                             case (byte)0x93:
-                                controlProfileDTO.OffscreenFootPedal = 6; //gamepad A button
+                                controlProfileDTO.OffscreenFootPedal = 6; //joystick button 4
                                 break;
                             case (byte)0x94:
-                                controlProfileDTO.OffscreenFootPedal = 7; //gamepad B button
+                                controlProfileDTO.OffscreenFootPedal = 7; //joystick button 5
                                 break;
                             case (byte)0x95:
-                                controlProfileDTO.OffscreenFootPedal = 8; //gamepad X button
+                                controlProfileDTO.OffscreenFootPedal = 8; //joystick button 6
                                 break;
                             case (byte)0x96:
-                                controlProfileDTO.OffscreenFootPedal = 9; //gamepad Y button
+                                controlProfileDTO.OffscreenFootPedal = 9; //joystick button 7
                                 break;
                             case (byte)0x97:
-                                controlProfileDTO.OffscreenFootPedal = 10; //foot pedal
+                                controlProfileDTO.OffscreenFootPedal = 10; //joystick button 8
                                 break;
                             case (byte)0x98:
-                                controlProfileDTO.OffscreenFootPedal = 0; //keyboard enter
+                                controlProfileDTO.OffscreenFootPedal = 0; //mouse left
                                 break;
                             case (byte)0x99:
                                 controlProfileDTO.OffscreenFootPedal = 1;
@@ -976,7 +976,7 @@ namespace BranoLix_v2_Pro_Utility
                                 controlProfileDTO.OffscreenFootPedal = 2;
                                 break;
                             default:
-                                controlProfileDTO.OffscreenFootPedal = 11; //Unkown
+                                controlProfileDTO.OffscreenFootPedal = 11; //custom
                                 break;
                         }
                         // Each raw value is rounded up to the next delay step. Example: 25 gives
@@ -1299,37 +1299,37 @@ namespace BranoLix_v2_Pro_Utility
                     switch (controlProfileDTO.OnscreenTrigger)
                     {
                         case 0:
-                            outputReport[0] = (byte)0x98; //Keyboard Enter
+                            outputReport[0] = (byte)0x98; //Mouse Left
                             break;
                         case 1:
-                            outputReport[0] = (byte)0x99; //Keyboard Space
+                            outputReport[0] = (byte)0x99; //Mouse Right
                             break;
                         case 2:
-                            outputReport[0] = (byte)0x9A; //Keyboard P
+                            outputReport[0] = (byte)0x9A; //Mouse Middle
                             break;
                         case 3:
-                            outputReport[0] = (byte)0x90; //Left Mouse Click
+                            outputReport[0] = (byte)0x90; //Joystick Button 1
                             break;
                         case 4:
-                            outputReport[0] = (byte)0x91; //Right Mouse Click
+                            outputReport[0] = (byte)0x91; //Joystick Button 2
                             break;
                         case 5:
-                            outputReport[0] = (byte)0x92; //Center Mouse Click
+                            outputReport[0] = (byte)0x92; //Joystick Button 3
                             break;
                         case 6:
-                            outputReport[0] = (byte)0x93; //GamePad A
+                            outputReport[0] = (byte)0x93; //Joystick Button 4
                             break;
                         case 7:
-                            outputReport[0] = (byte)0x94; //GamePad B
+                            outputReport[0] = (byte)0x94; //Joystick Button 5
                             break;
                         case 8:
-                            outputReport[0] = (byte)0x95; //GamePad X
+                            outputReport[0] = (byte)0x95; //Joystick Button 6
                             break;
                         case 9:
-                            outputReport[0] = (byte)0x96; //GamePad Y
+                            outputReport[0] = (byte)0x96; //Joystick Button 7
                             break;
                         case 10:
-                            outputReport[0] = (byte)0x97; //Footpedal
+                            outputReport[0] = (byte)0x97; //Joystick Button 8
                             break;
                         case 11:
                             outputReport[0] = (byte)0x8F; //Custom
@@ -1340,37 +1340,37 @@ namespace BranoLix_v2_Pro_Utility
                     switch (controlProfileDTO.OnscreenSmallButton)
                     {
                         case 0:
-                            outputReport[1] = (byte)0x98; //Keyboard Enter
+                            outputReport[1] = (byte)0x98; //Mouse Left
                             break;
                         case 1:
-                            outputReport[1] = (byte)0x99; //Keyboard Space
+                            outputReport[1] = (byte)0x99; //Mouse Right
                             break;
                         case 2:
-                            outputReport[1] = (byte)0x9A; //Keyboard P
+                            outputReport[1] = (byte)0x9A; //Mouse Middle
                             break;
                         case 3:
-                            outputReport[1] = (byte)0x90; //Left Mouse Click
+                            outputReport[1] = (byte)0x90; //Joystick Button 1
                             break;
                         case 4:
-                            outputReport[1] = (byte)0x91; //Right Mouse Click
+                            outputReport[1] = (byte)0x91; //Joystick Button 2
                             break;
                         case 5:
-                            outputReport[1] = (byte)0x92; //Center Mouse Click
+                            outputReport[1] = (byte)0x92; //Joystick Button 3
                             break;
                         case 6:
-                            outputReport[1] = (byte)0x93; //GamePad A
+                            outputReport[1] = (byte)0x93; //Joystick Button 4
                             break;
                         case 7:
-                            outputReport[1] = (byte)0x94; //GamePad B
+                            outputReport[1] = (byte)0x94; //Joystick Button 5
                             break;
                         case 8:
-                            outputReport[1] = (byte)0x95; //GamePad X
+                            outputReport[1] = (byte)0x95; //Joystick Button 6
                             break;
                         case 9:
-                            outputReport[1] = (byte)0x96; //GamePad Y
+                            outputReport[1] = (byte)0x96; //Joystick Button 7
                             break;
                         case 10:
-                            outputReport[1] = (byte)0x97; //Footpedal
+                            outputReport[1] = (byte)0x97; //Joystick Button 8
                             break;
                         case 11:
                             outputReport[1] = (byte)0x8F; //Custom
@@ -1381,37 +1381,37 @@ namespace BranoLix_v2_Pro_Utility
                     switch (controlProfileDTO.OnscreenLargeButton)
                     {
                         case 0:
-                            outputReport[2] = (byte)0x98; //Keyboard Enter
+                            outputReport[2] = (byte)0x98; //Mouse Left
                             break;
                         case 1:
-                            outputReport[2] = (byte)0x99; //Keyboard Space
+                            outputReport[2] = (byte)0x99; //Mouse Right
                             break;
                         case 2:
-                            outputReport[2] = (byte)0x9A; //Keyboard P
+                            outputReport[2] = (byte)0x9A; //Mouse Middle
                             break;
                         case 3:
-                            outputReport[2] = (byte)0x90; //Left Mouse Click
+                            outputReport[2] = (byte)0x90; //Joystick Button 1
                             break;
                         case 4:
-                            outputReport[2] = (byte)0x91; //Right Mouse Click
+                            outputReport[2] = (byte)0x91; //Joystick Button 2
                             break;
                         case 5:
-                            outputReport[2] = (byte)0x92; //Center Mouse Click
+                            outputReport[2] = (byte)0x92; //Joystick Button 3
                             break;
                         case 6:
-                            outputReport[2] = (byte)0x93; //GamePad A
+                            outputReport[2] = (byte)0x93; //Joystick Button 4
                             break;
                         case 7:
-                            outputReport[2] = (byte)0x94; //GamePad B
+                            outputReport[2] = (byte)0x94; //Joystick Button 5
                             break;
                         case 8:
-                            outputReport[2] = (byte)0x95; //GamePad X
+                            outputReport[2] = (byte)0x95; //Joystick Button 6
                             break;
                         case 9:
-                            outputReport[2] = (byte)0x96; //GamePad Y
+                            outputReport[2] = (byte)0x96; //Joystick Button 7
                             break;
                         case 10:
-                            outputReport[2] = (byte)0x97; //Footpedal
+                            outputReport[2] = (byte)0x97; //Joystick Button 8
                             break;
                         case 11:
                             outputReport[2] = (byte)0x8F; //Custom
@@ -1422,37 +1422,37 @@ namespace BranoLix_v2_Pro_Utility
                     switch (controlProfileDTO.OnscreenFootPedal)
                     {
                         case 0:
-                            outputReport[3] = (byte)0x98; //Keyboard Enter
+                            outputReport[3] = (byte)0x98; //Mouse Left
                             break;
                         case 1:
-                            outputReport[3] = (byte)0x99; //Keyboard Space
+                            outputReport[3] = (byte)0x99; //Mouse Right
                             break;
                         case 2:
-                            outputReport[3] = (byte)0x9A; //Keyboard P
+                            outputReport[3] = (byte)0x9A; //Mouse Middle
                             break;
                         case 3:
-                            outputReport[3] = (byte)0x90; //Left Mouse Click
+                            outputReport[3] = (byte)0x90; //Joystick Button 1
                             break;
                         case 4:
-                            outputReport[3] = (byte)0x91; //Right Mouse Click
+                            outputReport[3] = (byte)0x91; //Joystick Button 2
                             break;
                         case 5:
-                            outputReport[3] = (byte)0x92; //Center Mouse Click
+                            outputReport[3] = (byte)0x92; //Joystick Button 3
                             break;
                         case 6:
-                            outputReport[3] = (byte)0x93; //GamePad A
+                            outputReport[3] = (byte)0x93; //Joystick Button 4
                             break;
                         case 7:
-                            outputReport[3] = (byte)0x94; //GamePad B
+                            outputReport[3] = (byte)0x94; //Joystick Button 5
                             break;
                         case 8:
-                            outputReport[3] = (byte)0x95; //GamePad X
+                            outputReport[3] = (byte)0x95; //Joystick Button 6
                             break;
                         case 9:
-                            outputReport[3] = (byte)0x96; //GamePad Y
+                            outputReport[3] = (byte)0x96; //Joystick Button 7
                             break;
                         case 10:
-                            outputReport[3] = (byte)0x97; //Footpedal
+                            outputReport[3] = (byte)0x97; //Joystick Button 8
                             break;
                         case 11:
                             outputReport[3] = (byte)0x8F; //Custom
@@ -1491,37 +1491,37 @@ namespace BranoLix_v2_Pro_Utility
                     switch (controlProfileDTO.OffscreenTrigger)
                     {
                         case 0:
-                            outputReport[0] = (byte)0x98; //Keyboard Enter
+                            outputReport[0] = (byte)0x98; //Mouse Left
                             break;
                         case 1:
-                            outputReport[0] = (byte)0x99; //Keyboard Space
+                            outputReport[0] = (byte)0x99; //Mouse Right
                             break;
                         case 2:
-                            outputReport[0] = (byte)0x9A; //Keyboard P
+                            outputReport[0] = (byte)0x9A; //Mouse Middle
                             break;
                         case 3:
-                            outputReport[0] = (byte)0x90; //Left Mouse Click
+                            outputReport[0] = (byte)0x90; //Joystick Button 1
                             break;
                         case 4:
-                            outputReport[0] = (byte)0x91; //Right Mouse Click
+                            outputReport[0] = (byte)0x91; //Joystick Button 2
                             break;
                         case 5:
-                            outputReport[0] = (byte)0x92; //Center Mouse Click
+                            outputReport[0] = (byte)0x92; //Joystick Button 3
                             break;
                         case 6:
-                            outputReport[0] = (byte)0x93; //GamePad A
+                            outputReport[0] = (byte)0x93; //Joystick Button 4
                             break;
                         case 7:
-                            outputReport[0] = (byte)0x94; //GamePad B
+                            outputReport[0] = (byte)0x94; //Joystick Button 5
                             break;
                         case 8:
-                            outputReport[0] = (byte)0x95; //GamePad X
+                            outputReport[0] = (byte)0x95; //Joystick Button 6
                             break;
                         case 9:
-                            outputReport[0] = (byte)0x96; //GamePad Y
+                            outputReport[0] = (byte)0x96; //Joystick Button 7
                             break;
                         case 10:
-                            outputReport[0] = (byte)0x97; //Footpedal
+                            outputReport[0] = (byte)0x97; //Joystick Button 8
                             break;
                         case 11:
                             outputReport[0] = (byte)0x8F; //Custom
@@ -1532,37 +1532,37 @@ namespace BranoLix_v2_Pro_Utility
                     switch (controlProfileDTO.OffscreenSmallButton)
                     {
                         case 0:
-                            outputReport[1] = (byte)0x98; //Keyboard Enter
+                            outputReport[1] = (byte)0x98; //Mouse Left
                             break;
                         case 1:
-                            outputReport[1] = (byte)0x99; //Keyboard Space
+                            outputReport[1] = (byte)0x99; //Mouse Right
                             break;
                         case 2:
-                            outputReport[1] = (byte)0x9A; //Keyboard P
+                            outputReport[1] = (byte)0x9A; //Mouse Middle
                             break;
                         case 3:
-                            outputReport[1] = (byte)0x90; //Left Mouse Click
+                            outputReport[1] = (byte)0x90; //Joystick Button 1
                             break;
                         case 4:
-                            outputReport[1] = (byte)0x91; //Right Mouse Click
+                            outputReport[1] = (byte)0x91; //Joystick Button 2
                             break;
                         case 5:
-                            outputReport[1] = (byte)0x92; //Center Mouse Click
+                            outputReport[1] = (byte)0x92; //Joystick Button 3
                             break;
                         case 6:
-                            outputReport[1] = (byte)0x93; //GamePad A
+                            outputReport[1] = (byte)0x93; //Joystick Button 4
                             break;
                         case 7:
-                            outputReport[1] = (byte)0x94; //GamePad B
+                            outputReport[1] = (byte)0x94; //Joystick Button 5
                             break;
                         case 8:
-                            outputReport[1] = (byte)0x95; //GamePad X
+                            outputReport[1] = (byte)0x95; //Joystick Button 6
                             break;
                         case 9:
-                            outputReport[1] = (byte)0x96; //GamePad Y
+                            outputReport[1] = (byte)0x96; //Joystick Button 7
                             break;
                         case 10:
-                            outputReport[1] = (byte)0x97; //Footpedal
+                            outputReport[1] = (byte)0x97; //Joystick Button 8
                             break;
                         case 11:
                             outputReport[1] = (byte)0x8F; //Custom
@@ -1573,37 +1573,37 @@ namespace BranoLix_v2_Pro_Utility
                     switch (controlProfileDTO.OffscreenLargeButton)
                     {
                         case 0:
-                            outputReport[2] = (byte)0x98; //Keyboard Enter
+                            outputReport[2] = (byte)0x98; //Mouse Left
                             break;
                         case 1:
-                            outputReport[2] = (byte)0x99; //Keyboard Space
+                            outputReport[2] = (byte)0x99; //Mouse Right
                             break;
                         case 2:
-                            outputReport[2] = (byte)0x9A; //Keyboard P
+                            outputReport[2] = (byte)0x9A; //Mouse Middle
                             break;
                         case 3:
-                            outputReport[2] = (byte)0x90; //Left Mouse Click
+                            outputReport[2] = (byte)0x90; //Joystick Button 1
                             break;
                         case 4:
-                            outputReport[2] = (byte)0x91; //Right Mouse Click
+                            outputReport[2] = (byte)0x91; //Joystick Button 2
                             break;
                         case 5:
-                            outputReport[2] = (byte)0x92; //Center Mouse Click
+                            outputReport[2] = (byte)0x92; //Joystick Button 3
                             break;
                         case 6:
-                            outputReport[2] = (byte)0x93; //GamePad A
+                            outputReport[2] = (byte)0x93; //Joystick Button 4
                             break;
                         case 7:
-                            outputReport[2] = (byte)0x94; //GamePad B
+                            outputReport[2] = (byte)0x94; //Joystick Button 5
                             break;
                         case 8:
-                            outputReport[2] = (byte)0x95; //GamePad X
+                            outputReport[2] = (byte)0x95; //Joystick Button 6
                             break;
                         case 9:
-                            outputReport[2] = (byte)0x96; //GamePad Y
+                            outputReport[2] = (byte)0x96; //Joystick Button 7
                             break;
                         case 10:
-                            outputReport[2] = (byte)0x97; //Footpedal
+                            outputReport[2] = (byte)0x97; //Joystick Button 8
                             break;
                         case 11:
                             outputReport[2] = (byte)0x8F; //Custom
@@ -1614,37 +1614,37 @@ namespace BranoLix_v2_Pro_Utility
                     switch (controlProfileDTO.OffscreenFootPedal)
                     {
                         case 0:
-                            outputReport[3] = (byte)0x98; //Keyboard Enter
+                            outputReport[3] = (byte)0x98; //Mouse Left
                             break;
                         case 1:
-                            outputReport[3] = (byte)0x99; //Keyboard Space
+                            outputReport[3] = (byte)0x99; //Mouse Right
                             break;
                         case 2:
-                            outputReport[3] = (byte)0x9A; //Keyboard P
+                            outputReport[3] = (byte)0x9A; //Mouse Middle
                             break;
                         case 3:
-                            outputReport[3] = (byte)0x90; //Left Mouse Click
+                            outputReport[3] = (byte)0x90; //Joystick Button 1
                             break;
                         case 4:
-                            outputReport[3] = (byte)0x91; //Right Mouse Click
+                            outputReport[3] = (byte)0x91; //Joystick Button 2
                             break;
                         case 5:
-                            outputReport[3] = (byte)0x92; //Center Mouse Click
+                            outputReport[3] = (byte)0x92; //Joystick Button 3
                             break;
                         case 6:
-                            outputReport[3] = (byte)0x93; //GamePad A
+                            outputReport[3] = (byte)0x93; //Joystick Button 4
                             break;
                         case 7:
-                            outputReport[3] = (byte)0x94; //GamePad B
+                            outputReport[3] = (byte)0x94; //Joystick Button 5
                             break;
                         case 8:
-                            outputReport[3] = (byte)0x95; //GamePad X
+                            outputReport[3] = (byte)0x95; //Joystick Button 6
                             break;
                         case 9:
-                            outputReport[3] = (byte)0x96; //GamePad Y
+                            outputReport[3] = (byte)0x96; //Joystick Button 7
                             break;
                         case 10:
-                            outputReport[3] = (byte)0x97; //Footpedal
+                            outputReport[3] = (byte)0x97; //Joystick Button 8
                             break;
                         case 11:
                             outputReport[3] = (byte)0x8F; //Custom

@@ -36,6 +36,7 @@ namespace BranoLix_v2_Pro_Utility
         private Joystick jstControlsView;
 
         private CalibrationAssistantForm calibrationAssistantForm;
+        private bool[] calibrationJoystickButtons = new bool[8];
 
         /// <summary>
         /// Only events from the gun assigned to this player colour the mouse buttons; Unset matches
@@ -316,6 +317,7 @@ namespace BranoLix_v2_Pro_Utility
                 if (e.KeyPressEvent.joystickButtons != null && e.KeyPressEvent.nJoystickButtons == 8)
                 {
                     controlsViewJoystick(e);
+                    calibrationJoystick(e);
                 }
             }
             else if (enableRawKeyboard && e.KeyPressEvent.DeviceType.Equals("KEYBOARD"))
@@ -505,6 +507,22 @@ namespace BranoLix_v2_Pro_Utility
                 {
                     joystick8ControlsButton.BackColor = Color.WhiteSmoke;
                 }
+            }
+        }
+
+        /// <summary>
+        /// Each joystick button of the viewed gun that goes down is a calibration shot, as a mouse
+        /// button press is.
+        /// </summary>
+        private void calibrationJoystick(InputEventArg e)
+        {
+            for (int i = 0; i < 8; i++)
+            {
+                if (calibrationAssistantForm != null && e.KeyPressEvent.joystickButtons[i] && !calibrationJoystickButtons[i])
+                {
+                    calibrationAssistantForm.buttonClick();
+                }
+                calibrationJoystickButtons[i] = e.KeyPressEvent.joystickButtons[i];
             }
         }
 

@@ -8,7 +8,7 @@ Commands (G = gun number as "plug" replied, guns from WINSTUB_GUNS are 1, 2, ...
   aim G X Y | aim G off     aim at X,Y (0-65535 over the screen) or off screen: the gun's mouse (raw input) or,
                             with joystick tracking set in its settings, its joystick axes follow
   press G B | release G B   B = trigger|small|large|pedal; does what the gun's settings map it to on or off
-                            screen (mouse button, joystick button, Enter/Space/P key)
+                            screen (0x98-0x9A mouse left/right/middle, 0x90-0x97 joystick buttons 1-8, 0x8F nothing)
   key K [down|up]           key A-Z, 0-9, ENTER, SPACE, ESCAPE, TAB, BACK, LSHIFT, LCONTROL, UP, DOWN, LEFT,
                             RIGHT or a virtual-key number: down and up, or only one of them
   pad N plug|unplug         pad N press|release B (a b x y lb rb back start lthumb rthumb up down left right)

@@ -35,6 +35,8 @@ namespace BranoLix_v2_Pro_Utility.Tests
         {
             TextBox text = app.Get<TextBox>(box);
             string before = app.Ui(() => text.Text);
+            // The board's factory Recoil Power, stored as 79, shows as 80: within the box's 1-128, so nothing is edited.
+            Assert.Equal("80", app.Ui(() => app.Get<TextBox>("textBoxForceFeedbackRecoilTriggerStrength").Text));
             Assert.False(ApplyEnabled());
             app.Ui(() => text.Text = before == "17" ? "18" : "17");
             Assert.True(ApplyEnabled());

@@ -97,8 +97,11 @@ namespace BranoLix_v2_Pro_Utility.Tests
             // The pages follow the gun's EEPROM; its own Recoil page is left out beside a board.
             Assert.True(HasTab("tabControls") && HasTab("tabIRGain") && HasTab("tabZAxis") && HasTab("tabColors"));
             Assert.False(HasTab("tabRecoil"));
-            // EEPROM byte 20 = 0x02 (medium gain), byte 22 = 0x0A (manual gain, continuous Z-axis).
-            Assert.True(this.app.Ui(() => this.app.Get<RadioButton>("radioButtonManualGain1").Checked && this.app.Get<TrackBar>("trackBarIRGain1").Value == 1 && this.app.Get<RadioButton>("radioButtonZAxisContinuous1").Checked));
+            // The gun's factory buttons: 0x98, 0x99 mouse left and right; 0x90-0x93 joystick buttons 1-4.
+            Assert.Equal(new[] { "Mouse Left", "Mouse Right", "Joy Button 1", "Joy Button 3", "Joy Button 2", "Joy Button 4" }, this.app.Ui(() =>
+                new[] { "OnscreenTrigger1", "OffscreenTrigger1", "OnscreenSmallButton1", "OffscreenSmallButton1", "OnscreenLargeButton1", "OffscreenLargeButton1" }.Select(c => this.app.Get<ComboBox>("comboBox" + c).Text).ToArray()));
+            // EEPROM byte 20 = 0x04 (low gain), byte 22 = 0x0A (manual gain, continuous Z-axis).
+            Assert.True(this.app.Ui(() => this.app.Get<RadioButton>("radioButtonManualGain1").Checked && this.app.Get<TrackBar>("trackBarIRGain1").Value == 3 && this.app.Get<RadioButton>("radioButtonZAxisContinuous1").Checked));
         }
 
         [Fact]
@@ -149,10 +152,10 @@ namespace BranoLix_v2_Pro_Utility.Tests
             string eeprom = State(1, "eeprom");
             try
             {
-                this.app.Ui(() => this.app.Get<ComboBox>("comboBoxOnscreenTrigger1").SelectedIndex = 0);
+                this.app.Ui(() => this.app.Get<ComboBox>("comboBoxOnscreenTrigger1").SelectedIndex = 2);
                 Assert.True(this.app.Ui(() => this.app.Get<Button>("buttonHomeApplyChanges").Enabled));
                 this.app.Ui(() => this.app.Get<ComboBox>("comboBoxTracking1").SelectedIndex = 1);
-                Assert.Equal("Joy Button 6", this.app.Ui(() => this.app.Get<ComboBox>("comboBoxOnscreenTrigger1").Text));
+                Assert.Equal("Joy Button 5", this.app.Ui(() => this.app.Get<ComboBox>("comboBoxOnscreenTrigger1").Text));
                 // Picking a mouse button again puts tracking back to the mouse.
                 this.app.Ui(() => this.app.Get<ComboBox>("comboBoxOnscreenTrigger1").SelectedIndex = 1);
                 Assert.Equal(0, this.app.Ui(() => this.app.Get<ComboBox>("comboBoxTracking1").SelectedIndex));
@@ -291,7 +294,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
                 this.app.Get<ComboBox>("comboBoxCalDelay1").SelectedIndex = 7;
                 this.app.Get<Button>("buttonHomeCancelChanges").PerformClick();
             });
-            Assert.True(this.app.Ui(() => this.app.Get<RadioButton>("radioButtonManualGain1").Checked && this.app.Get<TrackBar>("trackBarIRGain1").Value == 1));
+            Assert.True(this.app.Ui(() => this.app.Get<RadioButton>("radioButtonManualGain1").Checked && this.app.Get<TrackBar>("trackBarIRGain1").Value == 3));
             Assert.True(this.app.Ui(() => this.app.Get<RadioButton>("radioButtonZAxisContinuous1").Checked));
             Assert.Equal(0, this.app.Ui(() => this.app.Get<ComboBox>("comboBoxCalDelay1").SelectedIndex));
             Assert.False(this.app.Ui(() => this.app.Get<Button>("buttonHomeApplyChanges").Enabled));

@@ -213,15 +213,18 @@ namespace BranoLix_v2_Pro_Utility.Tests
             UseMame(dir, saved);
             try
             {
-                Assert.DoesNotMatch("_BUTTON", Seq(File.ReadAllText(dir + "ctrlr/BranoLix.cfg"), "P1_BUTTON3", "standard").Replace("KEYCODE_", ""));
+                string cfg0 = File.ReadAllText(dir + "ctrlr/BranoLix.cfg");
+                Assert.DoesNotMatch("_BUTTON", Seq(cfg0, "P1_BUTTON3", "standard").Replace("KEYCODE_", ""));
+                // The gun's factory trigger is its left mouse button; its small button its joystick button 1.
+                Assert.Contains("GUNCODE_2_BUTTON1", Seq(cfg0, "P1_BUTTON1", "standard"));
                 app.Ui(() =>
                 {
                     UtilTestUi.Show(app.Get<ComboBox>("MameAutoConfigLightGunPlayer1Button3ComboBox"));
                     app.Get<ComboBox>("MameAutoConfigLightGunPlayer1Button3ComboBox").SelectedItem = "Sm Button (On-Screen)";
                 });
-                // After the 3 s debounce: the XML holds the choice, and BUTTON3 gets the gun's code (its mouse or its joystick).
+                // After the 3 s debounce: the XML holds the choice, and BUTTON3 gets the gun's code.
                 WaitFile(Settings, xml => Xml(xml, "PLAYER_1", "GUN", "BUTTON_3") == "Sm Button (On-Screen)");
-                WaitFile(dir + "ctrlr/BranoLix.cfg", cfg => Regex.IsMatch(Seq(cfg, "P1_BUTTON3", "standard"), "(GUNCODE_2|JOYCODE_1)_BUTTON"));
+                WaitFile(dir + "ctrlr/BranoLix.cfg", cfg => Seq(cfg, "P1_BUTTON3", "standard").Contains("JOYCODE_1_BUTTON1"));
 
                 // Load Defaults asks first, then puts back buttons 1, 2, -, -, start, coin.
                 Form ask = UtilTestUi.Open(app, () => UtilTestUi.Click(app.Get<Button>("MameAutoConfigLightGunPlayer1DefaultsButton")), f => f is ResetController);

@@ -20,6 +20,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
         [Fact]
         public void ControlsViewLightsTheButtonsTheGunPresses()
         {
+            DeviceSettingsDTO saved = TestForms.Save(this.app);
             this.app.Ui(() => this.app.Get<RadioButton>("radioButtonControlsView1").Checked = true);
             try
             {
@@ -32,17 +33,28 @@ namespace BranoLix_v2_Pro_Utility.Tests
                 this.app.WaitFor(() => this.app.Get<Button>("mouseLeftControlsButton").BackColor == Color.Green && slot.buttons[0]);
                 AppFixture.Ws("release 1 trigger");
                 this.app.WaitFor(() => this.app.Get<Button>("mouseLeftControlsButton").BackColor == Color.WhiteSmoke && !slot.buttons[0]);
-                // The pedal is joystick button 5, read through DirectInput when its raw HID report comes.
+                // The pedal is joystick button 6, read through DirectInput when its raw HID report comes.
                 AppFixture.Ws("press 1 pedal");
-                this.app.WaitFor(() => this.app.Get<Button>("joystick5ControlsButton").BackColor == Color.Green);
+                this.app.WaitFor(() => this.app.Get<Button>("joystick6ControlsButton").BackColor == Color.Green);
                 AppFixture.Ws("release 1 pedal");
-                this.app.WaitFor(() => this.app.Get<Button>("joystick5ControlsButton").BackColor == Color.WhiteSmoke);
+                this.app.WaitFor(() => this.app.Get<Button>("joystick6ControlsButton").BackColor == Color.WhiteSmoke);
+                // Mouse Middle for the small button is written as 0x9A, and the gun then clicks the middle button.
+                this.app.Ui(() =>
+                {
+                    this.app.Get<ComboBox>("comboBoxOnscreenSmallButton1").SelectedItem = "Mouse Middle";
+                    this.app.Get<Button>("buttonHomeApplyChanges").PerformClick();
+                });
+                Assert.Equal("9a", TestForms.EepromHex(1).Substring(10, 2));
+                AppFixture.Ws("press 1 small");
+                this.app.WaitFor(() => this.app.Get<Button>("mouseMiddleControlsButton").BackColor == Color.Green && slot.buttons[2]);
             }
             finally
             {
                 this.app.Ui(() => this.app.Get<RadioButton>("radioButtonGunView1").Checked = true);
                 AppFixture.Ws("release 1 trigger");
                 AppFixture.Ws("release 1 pedal");
+                AppFixture.Ws("release 1 small");
+                TestForms.Restore(this.app, saved);
             }
         }
 
@@ -139,7 +151,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             {
                 // FormState: the calibration window covers the whole screen.
                 Assert.Equal(Screen.PrimaryScreen.Bounds.Size, this.app.Ui(() => full.Bounds.Size));
-                // The on-screen trigger is off while calibrating, so the small button shoots.
+                // The on-screen trigger is off while calibrating, so the small button (joystick button 1) shoots.
                 Shoot(full, "bottomMiddle", 32767, 60000);
                 Shoot(full, "upperLeftCorner", 6000, 6000);
                 Shoot(full, "upperRightCorner", 59000, 6000);

@@ -324,15 +324,11 @@ static void gun_button(int g, int bt, int down)
         gun->buttons |= 1 << bt;
     else
         gun->buttons &= ~(1 << bt);
-    if (code >= 0x90 && code <= 0x92)
-        ws_raw_mouse(RAW_GUN_MOUSE(g), 1, (down ? 1 : 2) << (code - 0x90) * 2, gun->onscreen ? gun->x : 0, gun->onscreen ? gun->y : 65535);
-    else if (code >= 0x93 && code <= 0x97) {
-        gun->joybuttons = down ? gun->joybuttons | 1 << (code - 0x93) : gun->joybuttons & ~(1 << (code - 0x93));
+    if (code >= 0x98 && code <= 0x9A)   /* mouse left, right, middle */
+        ws_raw_mouse(RAW_GUN_MOUSE(g), 1, (down ? 1 : 2) << (code - 0x98) * 2, gun->onscreen ? gun->x : 0, gun->onscreen ? gun->y : 65535);
+    else if (code >= 0x90 && code <= 0x97) {   /* joystick buttons 1-8; 0x8F (custom) does nothing */
+        gun->joybuttons = down ? gun->joybuttons | 1 << (code - 0x90) : gun->joybuttons & ~(1 << (code - 0x90));
         ws_raw_hid(g);
-    }
-    else if (code >= 0x98 && code <= 0x9A) {
-        static const int vk[3] = { 0x0D, 0x20, 0x50 }, make[3] = { 0x1C, 0x39, 0x19 };
-        ws_raw_key(vk[code - 0x98], make[code - 0x98], !down);
     }
 }
 
@@ -345,9 +341,11 @@ static void gun_aim(int g)
 
 static void gun_defaults(gun_t *gun, int player, int board)
 {
-    static const uint8_t ee[40] = { 0, 0, 0, 0, 0x90, 0x91, 0x92, 0x97, 0x8F, 0x8F, 0x8F, 0x04, 0x91, 0x91, 0x92, 0x97,
-        0x8F, 0x8F, 0x8F, 0x04, 0x02, 0x05, 0x0A, 0x92, 140, 0, 0, 0x10, 0x01, 0x62, 0x02, 0x82, 0x03, 0x7A, 0x02, 0x96, 0, 0xE6, 0x01, 0xA5 };
-    static const uint8_t bee[20] = { 140, 180, 0, 180, 0, 180, 0x08, 0x04, 0x04, 0, 0, 0, 0x11, 0x01, 0, 0, 1, 0, 2, 1 };
+    /* the program's factory values as its setEepromSettings writes them (HidDeviceAimtrak and
+     * HidDeviceAimForceOneV2.getDefaultSettings); the firmware bytes (gun 23, board 18-19) are the devices' own */
+    static const uint8_t ee[40] = { 0, 0, 0, 0, 0x98, 0x90, 0x91, 0x95, 0x8F, 0x8F, 0x8F, 0x04, 0x99, 0x92, 0x93, 0x95,
+        0x8F, 0x8F, 0x8F, 0x04, 0x04, 0x05, 0x0A, 0x92, 140, 0, 0, 0x10, 0x01, 0x62, 0x02, 0x82, 0x03, 0x7A, 0x02, 0x96, 0, 0xE6, 0x01, 0xA5 };
+    static const uint8_t bee[20] = { 79, 235, 0, 79, 79, 79, 0x9A, 0x52, 0x52, 127, 199, 199, 0x02, 0, 0, 0x10, 1, 0, 2, 1 };
     memset(gun, 0, sizeof *gun);
     memcpy(gun->ee, ee, 40);
     memcpy(gun->bee, bee, 20);
