@@ -71,6 +71,7 @@ namespace BranoLix_v2_Pro_Utility {
                         pen = new Pen(Color.Red, 2);
                         graphicsImage.DrawLine(pen, xOrigin, yOrigin, xOrigin + 10, yOrigin + 10);
                         graphicsImage.DrawLine(pen, xOrigin + 10, yOrigin, xOrigin, yOrigin + 10);
+                        pen.Dispose();
                         outOfBoundsInto = false;
                     }
                     else if (coordinatesDTO.getDistance() == 255) {
@@ -89,7 +90,19 @@ namespace BranoLix_v2_Pro_Utility {
                         outOfBoundsInto = true;
                     }
 
-                    pictureBox.Image = bitMap;
+                    graphicsImage.Dispose();
+                    try {
+                        pictureBox.Invoke((MethodInvoker)delegate {
+                            Image oldImage = pictureBox.Image;
+                            pictureBox.Image = bitMap;
+                            if (oldImage != null) {
+                                oldImage.Dispose();
+                            }
+                        });
+                    }
+                    catch (InvalidOperationException) {
+                        // the form holding the preview has been closed
+                    }
 
                     // A value of 1023 on either axis is shown as no reading. Boxes 2 to 5 keep
                     // their last values.
