@@ -10,7 +10,7 @@ namespace BranoLix_v2_Pro_Utility
 
         public ForceFeedbackVibrateProfiles()
         {
-            // Both built-in profiles start with isEditable false and the same settings.
+            // Both built-in profiles start with the same vibration settings; only "Custom" is editable.
             ForceFeedbackVibrateProfileDTO p = new ForceFeedbackVibrateProfileDTO();
             p.ForceFeedbackButtonsProfile = 0;
             p.triggerStrength = 128;
@@ -51,7 +51,7 @@ namespace BranoLix_v2_Pro_Utility
             p.largeButtonContinuous = false;
             p.largeButtonOnscreenEnabled = true;
             p.largeButtonOffscreenEnabled = false;
-            p.isEditable = false;
+            p.isEditable = true;
 
             forceFeedbackButtonsProfiles.Add("Custom", p);
         }
