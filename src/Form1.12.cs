@@ -40,13 +40,13 @@ namespace BranoLix_v2_Pro_Utility
         }
 
         /// <summary>
-        /// Fills the depth-axis controls from the pending snapshot for the given one-based player.
+        /// Fills the IR gain controls from the pending snapshot for the given one-based player.
         /// </summary>
         private void getUnappliedIRGainValues(int player) {
-            comboBoxZAxisProfile1.SelectedIndex = unappliedZAxisChanges[player - 1].zAxisProfile;
-            radioButtonZAxisOff1.Checked = unappliedZAxisChanges[player - 1].zAxisOff;
-            radioButtonZAxisIntelligent1.Checked = unappliedZAxisChanges[player - 1].zAxisIntelligent;
-            radioButtonZAxisContinuous1.Checked = unappliedZAxisChanges[player - 1].zAxisContinuous;
+            comboBoxIRGainProfile1.SelectedIndex = unappliedIrGainChanges[player - 1].irGainProfile;
+            radioButtonAutoGain1.Checked = unappliedIrGainChanges[player - 1].irGainAutomatic;
+            radioButtonManualGain1.Checked = unappliedIrGainChanges[player - 1].irGainManual;
+            trackBarIRGain1.Value = unappliedIrGainChanges[player - 1].irGain;
         }
         /// <summary>
         /// Fills the depth-axis profile and mode buttons from the pending snapshot for the given
