@@ -772,6 +772,22 @@ namespace BranoLix_v2_Pro_Utility
                     startRecoil(playerIndex);
                 }
             }
+            buttonGunDetails1.Enabled = true;
+            buttonGunDetailsFfb.Enabled = true;
+            buttonGunDetailsHooks.Enabled = true;
+            radioButtonGunView1.Enabled = true;
+            radioButtonControlsView1.Enabled = true;
+            radioButtonSensorView1.Enabled = true;
+            tabControlGunConfiguration.Enabled = true;
+            radioButtonPlayerOne1.Enabled = true;
+            radioButtonPlayerTwo1.Enabled = true;
+            radioButtonPlayerThree1.Enabled = true;
+            radioButtonPlayerFour1.Enabled = true;
+            radioButtonPlayerFive1.Enabled = true;
+            radioButtonPlayerSix1.Enabled = true;
+            radioButtonPlayerSeven1.Enabled = true;
+            radioButtonPlayerEight1.Enabled = true;
+            buttonSetGunId1.Enabled = true;
             tabControlGunConfiguration.SelectedIndex = guiDisplaySelection;
             // The emulator mapping is checked on every apply. The file is only rewritten when
             // auto-config is ticked.
