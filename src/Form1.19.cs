@@ -374,7 +374,7 @@ namespace BranoLix_v2_Pro_Utility
                                 // trailing backslash is added for the file names below.
                                 if (Directory.Exists(cfgDir))
                                 {
-                                    cfgDirFull = cfgDir;
+                                    cfgDirFull = cfgDir.EndsWith("\\") ? cfgDir : cfgDir + "\\";
                                 }
                                 else
                                 {

@@ -31,8 +31,9 @@ namespace BranoLix_v2_Pro_Utility.Tests
             app.Ui(() => app.Get<TabControl>("tabControlMain").SelectedIndex = 0);
         }
 
-        /// <summary>A fresh MAME folder under $HOME: mame.exe (empty), mame.ini and cfg/default.cfg holding an input section.</summary>
-        private string MakeMame()
+        /// <summary>A fresh MAME folder under $HOME: mame.exe (empty), mame.ini and cfg/default.cfg holding an input section;
+        /// mame.ini names the cfg folder relative to mame.exe, or by its full path without a trailing separator.</summary>
+        private string MakeMame(bool absoluteCfgDirectory = false)
         {
             string dir = Home + "/mame/";
             if (Directory.Exists(dir))
@@ -41,7 +42,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             }
             Directory.CreateDirectory(dir + "cfg");
             File.WriteAllText(dir + "mame.exe", "");
-            File.WriteAllText(dir + "mame.ini", "#\n# CORE\n#\nctrlrpath                 ctrlr\ninipath                   .;ini\ncfg_directory             cfg\n"
+            File.WriteAllText(dir + "mame.ini", "#\n# CORE\n#\nctrlrpath                 ctrlr\ninipath                   .;ini\ncfg_directory             " + (absoluteCfgDirectory ? dir + "cfg" : "cfg") + "\n"
                 + "ctrlr\nmouse                     0\njoystick                  0\nlightgun                  0\nmultimouse                0\noutput                    auto\n");
             File.WriteAllText(dir + "cfg/default.cfg", "<mameconfig version=\"10\"><system name=\"default\"><input></input></system></mameconfig>\n");
             return dir;
@@ -174,10 +175,12 @@ namespace BranoLix_v2_Pro_Utility.Tests
             }
         }
 
-        [Fact]
-        public void AutoConfigWritesTheCtrlrFileAndMameIniAndDisablingUndoesIt()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AutoConfigWritesTheCtrlrFileAndMameIniAndDisablingUndoesIt(bool absoluteCfgDirectory)
         {
-            string dir = MakeMame();
+            string dir = MakeMame(absoluteCfgDirectory);
             string[] saved = new string[2];
             UseMame(dir, saved);
             try
