@@ -193,7 +193,7 @@ namespace BranoLix_v2_Pro_Utility {
             List<DeviceNode> HidDeviceNodes = new List<DeviceNode>();
             Dictionary<Guid, String> deviceClasses = new Dictionary<Guid, String>()
             {
-                { new Guid("{378de44c-56ef-11d1-bc8c-00a0c91405dd}"), "HID" },
+                { new Guid("{745a17a0-74d3-11d0-b6fe-00a0c90f57da}"), "HID" },
             };
 
             foreach (KeyValuePair<Guid, String> deviceClass in deviceClasses)  {
@@ -510,20 +510,22 @@ namespace BranoLix_v2_Pro_Utility {
                 // ignored.
                 Wow64DisableWow64FsRedirection(ref ptr);
             } catch (Exception) { }
-            // Needs a selected row. With SelectedIndex at -1 this throws, because it is outside
-            // any try.
-            var fullGuid = mouseEnumerations[MouseEnumerationListBox.SelectedIndex].deviceInstancePath;
+            // Needs a selected row. With SelectedIndex at -1 this throws into the catch below,
+            // and redirection is still turned back on.
+            try {
+                var fullGuid = mouseEnumerations[MouseEnumerationListBox.SelectedIndex].deviceInstancePath;
 
-            Process process = new Process();
-            ProcessStartInfo startInfo = new ProcessStartInfo();
-            startInfo.WindowStyle = ProcessWindowStyle.Hidden;
-            var sysDir = Environment.ExpandEnvironmentVariables(@"%windir%\System32");
-            startInfo.FileName = sysDir + "\\rundll32.exe";
-            // Opens the Device Manager properties page for the instance path built in
-            // getMouseEnumeration.
-            startInfo.Arguments = "/C devmgr.dll,DeviceProperties_RunDLL /DeviceID \"" + fullGuid + "\"";
-            process.StartInfo = startInfo;
-            process.Start();
+                Process process = new Process();
+                ProcessStartInfo startInfo = new ProcessStartInfo();
+                startInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                var sysDir = Environment.ExpandEnvironmentVariables(@"%windir%\System32");
+                startInfo.FileName = sysDir + "\\rundll32.exe";
+                // Opens the Device Manager properties page for the instance path built in
+                // getMouseEnumeration.
+                startInfo.Arguments = "devmgr.dll,DeviceProperties_RunDLL /DeviceID \"" + fullGuid + "\"";
+                process.StartInfo = startInfo;
+                process.Start();
+            } catch (Exception) { }
             try {
                 Wow64RevertWow64FsRedirection(ptr);
             } catch (Exception) { }
