@@ -662,7 +662,7 @@ namespace BranoLix_v2_Pro_Utility
                     startInfo.FileName = windowsDir + "\\rundll32.exe";
                     // Quotes are stripped from the ID so it cannot end the quoted /DeviceID
                     // argument early and add extra arguments.
-                    startInfo.Arguments = "/C devmgr.dll,DeviceProperties_RunDLL /DeviceID \"" + deviceInstancePath.Replace("\"", "") + "\"";
+                    startInfo.Arguments = "devmgr.dll,DeviceProperties_RunDLL /DeviceID \"" + deviceInstancePath.Replace("\"", "") + "\"";
                     process.StartInfo = startInfo;
                     process.Start();
                 }
