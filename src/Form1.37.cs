@@ -242,8 +242,8 @@ namespace BranoLix_v2_Pro_Utility
                         System.Diagnostics.Process mameProcess = new System.Diagnostics.Process();
                         mameProcess.StartInfo.UseShellExecute = false;
                         mameProcess.StartInfo.CreateNoWindow = true;
-                        mameProcess.StartInfo.RedirectStandardOutput = true;
-                        mameProcess.StartInfo.RedirectStandardError = true;
+                        mameProcess.StartInfo.RedirectStandardOutput = false;
+                        mameProcess.StartInfo.RedirectStandardError = false;
                         mameProcess.StartInfo.FileName = MameExeTextBox.Text;
                         // The working directory is the executable path minus its last segment,
                         // keeping the trailing backslash. For example, "C:\\Emu\\mame.exe" gives
