@@ -392,8 +392,8 @@ namespace BranoLix_v2_Pro_Utility
                                                     {
                                                         // The device that held the new number takes the old
                                                         // number in its names.
-                                                        joystickEnumerations[joystickX].deviceCombinedName = joystickEnumerations[joystickX].deviceCombinedName.Replace("Player " + checkButtonXInputDevices[0], "Player " + joystickEnumerations[joystickX].xInputPlayer);
-                                                        joystickEnumerations[joystickX].deviceXInputPlayerName = joystickEnumerations[joystickX].deviceXInputPlayerName.Replace("Player " + checkButtonXInputDevices[0], "Player " + joystickEnumerations[joystickX].xInputPlayer);
+                                                        joystickEnumerations[joystickX].deviceCombinedName = joystickEnumerations[joystickX].deviceCombinedName.Replace("Player " + checkButtonXInputDevices[0], "Player " + checkButtonsDirectXJoysticks[0].xInputPlayer);
+                                                        joystickEnumerations[joystickX].deviceXInputPlayerName = joystickEnumerations[joystickX].deviceXInputPlayerName.Replace("Player " + checkButtonXInputDevices[0], "Player " + checkButtonsDirectXJoysticks[0].xInputPlayer);
 
                                                         writeBackPlayerIndex = checkButtonsDirectXJoysticks[0].xInputPlayer;
                                                         conflictingPlayerIndex = joystickX;
