@@ -8,6 +8,7 @@ using System.IO;
 using System.Reflection;
 using System.Xml.Serialization;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace BranoLix_v2_Pro_Utility
 {
@@ -17,8 +18,8 @@ namespace BranoLix_v2_Pro_Utility
         /// Rebuilds the game-hooks panel for the selected player and game from the XML files in the
         /// app-data folder. The disableSaveMameGameSettings flag is raised for the whole rebuild so
         /// that setting checkboxes, radio buttons and combo boxes here does not trigger
-        /// saveMameGameSettings from their change handlers. Any exception that escapes the two try
-        /// blocks leaves the flag set, so later saves stay suppressed.
+        /// saveMameGameSettings from their change handlers. The flag is cleared in a finally block,
+        /// so an exception does not leave later saves suppressed.
         /// </summary>
         public void updateGameHooksMenu()
         {
@@ -28,6 +29,8 @@ namespace BranoLix_v2_Pro_Utility
             lock (lockThisGameHooksMenu) 
             {
                 disableSaveMameGameSettings = true;
+                try
+                {
                 Players player = getSelectedPlayer();
                 // Only players One, Two and Three get the settings tab. Every other value removes
                 // the recoil tab and hides the override group in the else branch.
@@ -243,8 +246,8 @@ namespace BranoLix_v2_Pro_Utility
                         }
                     }
                     catch (Exception err) { }
-                    // From here on the code runs outside any try block, so a null field in the
-                    // settings throws out of the method with the save-suppress flag still raised.
+                    // From here on the code runs outside the two inner try blocks, so a null field
+                    // in the settings throws out of the method; the finally below clears the flag.
                     gameSettingsRecoilRealTimeSettingsGroupBox.Text = "Mode";
 
                     if (mameGameSettings.gunControls != null)
@@ -538,8 +541,12 @@ namespace BranoLix_v2_Pro_Utility
                 }
 
                 listBoxGameHooksGames.Focus();
+                }
+                finally
+                {
                 // Cleared last, after all controls are set, so the change handlers can save again.
                 disableSaveMameGameSettings = false;
+                }
 
             }
         }
@@ -694,14 +701,14 @@ namespace BranoLix_v2_Pro_Utility
             try
             {
                 System.Net.WebClient client = new System.Net.WebClient();
-                // The remote file must hold a single number that parses in the current culture.
+                // The remote file must hold a single number that parses in the invariant culture.
                 // Any network or parse failure is swallowed by the empty catch, and the labels
                 // stay unchanged.
-                availableVersion = float.Parse(client.DownloadString("http://updates.example/download/updates.txt").ToString());
+                availableVersion = float.Parse(client.DownloadString("http://updates.example/download/updates.txt").ToString(), CultureInfo.InvariantCulture);
 
                 // The running version is fixed here and must be raised by hand with each release,
                 // or an update will keep being offered.
-                float currentVersion = float.Parse("6.0");
+                float currentVersion = float.Parse("6.0", CultureInfo.InvariantCulture);
 
                 if (availableVersion > currentVersion)
                 {
