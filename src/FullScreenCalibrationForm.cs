@@ -378,9 +378,8 @@ namespace BranoLix_v2_Pro_Utility
                 {
                     controlProfileDTO.OnscreenTrigger = originalOnscreenTrigger;
                     controlProfileDTO.OffscreenTrigger = originalOffscreenTrigger;
-                    // Tracking is written as 0 here, not the saved originalTracking. The triggers
-                    // and IR gain are restored to their saved values.
-                    controlProfileDTO.Tracking = 0;
+                    // Tracking, the triggers and IR gain are restored to their saved values.
+                    controlProfileDTO.Tracking = originalTracking;
                     deviceSettingsDTO.setControlProfileDTO(controlProfileDTO);
                 }
 
@@ -395,7 +394,7 @@ namespace BranoLix_v2_Pro_Utility
 
                 List<IHidDevice> playerHidDevices = hidDeviceManager.getHidDevices(playerEnum,
                     DeviceTypes.aimtrak, DeviceTypes.configuration);
-                if (playerHidDevices.Count == hidDeviceCount)
+                if (playerHidDevices.Count == hidDeviceCount && playerHidDevices.Count > 0)
                 {
                     playerHidDevice = playerHidDevices[0];
                     playerHidDevice.setEepromSettings(deviceSettingsDTO);
@@ -443,11 +442,11 @@ namespace BranoLix_v2_Pro_Utility
                     IRGainProfileDTO irGainProfileDTO = deviceSettingsDTO.getIRGainProfileDTO();
                     if (irGainProfileDTO != null)
                     {
-                        // On exit the IR gain is set to manual 3, not to the saved original gain
+                        // On exit the IR gain is restored to the saved original gain
                         // values.
-                        irGainProfileDTO.irGainAutomatic = false;
-                        irGainProfileDTO.irGainManual = true;
-                        irGainProfileDTO.irGain = 3;
+                        irGainProfileDTO.irGainAutomatic = origianlIrGainAutomatic;
+                        irGainProfileDTO.irGainManual = originalIrGainManual;
+                        irGainProfileDTO.irGain = originalIrGain;
                         deviceSettingsDTO.setIRGainProfileDTO(irGainProfileDTO);
                     }
                     playerHidDevice.setEepromSettings(deviceSettingsDTO);

@@ -143,6 +143,13 @@ namespace BranoLix_v2_Pro_Utility.Tests
         public void EasyCalibrationWritesTheThreeShotsToTheGun()
         {
             DeviceSettingsDTO saved = TestForms.Save(this.app);
+            // Joystick tracking and automatic gain, which calibration turns off while it runs.
+            this.app.Ui(() =>
+            {
+                this.app.Get<ComboBox>("comboBoxTracking1").SelectedIndex = 1;
+                this.app.Get<RadioButton>("radioButtonAutoGain1").Checked = true;
+                this.app.Get<Button>("buttonHomeApplyChanges").PerformClick();
+            });
             string before = TestForms.EepromHex(1);
             this.app.Ui(() => this.app.Get<TabControl>("tabControlGunConfiguration").SelectedTab = this.app.Get<TabPage>("tabCalibration"));
             CalibrationAssistantForm assistant = TestForms.Open<CalibrationAssistantForm>(this.app, () => this.app.Get<Button>("buttonAdvancedCalibration").PerformClick());
@@ -163,6 +170,8 @@ namespace BranoLix_v2_Pro_Utility.Tests
                 Assert.Equal(before.Substring(8, 40), TestForms.EepromHex(1).Substring(8, 40));
                 this.app.Form.BeginInvoke((Action)(() => AppFixture.Call(AppFixture.Get<Button>(full, "cancelCalibrationButton"), "OnDoubleClick", EventArgs.Empty)));
                 this.app.WaitFor(() => !full.Visible && !assistant.Visible);
+                // Leaving gives them back too.
+                Assert.Equal(before.Substring(8, 40), TestForms.EepromHex(1).Substring(8, 40));
             }
             finally
             {
