@@ -556,9 +556,10 @@ namespace BranoLix_v2_Pro_Utility
 		{
 			lock (lockThis)
 			{
-				// Stopping the expiry timer keeps the cache valid until the next read restarts the
-				// timer. A cached read can therefore still show the previous player.
+				// Stopping the expiry timer and clearing the cache makes the next read fetch the
+				// settings, including the new player, from the device.
 				eepromCacheResetWaitTimer.Stop();
+				eepromCached = false;
 
 				byte[] data = new byte[4];
 				// A player outside One to Eight leaves byte 0 as 0x00.

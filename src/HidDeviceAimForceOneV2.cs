@@ -646,8 +646,8 @@ namespace BranoLix_v2_Pro_Utility
 
         /// <summary>
         /// Player one to eight are sent as command bytes 81 to 88. A player outside these eight
-        /// sends command byte 0. Stopping the cache timer leaves eepromCached as it is until the
-        /// next cached read restarts the timer. Always returns true.
+        /// sends command byte 0. The cache is cleared, so the next read fetches the new player
+        /// from the device. Always returns true.
         /// </summary>
         public bool changePlayer(Players player)
         {
@@ -656,6 +656,7 @@ namespace BranoLix_v2_Pro_Utility
             {
                 //cancel the eeprom reload timer
                 this.eepromCacheResetWaitTimer.Stop();
+                this.eepromCached = false;
 
                 outputReportData = new byte[4];
                 if (player == Players.One)
