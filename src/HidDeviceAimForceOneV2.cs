@@ -562,8 +562,8 @@ namespace BranoLix_v2_Pro_Utility
                         byte[] outputReportData = new byte[1];
 
                         // The byte sent is strength + 1, so 0 is sent as 1. A strength of 255
-                        // wraps to 0 because the cast is unchecked.
-                        outputReportData[0] = (byte)(strength + 1);
+                        // is held at 255, the largest byte value.
+                        outputReportData[0] = (byte)Math.Min(strength + 1, 255);
 
                         success = hidDeviceConnection.reportOutputToDevice(outputReportData);
                         int recoilHeat = maxRecoilReadyInterval;
