@@ -477,9 +477,11 @@ namespace BranoLix_v2_Pro_Utility
 
         private void connectToJoystick(Device device)
         {
-            // This call does not return until AcquireJoystick succeeds for the device.
-            while (!(device != null) || !AcquireJoystick(device))
-            {}
+            // If AcquireJoystick fails for the device, it is skipped and no timer is started.
+            if (!(device != null) || !AcquireJoystick(device))
+            {
+                return;
+            }
             
             enableTimer();
 
