@@ -168,8 +168,8 @@ namespace BranoLix_v2_Pro_Utility
             // The InitializeComponent() call is required for Windows Forms designer support.
             //
             InitializeComponent ();
-            // Without a control box the window can only close through Cancel, Clear then Apply, or
-            // Apply, so every exit path goes through disableKeyboard.
+            // Without a control box the window closes through Cancel, Clear then Apply, Apply, or
+            // the system close keystroke; every exit path goes through disableKeyboard.
             this.ControlBox = false;
             this.player = player;
             this.name = name;
@@ -251,6 +251,16 @@ namespace BranoLix_v2_Pro_Utility
         void EnterKeyPadRadioButton_CheckedChanged (object sender, System.EventArgs e)
         {
             KeyChangeTextBox.Text = "ENTERPAD";
+        }
+
+        protected override void OnFormClosing (FormClosingEventArgs e)
+        {
+            // The buttons hide the form before closing it; a still visible form is being closed
+            // by the system keystroke, so the keyboard is released here.
+            if (this.Visible) {
+                rawInputCapture.disableKeyboard ();
+            }
+            base.OnFormClosing (e);
         }
 
     }
