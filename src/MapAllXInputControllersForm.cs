@@ -46,12 +46,14 @@ namespace BranoLix_v2_Pro_Utility
         }
 
         /// <summary>
-        /// Clears every match and the saved order. The connected-slot list and the Save button's
-        /// state are left as they are.
+        /// Clears every match and the saved order, and turns Save off. The connected-slot list is
+        /// left as it is.
         /// </summary>
         public void restartMapping()
         {
             mappedDInputOrder = null;
+            saveXInputMappingButton.BackColor = Color.LightGray;
+            saveXInputMappingButton.Enabled = false;
             dInputPlayerOne = null;
             dInputPlayerTwo = null;
             dInputPlayerThree = null;
