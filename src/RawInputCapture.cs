@@ -87,7 +87,7 @@ namespace BranoLix_v2_Pro_Utility
 
             // The assignments below write indices 0 to 8, so the array needs room for nine
             // entries. The device lookups only scan the first totalPlayers slots.
-            rawInputCaptureMouseControls = new RawInputCaptureMouseControls[totalPlayers];
+            rawInputCaptureMouseControls = new RawInputCaptureMouseControls[Math.Max(totalPlayers, 9)];
             rawInputCaptureMouseControls[0] = new RawInputCaptureMouseControls();
             rawInputCaptureMouseControls[0].player = Players.One;
             // Each gun is matched by this pair of ids; the second value differs per player, so
