@@ -76,7 +76,7 @@ namespace BranoLix_v2_Pro_Utility
                         realtimeReportingPlayers[player].recoilHeatMinuteTimer = new System.Timers.Timer();
                         realtimeReportingPlayers[player].recoilHeatMinuteTimer.SynchronizingObject = realtimeReportingPlayers[player].form;
                         realtimeReportingPlayers[player].recoilHeatMinuteTimer.Elapsed += (sender, e) => realtimeReportingPlayers[player].realtimeReportingThreads.OnRecoilHeatMinuteTimedEvent(sender, e, realtimeReportingPlayers[player]);
-                        realtimeReportingPlayers[player].recoilHeatMinuteTimer.Interval = 5000;
+                        realtimeReportingPlayers[player].recoilHeatMinuteTimer.Interval = 60000;
                         realtimeReportingPlayers[player].recoilHeatMinuteTimer.Start();
                     }
 
