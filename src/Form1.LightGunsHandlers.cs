@@ -373,10 +373,10 @@ namespace BranoLix_v2_Pro_Utility
 					// Each status change is followed by checkForDeviceChange(true). This is needed
 					// so the removal is processed before the add; without it the manager would see
 					// only the final connected state.
-					aimTrak.getHidDeviceConnection().setConnectionStatus(0);
+					aimTrak.getHidDeviceConnection().setConnectionStatus((int)DeviceConnectionStates.Removed);
 					this.hidDeviceManager.getRemovedPlayerDevices().Add(selectedPlayer);
 					this.hidDeviceManager.checkForDeviceChange(true);
-					aimTrak.getHidDeviceConnection().setConnectionStatus(1);
+					aimTrak.getHidDeviceConnection().setConnectionStatus((int)DeviceConnectionStates.Added);
 					this.hidDeviceManager.getAddedPlayerDevices().Add(selectedPlayer);
 					this.hidDeviceManager.checkForDeviceChange(true);
 

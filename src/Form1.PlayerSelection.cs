@@ -399,13 +399,13 @@ namespace BranoLix_v2_Pro_Utility
                     // fetched anew for this player.
                     if ((deviceAimTrakSettingsDTOapplied != null) && (deviceAimTrakSettingsDTOapplied.getControlProfileDTO() == null))
                     {
-                        // Status 0 comes before the removal is queued and status 1 before the
+                        // Removed comes before the removal is queued and Added before the
                         // addition. The two rescans see the device as gone and then present, in
                         // that order.
-                        hidDevice.getHidDeviceConnection().setConnectionStatus(0);
+                        hidDevice.getHidDeviceConnection().setConnectionStatus((int)DeviceConnectionStates.Removed);
                         hidDeviceManager.getRemovedPlayerDevices().Add(player);
                         hidDeviceManager.checkForDeviceChange(true);
-                        hidDevice.getHidDeviceConnection().setConnectionStatus(1);
+                        hidDevice.getHidDeviceConnection().setConnectionStatus((int)DeviceConnectionStates.Added);
                         hidDeviceManager.getAddedPlayerDevices().Add(player);
                         hidDeviceManager.checkForDeviceChange(true);
                         hidDevices = hidDeviceManager.getHidDevices(player, DeviceTypes.aimtrak, DeviceTypes.configuration);
