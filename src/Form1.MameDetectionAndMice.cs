@@ -189,7 +189,7 @@ namespace BranoLix_v2_Pro_Utility {
             }
         }
 
-        private List<DeviceNode> loadMameJoytickIdRemapperControllers() {
+        private List<DeviceNode> loadMameJoystickIdRemapperControllers() {
             List<DeviceNode> HidDeviceNodes = new List<DeviceNode>();
             Dictionary<Guid, String> deviceClasses = new Dictionary<Guid, String>()
             {
@@ -218,17 +218,17 @@ namespace BranoLix_v2_Pro_Utility {
                         // Any process whose name contains "mame", in any case, is a candidate.
                         // Only windows with a bracketed title are kept.
                         if (processlist[i].ProcessName.ToLower().Contains("mame")) {
-                            string bar = processlist[i].MainWindowTitle;
-                            if (bar.Contains("[") && bar.Contains("]")) {
+                            string windowTitle = processlist[i].MainWindowTitle;
+                            if (windowTitle.Contains("[") && windowTitle.Contains("]")) {
                                 // Takes the title from its first "[" and strips every bracket. A
                                 // title such as "MAME: Some Game [sgame]" yields "sgame". The
                                 // result is matched against the game name box and passed to
                                 // mameInterop.start.
-                                var foo = bar.Substring(bar.IndexOf("[")).Replace("[", "").Replace("]", "").Trim();
+                                var gameName = windowTitle.Substring(windowTitle.IndexOf("[")).Replace("[", "").Replace("]", "").Trim();
                                 // A window without a loaded driver does not count as a game.
                                 // Neither does a bracketed name that contains an underscore.
-                                if (!bar.Contains("No Driver Loaded") && !foo.Contains("_")) {
-                                    gameProcesses.Add(new GameProcess(processlist[i], foo));
+                                if (!windowTitle.Contains("No Driver Loaded") && !gameName.Contains("_")) {
+                                    gameProcesses.Add(new GameProcess(processlist[i], gameName));
                                 }
                             }
                         }
