@@ -675,7 +675,7 @@ namespace BranoLix_v2_Pro_Utility
         /// Requires a non-null profile. All three flags are copied as they are, with no check that
         /// exactly one of them is set.
         /// </summary>
-        private void setAppliedZAzisValues(ZAxisProfileDTO zAxisProfileValues, Players playerEnum)
+        private void setAppliedZAxisValues(ZAxisProfileDTO zAxisProfileValues, Players playerEnum)
         {
             int playerSelected = (int)playerEnum;
             appliedZAxisChanges[playerSelected - 1].zAxisOff = zAxisProfileValues.zAxisOff;
@@ -686,7 +686,7 @@ namespace BranoLix_v2_Pro_Utility
         /// Setting one radio button to true in a group clears the others. Because these assignments
         /// run in order, a later true value wins.
         /// </summary>
-        private void getAppliedZAzisValues(Players playerEnum)
+        private void getAppliedZAxisValues(Players playerEnum)
         {
             int playerSelected = (int)playerEnum;
             radioButtonZAxisOff1.Checked = appliedZAxisChanges[playerSelected - 1].zAxisOff;

@@ -854,7 +854,7 @@ namespace BranoLix_v2_Pro_Utility
                 buttonSetGunId1.Text = "Set Gun ID Player " + selectedPlayer;
             }
             getAppliedGunControlValues(selectedPlayer);
-            getAppliedZAzisValues(selectedPlayer);
+            getAppliedZAxisValues(selectedPlayer);
             getAppliedIRGainValues(selectedPlayer);
             getAppliedCalibrationValues(selectedPlayer);
             getAppliedColorValues(selectedPlayer);

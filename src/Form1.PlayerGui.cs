@@ -515,7 +515,7 @@ namespace BranoLix_v2_Pro_Utility
                     // Apply Z-Axis Profile values to form
                     if (deviceSettingsDefaults.getZAxisProfileDTO() != null && deviceSettingsValues.getZAxisProfileDTO() != null)
                     {
-                        setAppliedZAzisValues(deviceSettingsValues.getZAxisProfileDTO(), playerEnum);
+                        setAppliedZAxisValues(deviceSettingsValues.getZAxisProfileDTO(), playerEnum);
                         zAxisProfiles[(int)playerEnum - 1].updateZAxisProfile("Default", deviceSettingsDefaults.getZAxisProfileDTO());
                         zAxisProfiles[(int)playerEnum - 1].updateZAxisProfile("Custom", deviceSettingsValues.getZAxisProfileDTO());
                     }

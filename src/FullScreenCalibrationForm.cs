@@ -26,7 +26,7 @@ namespace BranoLix_v2_Pro_Utility
         int originalOnscreenTrigger;
         int originalOffscreenTrigger;
         int originalTracking;
-        Boolean origianlIrGainAutomatic;
+        Boolean originalIrGainAutomatic;
         Boolean originalIrGainManual;
         int originalIrGain;
         volatile bool finished = true;
@@ -68,7 +68,7 @@ namespace BranoLix_v2_Pro_Utility
             deviceSettingsDTO.setControlProfileDTO(controlProfileDTO);
 
             IRGainProfileDTO irGainProfileDTO = deviceSettingsDTO.getIRGainProfileDTO();
-            origianlIrGainAutomatic = irGainProfileDTO.irGainAutomatic;
+            originalIrGainAutomatic = irGainProfileDTO.irGainAutomatic;
             originalIrGainManual = irGainProfileDTO.irGainManual;
             originalIrGain = irGainProfileDTO.irGain;
             irGainProfileDTO.irGainAutomatic = false;
@@ -386,7 +386,7 @@ namespace BranoLix_v2_Pro_Utility
                 IRGainProfileDTO irGainProfileDTO = deviceSettingsDTO.getIRGainProfileDTO();
                 if (irGainProfileDTO != null)
                 {
-                    irGainProfileDTO.irGainAutomatic = origianlIrGainAutomatic;
+                    irGainProfileDTO.irGainAutomatic = originalIrGainAutomatic;
                     irGainProfileDTO.irGainManual = originalIrGainManual;
                     irGainProfileDTO.irGain = originalIrGain;
                     deviceSettingsDTO.setIRGainProfileDTO(irGainProfileDTO);
@@ -444,7 +444,7 @@ namespace BranoLix_v2_Pro_Utility
                     {
                         // On exit the IR gain is restored to the saved original gain
                         // values.
-                        irGainProfileDTO.irGainAutomatic = origianlIrGainAutomatic;
+                        irGainProfileDTO.irGainAutomatic = originalIrGainAutomatic;
                         irGainProfileDTO.irGainManual = originalIrGainManual;
                         irGainProfileDTO.irGain = originalIrGain;
                         deviceSettingsDTO.setIRGainProfileDTO(irGainProfileDTO);

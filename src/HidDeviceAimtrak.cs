@@ -52,7 +52,7 @@ namespace BranoLix_v2_Pro_Utility
         /// start-wait timer fires.
         /// </summary>
         public static bool waitToStartWorkerThread = false;
-        System.Timers.Timer workderThreadStartWaitTimer = null;
+        System.Timers.Timer workerThreadStartWaitTimer = null;
 
         System.Timers.Timer eepromCacheResetWaitTimer = null;
 
@@ -97,11 +97,11 @@ namespace BranoLix_v2_Pro_Utility
             {
                 this.handle = parent.Handle;
 
-                workderThreadStartWaitTimer = new System.Timers.Timer();
-                workderThreadStartWaitTimer.Elapsed += new ElapsedEventHandler(OnWorkerThreadStartWaitTimedEvent);
+                workerThreadStartWaitTimer = new System.Timers.Timer();
+                workerThreadStartWaitTimer.Elapsed += new ElapsedEventHandler(OnWorkerThreadStartWaitTimedEvent);
                 // The worker thread is started 2 s after startCoordinatesThread asks for it, by
                 // OnWorkerThreadStartWaitTimedEvent.
-                workderThreadStartWaitTimer.Interval = 2000;
+                workerThreadStartWaitTimer.Interval = 2000;
 
                 pauseRecoilWaitTimer = new System.Timers.Timer();
                 pauseRecoilWaitTimer.SynchronizingObject = parent; //this is needed to allow timer to execute in application thread
@@ -153,16 +153,16 @@ namespace BranoLix_v2_Pro_Utility
             waitToStartWorkerThread = false;
             if (!coordinatesWorkerThread.IsAlive)
             {
-                workderThreadStartWaitTimer.Stop();
-                workderThreadStartWaitTimer.Enabled = false;
+                workerThreadStartWaitTimer.Stop();
+                workerThreadStartWaitTimer.Enabled = false;
 
                 coordinatesWorkerThread.Start();
                 do
                 {
                 } while (!coordinatesWorkerThread.IsAlive);
                 
-                workderThreadStartWaitTimer.Stop();
-                workderThreadStartWaitTimer.Enabled = false;
+                workerThreadStartWaitTimer.Stop();
+                workerThreadStartWaitTimer.Enabled = false;
             }
         }
 
@@ -2082,7 +2082,7 @@ namespace BranoLix_v2_Pro_Utility
                     };
                     coordinatesWorkerThread = new Thread(ts);
                     coordinatesWorkerThread.IsBackground = true;
-                    workderThreadStartWaitTimer.Start();
+                    workerThreadStartWaitTimer.Start();
 
                     //added new pause real time recoil as it will block reports on the input coming from device
                     this.pauseRealTimeRecoil();
