@@ -52,10 +52,10 @@ namespace BranoLix_v2_Pro_Utility {
                     // - 59 = 82. Raw 1023 gives 285, then -3.
                     xOrigin = (int)Math.Ceiling((double)coordinatesDTO.getXCoordinate() / 3.6);
                     if (xOrigin >= 141) {
-                        xOrigin = ((141 - ((int)xOrigin - 141)));
+                        xOrigin = 141 - (xOrigin - 141);
                     }
                     else if (xOrigin <= 140) {
-                        xOrigin = ((140 + (140 - (int)xOrigin)));
+                        xOrigin = 140 + (140 - xOrigin);
                     }
                     // Y is scaled but not mirrored, so raw 470 gives 100.
                     yOrigin = (int)Math.Ceiling((double)coordinatesDTO.getYCoordinate() / 4.7);

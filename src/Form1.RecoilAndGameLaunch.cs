@@ -248,7 +248,7 @@ namespace BranoLix_v2_Pro_Utility
                         // The working directory is the executable path minus its last segment,
                         // keeping the trailing backslash. For example, "C:\\Emu\\mame.exe" gives
                         // "C:\\Emu\\". A path with no backslash gives an empty string.
-                        string[] mameDirectory = MameExeTextBox.Text.ToString().Split('\\');
+                        string[] mameDirectory = MameExeTextBox.Text.Split('\\');
                         string processDirectory = "";
 
                         for (int i = 0; i < mameDirectory.Count() - 1; i++)

@@ -704,7 +704,7 @@ namespace BranoLix_v2_Pro_Utility
                 // The remote file must hold a single number that parses in the invariant culture.
                 // Any network or parse failure is swallowed by the empty catch, and the labels
                 // stay unchanged.
-                availableVersion = float.Parse(client.DownloadString("http://updates.example/download/updates.txt").ToString(), CultureInfo.InvariantCulture);
+                availableVersion = float.Parse(client.DownloadString("http://updates.example/download/updates.txt"), CultureInfo.InvariantCulture);
 
                 // The running version is fixed here and must be raised by hand with each release,
                 // or an update will keep being offered.
