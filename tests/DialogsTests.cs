@@ -5,7 +5,7 @@ using Xunit;
 
 namespace BranoLix_v2_Pro_Utility.Tests
 {
-    /// <summary>Details and factory reset (job 18), the profile manager (job 19) and the gun ID dialog's rules.</summary>
+    /// <summary>Details and factory reset, the profile manager and the gun ID dialog's rules.</summary>
     [Collection("App")]
     public class DialogsTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace BranoLix_v2_Pro_Utility.Tests
 {
-    /// <summary>Force Feedback tab (jobs 20-23) and the recoil services behind it (B4, B5).</summary>
+    /// <summary>Force Feedback tab and the recoil services behind it.</summary>
     [Collection("App")]
     public class ForceFeedbackTests
     {
@@ -27,7 +27,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             app.Call(handler, null, EventArgs.Empty);
         }
 
-        // jobs 20 and 21, and Cancel of job 22: an edit enables Apply, Cancel puts the applied value back
+        // An edit enables Apply, Cancel puts the applied value back
         [Theory]
         [InlineData("textBoxForceFeedbackRecoilTriggerRate")]
         [InlineData("textBoxForceFeedbackVibrateTriggerStrength")]
@@ -45,7 +45,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Assert.False(ApplyEnabled());
         }
 
-        // job 22: one AF1 EEPROM write; the board holds the shown rate less one (byte 1)
+        // One AF1 EEPROM write; the board holds the shown rate less one (byte 1)
         [Fact]
         public void ApplyWritesTheRecoilRateToTheBoardEeprom()
         {
@@ -66,7 +66,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             }
         }
 
-        // job 23, FFB side: the realtime recoil waits for the board handshake, which the stand-in never passes
+        // FFB side: the realtime recoil waits for the board handshake, which the stand-in never passes
         [Fact]
         public void FfbTestRecoilSendsNothingToAnUnvalidatedBoard()
         {
@@ -78,7 +78,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Assert.Equal(gun, Stand.Count(1, "recoil"));
         }
 
-        // job 23, Light Guns side: a gun without a board gets 00 5C EE 00 00
+        // Light Guns side: a gun without a board gets 00 5C EE 00 00
         [Fact]
         public void LightGunTestRecoilKicksAGunWithoutBoard()
         {
@@ -104,7 +104,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             }
         }
 
-        // B4: a failed board handshake disables the player's recoil, and a restart does not clear it
+        // A failed board handshake disables the player's recoil, and a restart does not clear it
         [Fact]
         public void FailedHandshakeDisablesRecoilForGood()
         {
@@ -117,7 +117,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Assert.False(reporting.isValidated(Players.One));
         }
 
-        // B5: shots per minute are weighted by strength + 41 and averaged over 20 minutes, then divided by 1.5
+        // Shots per minute are weighted by strength + 41 and averaged over 20 minutes, then divided by 1.5
         [Fact]
         public void HeatMonitorWeighsShotsOverTwentyMinutes()
         {
@@ -136,7 +136,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Assert.Equal(31, monitor.getAverageRecoilCountPerMinuteWithWeight());
         }
 
-        // B5: above setting x 2000 the shot interval grows by 100 ms a tick; below it drops to 0
+        // Above setting x 2000 the shot interval grows by 100 ms a tick; below it drops to 0
         [Fact]
         public void HeatAboveTheSettingThrottlesRecoil()
         {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace BranoLix_v2_Pro_Utility.Tests
 {
-    /// <summary>Games tab (jobs 24-30) and the MAME output hooks behind it (B3).</summary>
+    /// <summary>Games tab and the MAME output hooks behind it.</summary>
     [Collection("App")]
     public class GamesTests
     {
@@ -115,7 +115,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             app.WaitFor(() => !app.Get<ListBox>("listBoxGameHooksGames").Items.Contains(game));
         }
 
-        // job 24: the Recoil Hooks list holds the game's outputs, checked where the player's saved output is not _Disabled
+        // The Recoil Hooks list holds the game's outputs, checked where the player's saved output is not _Disabled
         [Fact]
         public void SubGameShowsItsRecoilHooksWithTheSavedCheckStates()
         {
@@ -137,7 +137,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             }
         }
 
-        // job 25: Add New writes the game to both files with every output off; names and roms in use are refused
+        // Add New writes the game to both files with every output off; names and roms in use are refused
         [Fact]
         public void AddNewSubGameWritesBothFilesAndRefusesNamesInUse()
         {
@@ -166,7 +166,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             }
         }
 
-        // job 26: a custom sub-game is renamed in both files and deleted from both; a built-in one offers Reset Default only
+        // A custom sub-game is renamed in both files and deleted from both; a built-in one offers Reset Default only
         [Fact]
         public void EditRenamesAndDeletesCustomSubGamesAndResetsBuiltInOnes()
         {
@@ -197,7 +197,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Press(builtIn, "CancelChangesButton");
         }
 
-        // job 27 and the _Disabled rule: checking a hook drops _Disabled, mode and power follow, all saved about 2 s later
+        // The _Disabled rule: checking a hook drops _Disabled, mode and power follow, all saved about 2 s later
         [Fact]
         public void RecoilHookEditsAreSavedAfterTheDebounce()
         {
@@ -236,7 +236,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             }
         }
 
-        // job 28: Default puts the player's recoil for the game back to the embedded default
+        // Default puts the player's recoil for the game back to the embedded default
         [Fact]
         public void DefaultResetsTheGamesRecoilToTheEmbeddedDefault()
         {
@@ -249,7 +249,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Until(() => SavedRecoil("Operation Wolf").power == "60");
         }
 
-        // job 29: the Gun Controls override is saved to the player's block under <GunControls>; Default puts it back
+        // The Gun Controls override is saved to the player's block under <GunControls>; Default puts it back
         [Fact]
         public void GunControlsOverrideIsSavedToThePlayersBlock()
         {
@@ -265,7 +265,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Until(() => saved().enableSettings == "False" && saved().OnscreenTrigger == "Mouse Left");
         }
 
-        // job 30: without the exe the launcher says so; with several roms it asks for one and starts the exe with it
+        // Without the exe the launcher says so; with several roms it asks for one and starts the exe with it
         [Fact]
         public void GameLauncherStartsTheExeWithTheChosenRom()
         {
@@ -299,7 +299,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             }
         }
 
-        // B3: a running game's outputs are listed in the Real-time Outputs box; its power goes to the gun until it stops
+        // A running game's outputs are listed in the Real-time Outputs box; its power goes to the gun until it stops
         [Fact]
         public void MameOutputsAreListedAndThePowerHoldsWhileTheGameRuns()
         {

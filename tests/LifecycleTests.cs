@@ -20,7 +20,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             this.app = app;
         }
 
-        // Job 1: the start writes the settings files and the recoil threshold, created as "14" in a fresh registry.
+        // The start writes the settings files and the recoil threshold, created as "14" in a fresh registry.
         [Fact]
         public void StartWritesTheSettingsFiles()
         {
@@ -31,7 +31,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Assert.Equal("14", Registry.CurrentUser.OpenSubKey("Software\\BranoLixProUtility").GetValue("Recoil"));
         }
 
-        // B10: the startup show timer closed the splash, showed the window Normal and saved the controller settings.
+        // The startup show timer closed the splash, showed the window Normal and saved the controller settings.
         [Fact]
         public void StartupShowTimerClosesTheSplashAndShowsTheWindow()
         {
@@ -40,7 +40,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             app.WaitFor(() => File.Exists(AppFixture.AppData + "Mame/AutoConfigUtility/controllersettings.xml"), 10000);
         }
 
-        // Job 1, second launch: SingleInstanceController's StartupNextInstance handler brings the hidden window back.
+        // Second launch: SingleInstanceController's StartupNextInstance handler brings the hidden window back.
         [Fact]
         public void SecondLaunchBringsTheWindowForward()
         {
@@ -51,7 +51,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Assert.True(app.Ui(() => app.Form.Visible));
         }
 
-        // Job 2: closing the window hides it to the tray on the Controls tab; the tray's Open brings it back.
+        // Closing the window hides it to the tray on the Controls tab; the tray's Open brings it back.
         [Fact]
         public void CloseHidesToTrayAndOpenRestores()
         {
@@ -64,7 +64,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Assert.True(app.Ui(() => app.Form.Visible && app.Form.WindowState == FormWindowState.Normal));
         }
 
-        // Job 2, exit: "Close Utility" asks first, and No leaves the program and its XInput poll running.
+        // Exit: "Close Utility" asks first, and No leaves the program and its XInput poll running.
         [Fact]
         public void CloseUtilityAsksFirstAndNoKeepsRunning()
         {
@@ -74,7 +74,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Assert.True(app.Ui(() => app.Form.Visible) && app.Get<Thread>("xInputPollThread").IsAlive);
         }
 
-        // Job 3: the tray's Run At Startup only flips its text; the Run key is left alone.
+        // The tray's Run At Startup only flips its text; the Run key is left alone.
         [Fact]
         public void TrayRunAtStartupFlipsItsTextOnly()
         {
@@ -86,7 +86,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Assert.Equal("Run At Startup (Disabled)", app.Ui(() => item.Text));
         }
 
-        // B7: two guns on one player raise the warning once; when one is left, the player's recoil is restarted.
+        // Two guns on one player raise the warning once; when one is left, the player's recoil is restarted.
         [Fact]
         public void DuplicateGunIdWatchdogWarnsOnceAndClearsWhenOneIsLeft()
         {
@@ -111,7 +111,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             }
         }
 
-        // B8: the controller settings save waits for the load to finish, then writes the file about 3 s later.
+        // The controller settings save waits for the load to finish, then writes the file about 3 s later.
         [Fact]
         public void ControllerSettingsSaveIsDeferredUntilLoadingIsComplete()
         {
@@ -132,7 +132,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             app.WaitFor(() => File.Exists(path), 5000);
         }
 
-        // B9: Suspend hides the window and stops the XInput poll and detection; Resume restarts them with a new MAME hook.
+        // Suspend hides the window and stops the XInput poll and detection; Resume restarts them with a new MAME hook.
         [Fact]
         public void PowerSuspendStopsAndResumeRestarts()
         {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace BranoLix_v2_Pro_Utility.Tests
 {
-    /// <summary>Light Guns tab: player selection, gun ID, the settings pages, apply and cancel (jobs 4 to 12) and hot-plug (B1).</summary>
+    /// <summary>Light Guns tab: player selection, gun ID, the settings pages, apply, cancel and hot-plug.</summary>
     [Collection("App")]
     public class LightGunsTests
     {

@@ -56,7 +56,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             return path + ".ran";
         }
 
-        // Job 42: the System Startup box writes the Run value pointing at StartMinimized.exe, and unticked deletes it.
+        // The System Startup box writes the Run value pointing at StartMinimized.exe, and unticked deletes it.
         [Fact]
         public void SystemStartupBoxWritesAndDeletesTheRunValue()
         {
@@ -67,7 +67,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Assert.Null(RunValue());
         }
 
-        // Job 43: the debug box rewrites utilitysettings.cfg, and the program's entries go to the day's log file.
+        // The debug box rewrites utilitysettings.cfg, and the program's entries go to the day's log file.
         [Fact]
         public void DebugLogsAreSavedAndWritten()
         {
@@ -87,7 +87,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Assert.Contains("debug               false", File.ReadAllLines(AppFixture.AppData + "utilitysettings.cfg"));
         }
 
-        // Job 43's setting file: "debug" with true in any case turns logging on, any other value off, and a missing file is made with false.
+        // The debug setting file: "debug" with true in any case turns logging on, any other value off, and a missing file is made with false.
         [Theory]
         [InlineData("debug   TRUE", true)]
         [InlineData("debug   yes", false)]
@@ -110,7 +110,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             }
         }
 
-        // Job 44: the recoil mode radios and the tray menu keep each other's checks in step.
+        // The recoil mode radios and the tray menu keep each other's checks in step.
         [Fact]
         public void RecoilModeRadiosAndTrayMenuStayInStep()
         {
@@ -125,7 +125,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Assert.True(app.Ui(() => app.Get<RadioButton>("AimForceOneRecoilModeNormalRadioButton").Checked));
         }
 
-        // Job 45: the update check fetches updates.txt (through a proxy on this machine) and names a newer version,
+        // The update check fetches updates.txt (through a proxy on this machine) and names a newer version,
         // says there is none, or leaves the label when the answer is no number.
         [Theory]
         [InlineData("6.5", "VelvaLix: [v6.5 Available]")]
@@ -165,7 +165,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             }
         }
 
-        // Job 46: "Install Driver" starts the firmware driver installer from %APPDATA%\AimTrak\UUpload\Drivers.
+        // "Install Driver" starts the firmware driver installer from %APPDATA%\AimTrak\UUpload\Drivers.
         [Fact]
         public void InstallDriverStartsTheFirmwareDriverInstaller()
         {
@@ -182,7 +182,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
             }
         }
 
-        // Job 47: About shows the EULA read-only, and the vendor link opens the vendor's site (on Mono, a URL
+        // About shows the EULA read-only, and the vendor link opens the vendor's site (on Mono, a URL
         // given to Process.Start is run as a file of that name under the current directory: that file records it).
         [Fact]
         public void AboutShowsTheEulaAndTheVendorLinkOpensItsSite()

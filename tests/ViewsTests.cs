@@ -6,7 +6,7 @@ using Xunit;
 
 namespace BranoLix_v2_Pro_Utility.Tests
 {
-    /// <summary>Light Guns tab: live views, raw data, calibration (jobs 13 to 17) and raw key decoding.</summary>
+    /// <summary>Light Guns tab: live views, raw data, calibration and raw key decoding.</summary>
     [Collection("App")]
     public class ViewsTests
     {
