@@ -477,8 +477,8 @@ namespace BranoLix_v2_Pro_Utility
 
         private void connectToJoystick(Device device)
         {
-            // If AcquireJoystick fails for the device, it is skipped and no timer is started.
-            if (!(device != null) || !AcquireJoystick(device))
+            // Without a device, or when AcquireJoystick fails for it, no timer is started.
+            if (device == null || !AcquireJoystick(device))
             {
                 return;
             }
