@@ -687,22 +687,6 @@ namespace BranoLix_v2_Pro_Utility
                         Thread.Sleep(1000);
                         setAppliedValues(playerIndex);
                         playerSelected(playerIndex);
-                        buttonGunDetails1.Enabled = true;
-                        buttonGunDetailsFfb.Enabled = true;
-                        buttonGunDetailsHooks.Enabled = true;
-                        radioButtonGunView1.Enabled = true;
-                        radioButtonControlsView1.Enabled = true;
-                        radioButtonSensorView1.Enabled = true;
-                        tabControlGunConfiguration.Enabled = true;
-                        radioButtonPlayerOne1.Enabled = true;
-                        radioButtonPlayerTwo1.Enabled = true;
-                        radioButtonPlayerThree1.Enabled = true;
-                        radioButtonPlayerFour1.Enabled = true;
-                        radioButtonPlayerFive1.Enabled = true;
-                        radioButtonPlayerSix1.Enabled = true;
-                        radioButtonPlayerSeven1.Enabled = true;
-                        radioButtonPlayerEight1.Enabled = true;
-                        buttonSetGunId1.Enabled = true;
                         if (comboBoxControlsProfile1.SelectedIndex == 0)
                         {
                             // Setting another index and then the original one forces
@@ -746,32 +730,13 @@ namespace BranoLix_v2_Pro_Utility
                         labelRecoilWeak.BackColor = Color.WhiteSmoke;
                         labelRecoilStrong.BackColor = Color.WhiteSmoke;
                     }
-                    else
-                    {
-                        // No settings were read, so the controls are re-enabled without writing.
-                        // This keeps the form usable.
-                        buttonGunDetails1.Enabled = true;
-                        buttonGunDetailsFfb.Enabled = true;
-                        buttonGunDetailsHooks.Enabled = true;
-                        radioButtonGunView1.Enabled = true;
-                        radioButtonControlsView1.Enabled = true;
-                        radioButtonSensorView1.Enabled = true;
-                        tabControlGunConfiguration.Enabled = true;
-                        radioButtonPlayerOne1.Enabled = true;
-                        radioButtonPlayerTwo1.Enabled = true;
-                        radioButtonPlayerThree1.Enabled = true;
-                        radioButtonPlayerFour1.Enabled = true;
-                        radioButtonPlayerFive1.Enabled = true;
-                        radioButtonPlayerSix1.Enabled = true;
-                        radioButtonPlayerSeven1.Enabled = true;
-                        radioButtonPlayerEight1.Enabled = true;
-                        buttonSetGunId1.Enabled = true;
-                    }
                     setAppliedHomeScreenForCurrentPlayer(true);
                     updateLightGunApplyChangesButton();
                     startRecoil(playerIndex);
                 }
             }
+            // Every path, with or without a gun or its settings, gives back the controls locked
+            // above.
             buttonGunDetails1.Enabled = true;
             buttonGunDetailsFfb.Enabled = true;
             buttonGunDetailsHooks.Enabled = true;
