@@ -704,7 +704,7 @@ namespace BranoLix_v2_Pro_Utility
                 // The remote file must hold a single number that parses in the invariant culture.
                 // Any network or parse failure is swallowed by the empty catch, and the labels
                 // stay unchanged.
-                availableVersion = float.Parse(client.DownloadString("http://updates.example/download/updates.txt"), CultureInfo.InvariantCulture);
+                availableVersion = float.Parse(client.DownloadString("https://updates.example/download/updates.txt"), CultureInfo.InvariantCulture);
 
                 // The running version is fixed here and must be raised by hand with each release,
                 // or an update will keep being offered.
@@ -725,12 +725,12 @@ namespace BranoLix_v2_Pro_Utility
 
         private void DownloadSoftwareUpdatesButton_Click(object sender, EventArgs e)
         {
-            Process.Start("http://updates.example/index.php?main_page=page&id=23");
+            Process.Start("https://updates.example/index.php?main_page=page&id=23");
             Thread.Sleep(1000);
             // The archive name is built from the last fetched version, for example 6.1 becomes
             // VelvaLixSetup_6_1.zip. If no check has run, the default value of availableVersion is
             // used.
-            string URL = "http://updates.example/download/VelvaLixSetup_" + this.availableVersion.ToString("0.0").Replace(".", "_") + ".zip";
+            string URL = "https://updates.example/download/VelvaLixSetup_" + this.availableVersion.ToString("0.0").Replace(".", "_") + ".zip";
             Process.Start(URL);
         }
 

@@ -3,8 +3,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -125,40 +127,68 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Assert.True(app.Ui(() => app.Get<RadioButton>("AimForceOneRecoilModeNormalRadioButton").Checked));
         }
 
-        // The update check fetches updates.txt (through a proxy on this machine) and names a newer version,
-        // says there is none, or leaves the label when the answer is no number.
+        // The update check fetches updates.txt over TLS (through a proxy on this machine, with a certificate made here
+        // that only this test accepts) and names a newer version, says there is none, or leaves the label when the
+        // answer is no number.
         [Theory]
         [InlineData("6.5", "VelvaLix: [v6.5 Available]")]
         [InlineData("6.0", "VelvaLix: [No New Updates]")]
         [InlineData("none", "VelvaLix:")]
         public void UpdateCheckReadsTheAvailableVersion(string answer, string label)
         {
+            string pfx = Environment.GetEnvironmentVariable("HOME") + "/update.pfx";
+            foreach (string args in new[] { "req -x509 -newkey rsa:2048 -nodes -subj /CN=updates.example -days 1 -keyout " + pfx + ".key -out " + pfx + ".crt",
+                "pkcs12 -export -legacy -passout pass: -in " + pfx + ".crt -inkey " + pfx + ".key -out " + pfx })
+            {
+                Process.Start(new ProcessStartInfo("openssl", args) { UseShellExecute = false, RedirectStandardError = true }).WaitForExit();
+            }
+            X509Certificate2 certificate = new X509Certificate2(pfx, "");
             TcpListener server = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
             string request = null;
+            string tunnelled = null;
             Thread serve = new Thread(() =>
             {
                 using (TcpClient client = server.AcceptTcpClient())
                 {
+                    client.GetStream().ReadTimeout = 5000;
                     StreamReader reader = new StreamReader(client.GetStream());
                     request = reader.ReadLine();
                     while (!string.IsNullOrEmpty(reader.ReadLine())) { }
-                    byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: " + answer.Length + "\r\n\r\n" + answer);
-                    client.GetStream().Write(reply, 0, reply.Length);
+                    byte[] tunnel = Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n");
+                    client.GetStream().Write(tunnel, 0, tunnel.Length);
+                    try
+                    {
+                        SslStream tls = new SslStream(client.GetStream());
+                        tls.AuthenticateAsServer(certificate);
+                        reader = new StreamReader(tls);
+                        tunnelled = reader.ReadLine();
+                        while (!string.IsNullOrEmpty(reader.ReadLine())) { }
+                        byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: " + answer.Length + "\r\n\r\n" + answer);
+                        tls.Write(reply, 0, reply.Length);
+                        tls.Close();
+                    }
+                    catch (IOException)
+                    {
+                        // A client that speaks no TLS after the tunnel.
+                    }
                 }
             });
             serve.Start();
             IWebProxy proxy = WebRequest.DefaultWebProxy;
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port);
+            ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, errors) => cert.GetCertHashString() == certificate.GetCertHashString();
             try
             {
                 Click("UpdatesTabPage", "CheckForSoftwareUpdatesButton");
-                Assert.True(serve.Join(5000));
-                Assert.Equal("GET http://updates.example/download/updates.txt HTTP/1.1", request);
+                Assert.True(serve.Join(10000));
+                Assert.Equal("CONNECT updates.example:443 HTTP/1.1", request);
+                Assert.Equal("GET /download/updates.txt HTTP/1.1", tunnelled);
                 Assert.Equal(label, app.Ui(() => app.Get<Label>("VelvaLixSoftwareLabel").Text));
             }
             finally
             {
+                ServicePointManager.ServerCertificateValidationCallback = null;
                 WebRequest.DefaultWebProxy = proxy;
                 server.Stop();
                 app.Ui(() => app.Get<Label>("VelvaLixSoftwareLabel").Text = "VelvaLix:");
