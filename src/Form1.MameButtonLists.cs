@@ -182,9 +182,8 @@ namespace BranoLix_v2_Pro_Utility
 
         private void MameAutoConfigJoystickPlayer2Pedal1TextBox_Click(object sender, EventArgs e)
         {
-            // Player Two's pedal is captured while passing the text of the Player 1 joystick
-            // combo, the same argument every pedal handler here uses.
-            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Two, "Pedal 1", MameAutoConfigJoystickPlayer1ComboBox.Text);
+            // Each player's pedal is captured from the joystick chosen in that player's combo.
+            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Two, "Pedal 1", MameAutoConfigJoystickPlayer2ComboBox.Text);
             if (joystickCaptureResponse.captureButton != null && joystickCaptureResponse.captureButton != "")
             {
                 MameAutoConfigJoystickPlayer2Pedal1TextBox.Text = joystickCaptureResponse.captureButton;
@@ -202,7 +201,7 @@ namespace BranoLix_v2_Pro_Utility
 
         private void MameAutoConfigJoystickPlayer2Pedal2TextBox_Click(object sender, EventArgs e)
         {
-            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Two, "Pedal 2", MameAutoConfigJoystickPlayer1ComboBox.Text);
+            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Two, "Pedal 2", MameAutoConfigJoystickPlayer2ComboBox.Text);
             if (joystickCaptureResponse.captureButton != null && joystickCaptureResponse.captureButton != "")
             {
                 MameAutoConfigJoystickPlayer2Pedal2TextBox.Text = joystickCaptureResponse.captureButton;
@@ -220,7 +219,7 @@ namespace BranoLix_v2_Pro_Utility
 
         private void MameAutoConfigJoystickPlayer3Pedal1TextBox_Click(object sender, EventArgs e)
         {
-            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Three, "Pedal 1", MameAutoConfigJoystickPlayer1ComboBox.Text);
+            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Three, "Pedal 1", MameAutoConfigJoystickPlayer3ComboBox.Text);
             if (joystickCaptureResponse.captureButton != null && joystickCaptureResponse.captureButton != "")
             {
                 MameAutoConfigJoystickPlayer3Pedal1TextBox.Text = joystickCaptureResponse.captureButton;
@@ -238,7 +237,7 @@ namespace BranoLix_v2_Pro_Utility
 
         private void MameAutoConfigJoystickPlayer3Pedal2TextBox_Click(object sender, EventArgs e)
         {
-            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Three, "Pedal 2", MameAutoConfigJoystickPlayer1ComboBox.Text);
+            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Three, "Pedal 2", MameAutoConfigJoystickPlayer3ComboBox.Text);
             if (joystickCaptureResponse.captureButton != null && joystickCaptureResponse.captureButton != "")
             {
                 MameAutoConfigJoystickPlayer3Pedal2TextBox.Text = joystickCaptureResponse.captureButton;
@@ -256,7 +255,7 @@ namespace BranoLix_v2_Pro_Utility
 
         private void MameAutoConfigJoystickPlayer4Pedal1TextBox_Click(object sender, EventArgs e)
         {
-            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Four, "Pedal 1", MameAutoConfigJoystickPlayer1ComboBox.Text);
+            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Four, "Pedal 1", MameAutoConfigJoystickPlayer4ComboBox.Text);
             if (joystickCaptureResponse.captureButton != null && joystickCaptureResponse.captureButton != "")
             {
                 MameAutoConfigJoystickPlayer4Pedal1TextBox.Text = joystickCaptureResponse.captureButton;
@@ -274,7 +273,7 @@ namespace BranoLix_v2_Pro_Utility
 
         private void MameAutoConfigJoystickPlayer4Pedal2TextBox_Click(object sender, EventArgs e)
         {
-            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Four, "Pedal 2", MameAutoConfigJoystickPlayer1ComboBox.Text);
+            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Four, "Pedal 2", MameAutoConfigJoystickPlayer4ComboBox.Text);
             if (joystickCaptureResponse.captureButton != null && joystickCaptureResponse.captureButton != "")
             {
                 MameAutoConfigJoystickPlayer4Pedal2TextBox.Text = joystickCaptureResponse.captureButton;
@@ -292,7 +291,7 @@ namespace BranoLix_v2_Pro_Utility
 
         private void MameAutoConfigJoystickPlayer5Pedal1TextBox_Click(object sender, EventArgs e)
         {
-            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Five, "Pedal 1", MameAutoConfigJoystickPlayer1ComboBox.Text);
+            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Five, "Pedal 1", MameAutoConfigJoystickPlayer5ComboBox.Text);
             if (joystickCaptureResponse.captureButton != null && joystickCaptureResponse.captureButton != "")
             {
                 MameAutoConfigJoystickPlayer5Pedal1TextBox.Text = joystickCaptureResponse.captureButton;
@@ -310,7 +309,7 @@ namespace BranoLix_v2_Pro_Utility
 
         private void MameAutoConfigJoystickPlayer5Pedal2TextBox_Click(object sender, EventArgs e)
         {
-            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Five, "Pedal 2", MameAutoConfigJoystickPlayer1ComboBox.Text);
+            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Five, "Pedal 2", MameAutoConfigJoystickPlayer5ComboBox.Text);
             if (joystickCaptureResponse.captureButton != null && joystickCaptureResponse.captureButton != "")
             {
                 MameAutoConfigJoystickPlayer5Pedal2TextBox.Text = joystickCaptureResponse.captureButton;
@@ -328,7 +327,7 @@ namespace BranoLix_v2_Pro_Utility
 
         private void MameAutoConfigJoystickPlayer6Pedal1TextBox_Click(object sender, EventArgs e)
         {
-            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Six, "Pedal 1", MameAutoConfigJoystickPlayer1ComboBox.Text);
+            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Six, "Pedal 1", MameAutoConfigJoystickPlayer6ComboBox.Text);
             if (joystickCaptureResponse.captureButton != null && joystickCaptureResponse.captureButton != "")
             {
                 MameAutoConfigJoystickPlayer6Pedal1TextBox.Text = joystickCaptureResponse.captureButton;
@@ -346,7 +345,7 @@ namespace BranoLix_v2_Pro_Utility
 
         private void MameAutoConfigJoystickPlayer6Pedal2TextBox_Click(object sender, EventArgs e)
         {
-            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Six, "Pedal 2", MameAutoConfigJoystickPlayer1ComboBox.Text);
+            MameAutoConfigUtility.JoystickCaptureResponse joystickCaptureResponse = getJoystickCapture(Players.Six, "Pedal 2", MameAutoConfigJoystickPlayer6ComboBox.Text);
             if (joystickCaptureResponse.captureButton != null && joystickCaptureResponse.captureButton != "")
             {
                 MameAutoConfigJoystickPlayer6Pedal2TextBox.Text = joystickCaptureResponse.captureButton;

@@ -345,6 +345,15 @@ namespace BranoLix_v2_Pro_Utility.Tests
                     app.Get<ComboBox>("MameAutoConfigJoystickPlayer1ComboBox").SelectedItem = "Disabled";
                 });
             }
+
+            // Player 2's pedal is captured from Player 2's joystick while Player 1's is Disabled
+            app.Ui(() => app.Get<ComboBox>("MameAutoConfigJoystickPlayer2ComboBox").SelectedItem = Pad);
+            capture = UtilTestUi.Open(app, () => UtilTestUi.Click(app.Get<TextBox>("MameAutoConfigJoystickPlayer2Pedal1TextBox")), f => f is JoystickCapture);
+            app.Ui(() =>
+            {
+                ((JoystickCapture)capture).Cancel();
+                app.Get<ComboBox>("MameAutoConfigJoystickPlayer2ComboBox").SelectedItem = "Disabled";
+            });
         }
 
         [Theory]
