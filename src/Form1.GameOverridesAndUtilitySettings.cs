@@ -299,6 +299,12 @@ namespace BranoLix_v2_Pro_Utility
                                             List<GameOutput> recoilRealTimeForPlayer = new List<GameOutput>();
                                             foreach (Output output in mameGameOutputs.games[gameIndex].output)
                                             {
+                                                // The editor keeps an output without a state but
+                                                // does not list it; it has no hook to set up.
+                                                if (output.outputState.Count == 0)
+                                                {
+                                                    continue;
+                                                }
                                                 bool outputMatch = false;
                                                 if (game.gamePlayers[i].recoil.realTime != null && game.gamePlayers[i].recoil.realTime.output != null)
                                                 {

@@ -360,7 +360,7 @@ namespace BranoLix_v2_Pro_Utility
                     foreach (Output output in selectedSubGame.output)
                     {
                         // Only the first entry of outputState and outputData is copied; later
-                        // entries are dropped, and an empty or null list stays null on the copy.
+                        // entries are dropped, and an empty or null list stays empty on the copy.
                         Output outputNew = new Output();
                         if (output.outputState != null && output.outputState.Count > 0)
                         {
@@ -549,8 +549,11 @@ namespace BranoLix_v2_Pro_Utility
             List<string> outputHooks = new List<string>();
             for (int i = 0; i < modifiedSubGame.output.Count; i++)
             {
-                // Reads outputState[0] on every output, so an output with no state throws here.
-                outputHooks.Add(modifiedSubGame.output[i].outputState[0]);
+                // An output copied without a state has no hook to compare.
+                if (modifiedSubGame.output[i].outputState.Count > 0)
+                {
+                    outputHooks.Add(modifiedSubGame.output[i].outputState[0]);
+                }
             }
             // The existing hooks are passed so the child dialog can reject a duplicate hook.
             UniqueGameIdentifierEditAndAdd uniqueIdentifierEditAndAdd = new UniqueGameIdentifierEditAndAdd(this, "Game Output", null, null, outputHooks);
@@ -579,7 +582,10 @@ namespace BranoLix_v2_Pro_Utility
                 List<string> outputHooks = new List<string>();
                 for (int i = 0; i < modifiedSubGame.output.Count; i++)
                 {
-                    outputHooks.Add(modifiedSubGame.output[i].outputState[0]);
+                    if (modifiedSubGame.output[i].outputState.Count > 0)
+                    {
+                        outputHooks.Add(modifiedSubGame.output[i].outputState[0]);
+                    }
                 }
                 UniqueGameIdentifierEditAndAdd uniqueIdentifierEditAndAdd = new UniqueGameIdentifierEditAndAdd(this, "Game Output", oldVal, null, outputHooks);
                 uniqueIdentifierEditAndAdd.StartPosition = FormStartPosition.Manual;
@@ -593,7 +599,7 @@ namespace BranoLix_v2_Pro_Utility
                     {
                         // Only the first output with the old state is renamed, matching the single
                         // list item changed.
-                        if (modifiedSubGame.output[i].outputState[0].Equals(oldVal))
+                        if (modifiedSubGame.output[i].outputState.Count > 0 && modifiedSubGame.output[i].outputState[0].Equals(oldVal))
                         {
                             modifiedSubGame.output[i].outputState[0] = uniqueIdentifierEditAndAdd.GetIdentifier();
                             break;
@@ -613,7 +619,7 @@ namespace BranoLix_v2_Pro_Utility
                 {
                     // Only the first matching output is removed, matching Items.Remove which also
                     // drops one item.
-                    if (modifiedSubGame.output[i].outputState[0].Equals(oldVal))
+                    if (modifiedSubGame.output[i].outputState.Count > 0 && modifiedSubGame.output[i].outputState[0].Equals(oldVal))
                     {
                         modifiedSubGame.output.Remove(modifiedSubGame.output[i]);
                         break;
@@ -627,14 +633,14 @@ namespace BranoLix_v2_Pro_Utility
         }
 
         /// <summary>
-        /// Picking a rom enables Save whenever the name box is not blank, without rerunning the
-        /// name checks.
+        /// Picking a rom reruns the name checks when the name box is not blank, so Save is enabled
+        /// only for a name that may be saved.
         /// </summary>
         private void editAndAddSubGameRomsListBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!editAndAddSubGameNameTextBox.Text.Trim().Equals(""))
             {
-                SaveChangesButton.Enabled = true;
+                editAndAddSubGameNameTextBox_TextChanged(sender, e);
             }
             else
             {
@@ -675,12 +681,19 @@ namespace BranoLix_v2_Pro_Utility
                 // Reset copies the default the same way the constructor copies the selected game,
                 // keeping only the first state and data value per output.
                 modifiedSubGame.name = defaultSubGame.name;
+                // The shared list gives up this game's roms and takes the default ones, as the
+                // rom buttons keep it in step.
+                foreach (string rom in modifiedSubGame.roms)
+                {
+                    subGameRoms.Remove(rom);
+                }
                 modifiedSubGame.roms = new List<string>();
                 if (defaultSubGame.roms != null)
                 {
                     foreach (string rom in defaultSubGame.roms)
                     {
                         modifiedSubGame.roms.Add(rom);
+                        subGameRoms.Add(rom);
                     }
                 }
                 modifiedSubGame.output = new List<Output>();

@@ -149,7 +149,9 @@ namespace BranoLix_v2_Pro_Utility.Tests
             app.Ui(() => AppFixture.Get<TextBox>(rom, "editAndAddUniqueIdentifierNameTextBox").Text = "opwolf");
             Assert.Equal("Rom Name Already in Use!", app.Ui(() => AppFixture.Get<Label>(rom, "errorTextLabel").Text));
             Assert.False(app.Ui(() => AppFixture.Get<Button>(rom, "SaveChangesButton").Enabled));
-            Press(rom, "CancelChangesButton");
+            app.Ui(() => AppFixture.Get<TextBox>(rom, "editAndAddUniqueIdentifierNameTextBox").Text = "zzpb");
+            Press(rom, "SaveChangesButton");
+            Assert.False(app.Ui(() => AppFixture.Get<Button>(edit, "SaveChangesButton").Enabled));
             Press(edit, "CancelChangesButton");
 
             AddSubGame("Zz Added", "zzadded", "Gun:1");
@@ -166,16 +168,22 @@ namespace BranoLix_v2_Pro_Utility.Tests
             }
         }
 
-        // A custom sub-game is renamed in both files and deleted from both; a built-in one offers Reset Default only
+        // A custom sub-game is renamed in both files and deleted from both, an output without a state left aside;
+        // a built-in one offers Reset Default only, which gives the shared rom list its roms back
         [Fact]
         public void EditRenamesAndDeletesCustomSubGamesAndResetsBuiltInOnes()
         {
             AddSubGame("Zz Edit", "zzedit", "Gun:1");
-            EditSubGame("Zz Edit", edit =>
+            File.WriteAllText(Hooks + "gameoutputs.xml", HookFile("gameoutputs.xml").Replace("<Rom>zzedit</Rom>", "<Rom>zzedit</Rom><Output />"));
+            Select("Zz Edit");
+            GameEditAndAdd edit = Open<GameEditAndAdd>("SubGamesEditButton_Click");
+            Press(Open<UniqueGameIdentifierEditAndAdd>(() => AppFixture.Get<Button>(edit, "subGameOutputAddButton").PerformClick()), "CancelChangesButton");
+            app.Ui(() =>
             {
                 Assert.Equal("Delete Sub-Game", AppFixture.Get<Button>(edit, "deleteSubGameButton").Text);
                 AppFixture.Get<TextBox>(edit, "editAndAddSubGameNameTextBox").Text = "Zz Renamed";
             });
+            Press(edit, "SaveChangesButton");
             app.WaitFor(() => "Zz Renamed".Equals(app.Get<ListBox>("listBoxGameHooksGames").SelectedItem));
             Assert.Equal(new[] { "Gun:1_Disabled" }, SavedRecoil("Zz Renamed").realTime.output.Select(o => o.outputState[0]));
             DeleteSubGame("Zz Renamed");
@@ -194,7 +202,12 @@ namespace BranoLix_v2_Pro_Utility.Tests
                 AppFixture.Get<Button>(builtIn, "deleteSubGameButton").PerformClick();
                 Assert.Equal(new[] { "opwolf", "opwolfa", "opwolfu" }, roms.Items.Cast<string>());
             });
+            UniqueGameIdentifierEditAndAdd rom = Open<UniqueGameIdentifierEditAndAdd>(() => AppFixture.Get<Button>(builtIn, "subGameRomsAddButton").PerformClick());
+            app.Ui(() => AppFixture.Get<TextBox>(rom, "editAndAddUniqueIdentifierNameTextBox").Text = "opwolf");
+            string error = app.Ui(() => AppFixture.Get<Label>(rom, "errorTextLabel").Text);
+            Press(rom, "CancelChangesButton");
             Press(builtIn, "CancelChangesButton");
+            Assert.Equal("Rom Name Already in Use!", error);
         }
 
         // The _Disabled rule: checking a hook drops _Disabled, mode and power follow, all saved about 2 s later
