@@ -757,14 +757,13 @@ namespace BranoLix_v2_Pro_Utility
                                                                                 // their delay in the parallel list. They also turn
                                                                                 // on rapid-rate delay for the whole player.
                                                                                 player_1_recoilMode = RecoilModes.realTimeGameOutput;
-                                                                                player_1_Start_OutputStates.Add(gameOutput.outputState[0]);
-
                                                                                 string outputRate = gameOutput.rate[0];
                                                                                 int outputRateInt = int.Parse(outputRate);
-                                                                                player_1_Start_Rate_OutputStates.Add(outputRateInt);
-
                                                                                 string delay = gameOutput.delay;
                                                                                 int delayInt = int.Parse(delay);
+
+                                                                                player_1_Start_OutputStates.Add(gameOutput.outputState[0]);
+                                                                                player_1_Start_Rate_OutputStates.Add(outputRateInt);
                                                                                 player_1_Rapid_Rate_Delay_OutputStates.Add(delayInt);
 
                                                                                 player_1_Rapid_Rate_Delay_Enable = true;
@@ -782,14 +781,13 @@ namespace BranoLix_v2_Pro_Utility
                                                                             try
                                                                             {
                                                                                 player_2_recoilMode = RecoilModes.realTimeGameOutput;
-                                                                                player_2_Start_OutputStates.Add(gameOutput.outputState[0]);
-
                                                                                 string outputRate = gameOutput.rate[0];
                                                                                 int outputRateInt = int.Parse(outputRate);
-                                                                                player_2_Start_Rate_OutputStates.Add(outputRateInt);
-
                                                                                 string delay = gameOutput.delay;
                                                                                 int delayInt = int.Parse(delay);
+
+                                                                                player_2_Start_OutputStates.Add(gameOutput.outputState[0]);
+                                                                                player_2_Start_Rate_OutputStates.Add(outputRateInt);
                                                                                 player_2_Rapid_Rate_Delay_OutputStates.Add(delayInt);
 
                                                                                 player_2_Rapid_Rate_Delay_Enable = true;
@@ -804,14 +802,13 @@ namespace BranoLix_v2_Pro_Utility
                                                                             try
                                                                             {
                                                                                 player_3_recoilMode = RecoilModes.realTimeGameOutput;
-                                                                                player_3_Start_OutputStates.Add(gameOutput.outputState[0]);
-
                                                                                 string outputRate = gameOutput.rate[0];
                                                                                 int outputRateInt = int.Parse(outputRate);
-                                                                                player_3_Start_Rate_OutputStates.Add(outputRateInt);
-
                                                                                 string delay = gameOutput.delay;
                                                                                 int delayInt = int.Parse(delay);
+
+                                                                                player_3_Start_OutputStates.Add(gameOutput.outputState[0]);
+                                                                                player_3_Start_Rate_OutputStates.Add(outputRateInt);
                                                                                 player_3_Rapid_Rate_Delay_OutputStates.Add(delayInt);
 
                                                                                 player_3_Rapid_Rate_Delay_Enable = true;
@@ -1216,7 +1213,10 @@ namespace BranoLix_v2_Pro_Utility
         public int stop()
         {
             // The output log collected during the session is shown when the game stops.
-            Text1.Text = tempText.ToString();
+            lock (tempText)
+            {
+                Text1.Text = tempText.ToString();
+            }
             emulatorNameText.Text = "MAME (Stopped)";
             foundGame = false;
             // The order matters. All recoil and delay threads are stopped first, then the saved
@@ -1278,9 +1278,12 @@ namespace BranoLix_v2_Pro_Utility
             {
                 // The native string is read as ANSI and trimmed before it is logged.
                 String val = Marshal.PtrToStringAnsi(nm).Trim();
-                if (tempText.Length < 9000)
+                lock (tempText)
                 {
-                    tempText.Append("[" + id.ToString() + "] " + val + Environment.NewLine);
+                    if (tempText.Length < 9000)
+                    {
+                        tempText.Append("[" + id.ToString() + "] " + val + Environment.NewLine);
+                    }
                 }
             }
             return 1;
@@ -1289,8 +1292,8 @@ namespace BranoLix_v2_Pro_Utility
         private int mame_updatestate(int id, int state)
         {
             // Each state change runs on its own background thread so the native callback returns
-            // at once. Handlers can therefore overlap and finish out of order, and they share the
-            // per-player lists and the log buffer.
+            // at once. Handlers can therefore overlap and finish out of order; they only read the
+            // per-player lists, and take turns on the name cache and the log buffer.
             updateThread = new Thread(() => UpdateThread(realtimeReporting, id, state));
             updateThread.IsBackground = true;
             updateThread.Start();
@@ -1304,14 +1307,17 @@ namespace BranoLix_v2_Pro_Utility
                 String nm = null;
                 // Each id is converted to a name through the library only once, then cached.
                 // start() clears the cache so names are looked up afresh for each game session.
-                if (OutputHash[id] == null)
+                lock (OutputHash)
                 {
-                    nm = Marshal.PtrToStringAnsi(map_id_to_outname(id)).Trim();
-                    OutputHash.Add(id, nm);
-                }
-                else
-                {
-                    nm = ((String)OutputHash[id]).Trim();
+                    if (OutputHash[id] == null)
+                    {
+                        nm = Marshal.PtrToStringAnsi(map_id_to_outname(id)).Trim();
+                        OutputHash.Add(id, nm);
+                    }
+                    else
+                    {
+                        nm = ((String)OutputHash[id]).Trim();
+                    }
                 }
 
                 // Outputs whose name contains "Orientation" never trigger recoil and are not
@@ -1443,9 +1449,12 @@ namespace BranoLix_v2_Pro_Utility
                     // The log is capped near 9000 characters, below the builder's capacity of
                     // 10000. Once the cap is reached, further events are dropped from the log but
                     // still acted on.
-                    if (tempText.Length < 9000)
+                    lock (tempText)
                     {
-                        tempText.Append("[" + id.ToString() + "] " + val + Environment.NewLine);
+                        if (tempText.Length < 9000)
+                        {
+                            tempText.Append("[" + id.ToString() + "] " + val + Environment.NewLine);
+                        }
                     }
                 }
             }

@@ -341,12 +341,15 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Assert.Equal(board, Stand.Count(1, "board_recoil"));
         }
 
-        // MameInterop.start rules: the game is found by rom; non-_Disabled outputs go to the Start/Stop lists; power is power - 1, at most 127
+        // MameInterop.start rules: the game is found by rom; non-_Disabled outputs go to the Start/Stop lists; power is power - 1, at most 127;
+        // a DELAY_STOP output whose delay is no number adds to none of the three parallel lists
         [Fact]
         public void StartBuildsTheHookListsFromEnabledOutputs()
         {
             object interop = app.Get<object>("mameInterop");
             GameRecoil recoil = app.Get<MameGameSettings>("mameGameSettings").games.First(g => g.name == "Time Crisis").gamePlayers[0].recoil;
+            GameOutput fire = recoil.realTime.output.First(o => o.outputState[0] == "Player1_Gun_Recoil:1");
+            string mode = fire.mode, delay = fire.delay;
             try
             {
                 recoil.power = "300";
@@ -360,9 +363,18 @@ namespace BranoLix_v2_Pro_Utility.Tests
                 app.Ui(() => AppFixture.Call(interop, "stop"));
                 app.Ui(() => AppFixture.Call(interop, "start", "nosuchrom"));
                 Assert.Equal("Game (nosuchrom)", app.Ui(() => app.Get<TextBox>("GameNameTextBox").Text));
+                app.Ui(() => AppFixture.Call(interop, "stop"));
+
+                fire.mode = "DELAY_STOP";
+                fire.delay = "soon";
+                app.Ui(() => AppFixture.Call(interop, "start", "timecrisa"));
+                Assert.Empty(AppFixture.Get<List<string>>(interop, "player_1_Start_OutputStates"));
+                Assert.Empty(AppFixture.Get<List<int>>(interop, "player_1_Start_Rate_OutputStates"));
             }
             finally
             {
+                fire.mode = mode;
+                fire.delay = delay;
                 recoil.power = "60";
                 app.Ui(() => AppFixture.Call(interop, "stop"));
             }
