@@ -92,9 +92,9 @@ namespace BranoLix_v2_Pro_Utility.XInputWrapper {
         public char Unicode;
         [MarshalAs(UnmanagedType.I2), FieldOffset(4)]
         public short Flags;
-        [MarshalAs(UnmanagedType.I2), FieldOffset(5)]
-        public byte UserIndex;
         [MarshalAs(UnmanagedType.I1), FieldOffset(6)]
+        public byte UserIndex;
+        [MarshalAs(UnmanagedType.I1), FieldOffset(7)]
         public byte HidCode;
     }
 
