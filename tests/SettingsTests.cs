@@ -127,6 +127,17 @@ namespace BranoLix_v2_Pro_Utility.Tests
             Assert.True(app.Ui(() => app.Get<RadioButton>("AimForceOneRecoilModeNormalRadioButton").Checked));
         }
 
+        private static readonly Lazy<X509Certificate2> UpdatesCertificate = new Lazy<X509Certificate2>(() =>
+        {
+            string pfx = Environment.GetEnvironmentVariable("HOME") + "/update.pfx";
+            foreach (string args in new[] { "req -x509 -newkey rsa:2048 -nodes -subj /CN=updates.example -days 1 -keyout " + pfx + ".key -out " + pfx + ".crt",
+                "pkcs12 -export -legacy -passout pass: -in " + pfx + ".crt -inkey " + pfx + ".key -out " + pfx })
+            {
+                Process.Start(new ProcessStartInfo("openssl", args) { UseShellExecute = false, RedirectStandardError = true }).WaitForExit();
+            }
+            return new X509Certificate2(pfx, "");
+        });
+
         // The update check fetches updates.txt over TLS (through a proxy on this machine, with a certificate made here
         // that only this test accepts) and names a newer version, says there is none, or leaves the label when the
         // answer is no number.
@@ -136,13 +147,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
         [InlineData("none", "VelvaLix:")]
         public void UpdateCheckReadsTheAvailableVersion(string answer, string label)
         {
-            string pfx = Environment.GetEnvironmentVariable("HOME") + "/update.pfx";
-            foreach (string args in new[] { "req -x509 -newkey rsa:2048 -nodes -subj /CN=updates.example -days 1 -keyout " + pfx + ".key -out " + pfx + ".crt",
-                "pkcs12 -export -legacy -passout pass: -in " + pfx + ".crt -inkey " + pfx + ".key -out " + pfx })
-            {
-                Process.Start(new ProcessStartInfo("openssl", args) { UseShellExecute = false, RedirectStandardError = true }).WaitForExit();
-            }
-            X509Certificate2 certificate = new X509Certificate2(pfx, "");
+            X509Certificate2 certificate = UpdatesCertificate.Value;
             TcpListener server = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
             string request = null;
