@@ -342,7 +342,7 @@ namespace BranoLix_v2_Pro_Utility.Tests
         }
 
         // MameInterop.start rules: the game is found by rom; non-_Disabled outputs go to the Start/Stop lists; power is power - 1, at most 127;
-        // a DELAY_STOP output whose delay is no number adds to none of the three parallel lists
+        // a DELAY_STOP output whose delay is no number adds its state to neither the Start nor the Start_Rate list
         [Fact]
         public void StartBuildsTheHookListsFromEnabledOutputs()
         {
